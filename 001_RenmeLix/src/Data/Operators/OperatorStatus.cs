@@ -1,0 +1,32 @@
+namespace RenmeLix.Data.Operators
+{
+    // Status From Operator, Server
+    enum OperatorStatus 
+    {
+        Logout      = 0,
+        Available   = 1,
+        Busy        = 2,
+        OutOfReach  = 3,
+        Idle        = 4,
+        InActive    = 5,
+        Terminate   = 6,
+        BeforeLogout = 7,
+        Away        = 8
+    }
+
+    /// <summary>
+    /// Mirrors OperatorStatus value for value; 7 shows as LoggingOut.
+    /// </summary>
+    enum OperatorStatusText 
+    {
+        Logout = 0,
+        Available = 1,
+        Busy = 2,
+        OutOfReach = 3,
+        Idle = 4,
+        InActive = 5,
+        Terminate = 6,
+        LoggingOut = 7,
+        Away = 8
+    }
+}

@@ -1,0 +1,14 @@
+namespace RenmeLix.Process.Base
+{
+    /// <summary>
+    /// Subclasses supply only the sending of a message.
+    /// </summary>
+    abstract class OperatorsChatting
+    {
+        abstract internal void SendMessage();
+
+        protected OperatorsChatting()
+        {
+        }
+    }
+}

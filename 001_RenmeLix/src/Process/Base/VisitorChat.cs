@@ -1,0 +1,12 @@
+namespace RenmeLix.Process.Base
+{
+    /// <summary>
+    /// Empty abstract base for visitor chat.
+    /// </summary>
+    abstract class VisitorChat
+    {
+        protected VisitorChat()
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using RenmeLix.Process.Base;
+using RenmeLix.Logging;
+using RenmeLix.Data.Chats;
+using RenmeLix.Process.Visitors;
+
+namespace RenmeLix.Process.Chats.RCV
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class ClassReceivedMessageV2
+    {
+    }
+}

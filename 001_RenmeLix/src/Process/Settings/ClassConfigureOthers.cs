@@ -1,0 +1,11 @@
+using RenmeLix.Data.Settings;
+
+namespace RenmeLix.Process.Settings
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class ClassConfigureOthers
+    {
+    }
+}

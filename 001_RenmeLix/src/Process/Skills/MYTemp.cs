@@ -1,0 +1,34 @@
+using RenmeLix.Common;
+using RenmeLix.Common.Global;
+using RenmeLix.Data.Skills;
+using RenmeLix.Process.Base;
+using RenmeLix.RemoteCommands.Common;
+
+namespace RenmeLix.Process.Skills
+{
+	/// <summary>
+	/// All overrides of BasicDataManipulation are left empty.
+	/// </summary>
+	internal class MYTemp : BasicDataManipulation
+	{
+		internal override void CreateData()
+		{
+		}
+
+		internal override void AddData()
+		{
+		}
+
+		internal override void UpdateData()
+		{
+		}
+
+		internal override void RemoveData()
+		{
+		}
+
+		internal override void GetData()
+		{
+		}
+	}
+}

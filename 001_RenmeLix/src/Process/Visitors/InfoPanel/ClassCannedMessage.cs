@@ -1,0 +1,12 @@
+namespace RenmeLix.Process.Visitors.InfoPanel
+{
+    /// <summary>
+    /// Info panel handler for canned messages; ShowCannedMessage takes no action.
+    /// </summary>
+    class ClassCannedMessage
+    {
+        internal void ShowCannedMessage()
+        {
+        }
+    }
+}

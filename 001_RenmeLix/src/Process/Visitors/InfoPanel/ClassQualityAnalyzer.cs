@@ -1,0 +1,9 @@
+namespace RenmeLix.Process.Visitors.InfoPanel
+{
+    class ClassQualityAnalyzer
+    {
+        internal void ShowQualityAnalyzer()
+        {
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace RenmeLix
+{
+	using System;
+	using System.Windows.Forms;
+    using RenmeLix.WINDOW;
+    using System.Globalization;
+    using System.Resources;
+
+	/// <summary>
+	/// Holds the culture and resources that are passed to the startup window.
+	/// </summary>
+	class Program
+	{
+        internal static CultureInfo gAppsCulture;
+        internal static ResourceManager gAppsResource;
+
+		[STAThread]
+		private static void Main(string[] args)
+		{
+			Application.EnableVisualStyles();
+            // InitializeApplicationResource is never called, so these fields are still null when
+            // they are passed to FormProgress.
+            Application.Run((Form)new FormProgress(gAppsCulture, gAppsResource));
+        }
+		private void InitializeApplicationResource()
+		{
+			gAppsCulture = new CultureInfo(CultureInfo.CurrentCulture.Name);
+			gAppsResource = ResourceManager.CreateFileBasedResourceManager("MACApplication", Application.StartupPath + @"\" + "en-US", null);
+		}
+	}
+}
