@@ -9,11 +9,8 @@ using System.Windows.Forms;
 using RenmeLix.Common;
 using RenmeLix.Data;
 using RenmeLix.Data.Visitors;
-using RenmeLix.Data.Properties;
 using RenmeLix.Process.Visitors.InfoPanel;
-using RenmeLix.Process.Visitors.InfoPanel.QueueNote;
 using RenmeLix.Process.Visitors;
-using RenmeLix.Data.Replacements;
 
 namespace RenmeLix
 {
@@ -735,15 +732,15 @@ namespace RenmeLix
             {
                 if (typeof(System.Windows.Forms.ToolStripButton).Equals(Process.ClassApplicationInterface.ObjToolBarTop.Items[i].GetType()) && Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag != null)
                 {
-                    if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.Equals(ToolBarMainButton.ToolStripReply))
+                    if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.Equals(ToolBarMainButton.Invite))
                     {
                         Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Enabled = false;
                     }
-                    else if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.Equals(ToolBarMainButton.ToolStripAccept))
+                    else if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.Equals(ToolBarMainButton.Accept))
                     {
                         Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Enabled = false;
                     }
-                    else if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.Equals(ToolBarMainButton.ToolStripDecline))
+                    else if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.Equals(ToolBarMainButton.Decline))
                     {
                         Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Enabled = false;
                     }
@@ -764,15 +761,15 @@ namespace RenmeLix
                 // is enabled here.
                 if (typeof(System.Windows.Forms.ToolStripButton).Equals(Process.ClassApplicationInterface.ObjToolBarTop.Items[i].GetType()) && Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag != null)
                 {
-                    if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.ToString().Equals(ToolBarMainButton.ToolStripReply.ToString()))
+                    if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.ToString().Equals(ToolBarMainButton.Invite.ToString()))
                     {
                         Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Enabled = false;
                     }
-                    else if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.ToString().Equals(ToolBarMainButton.ToolStripAccept.ToString()))
+                    else if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.ToString().Equals(ToolBarMainButton.Accept.ToString()))
                     {
                         Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Enabled = false;
                     }
-                    else if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.ToString().Equals(ToolBarMainButton.ToolStripDecline.ToString()))
+                    else if (Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.ToString().Equals(ToolBarMainButton.Decline.ToString()))
                     {
                         Process.ClassApplicationInterface.ObjToolBarTop.Items[i].Enabled = false;
                     }
@@ -1619,7 +1616,7 @@ namespace RenmeLix
         }
         private void GoToTickets()
         {
-            Process.ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(InfoPanelTabPage.Tickets);
+            Process.ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(InfoPanelTabPage.InfoPanelTickets);
         }
 
         private void GoToPrivilege()
@@ -1629,7 +1626,7 @@ namespace RenmeLix
 
         private void GoToHistory()
         {
-            Process.ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(InfoPanelTabPage.History);
+            Process.ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(InfoPanelTabPage.InfoPanelHistory);
         }
 
         private void GoToNotes()

@@ -1,27 +1,20 @@
 using System;
 using System.Windows.Forms;
 using RenmeLix.USERINTERFACE;
-using RenmeLix.Data.ResponseClasses;
 using RenmeLix.DATASTRUCTURE;
-using RenmeLix.DATASTRUCTURE.COMMON.ChatHistory;
 using RenmeLix.Process;
 using RenmeLix.Process.Skills;
 using RenmeLix.Process.Chats;
-using RenmeLix.Process.Preference;
 using RenmeLix.Process.AppParser;
-using RenmeLix.Process.Preference.Protocols;
 using RenmeLix.Process.Visitors;
 using RenmeLix.Data.Skills;
 using RenmeLix.Common;
 using RenmeLix.Data.Settings;
 using RenmeLix.Data;
-using RenmeLix.Process.Visitors.Callback;
 using System.Web;
 using RenmeLix.Process.Chats.Forward;
-using RenmeLix.Process.System;
 using RenmeLix.DATASTRUCTURE.Chats.CommonChats;
 using RenmeLix.Process.Chats.Monitor;
-using RenmeLix.Settings;
 using RenmeLix.Process.CommonMessages;
 using RenmeLix.Data.Operators;
 

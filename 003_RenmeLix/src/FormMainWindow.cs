@@ -9,7 +9,6 @@ using System.Resources;
 using System.Media;
 
 using RenmeLix.WINDOW;
-using RenmeLix.COMMON;
 using RenmeLix.Common;
 using RenmeLix.DATASTRUCTURE;
 using RenmeLix.TordaliaUserControls;

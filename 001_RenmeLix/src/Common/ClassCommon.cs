@@ -3,7 +3,7 @@ namespace RenmeLix.Common
     using System;
     
 
-    internal class ClassCommon
+    internal partial class ClassCommon
         {
         internal static string ApplicationPath = System.Windows.Forms.Application.StartupPath;   
      
@@ -49,7 +49,6 @@ namespace RenmeLix.Common
             set{ }
             }
         internal const short MessageFromOperator = 0, MessageFromVisitor = 1;
-        internal const int TreeViewRowHeight = 20;
 
         internal const string
             DropDownDefaultText = "--Select All--",

@@ -1,15 +1,8 @@
 using System;
 using RenmeLix.Data;
-using RenmeLix.Base;
-using RenmeLix.Properties;
-using RenmeLix.Base.Web;
-using RenmeLix.Json;
 using RenmeLix.Data.Visitors;
-using RenmeLix.Logging;
 using RenmeLix.Process.Visitors;
 using RenmeLix.DATASTRUCTURE.COMMON;
-using RenmeLix.Base.Web.Visitors;
-using RenmeLix.Base.Web.Chats;
 
 namespace RenmeLix.Process
 {

@@ -1,17 +1,9 @@
 using System;
-using RenmeLix.Base;
-using RenmeLix.Base.Web.Chats;
-using RenmeLix.Base.Web.Packs;
-using RenmeLix.Base.Web.Visitors;
 using RenmeLix.Data;
 using RenmeLix.Data.Chats;
-using RenmeLix.Data.Operator;
 using RenmeLix.Data.Visitors;
 using RenmeLix.DATASTRUCTURE.COMMON;
-using RenmeLix.Logging;
 using RenmeLix.Process.Base;
-using RenmeLix.Properties;
-using RenmeLix.Chats.DataConstants;
 
 namespace RenmeLix.Process
 {

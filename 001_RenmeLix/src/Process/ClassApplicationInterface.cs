@@ -2,13 +2,11 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 using RenmeLix.Common;
-using RenmeLix.ApplicationImages.Icons;
 using RenmeLix.Process.UserInterfaces;
 using RenmeLix.Process.Login;
 using RenmeLix.Process.AppParser;
 using RenmeLix.ServerCommunication;
 using RenmeLix.Process.EventHandlers;
-using RenmeLix.SpellCheck.TXSpellCheck;
 
 
 namespace RenmeLix.Process

@@ -1,7 +1,6 @@
 using System;
 
 using RenmeLix.Common;
-using RenmeLix.Common.Arguments;
 using RenmeLix.Data;
 using RenmeLix.Data.Visitors;
 using RenmeLix.Data.Operators;

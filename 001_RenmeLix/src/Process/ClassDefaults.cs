@@ -9,7 +9,6 @@ using RenmeLix.Process.Login;
 using RenmeLix.Process.AppParser;
 using RenmeLix.ServerCommunication;
 using RenmeLix.Process.EventHandlers;
-using RenmeLix.Process.ServiceObjects;
 
 namespace RenmeLix.Process
 {
@@ -41,7 +40,7 @@ namespace RenmeLix.Process
             {
                 // The skill and navigation tabs start hidden.
                 ClassMain.G_OBJ_MAIN_WINDOW.HideThisInfoTab(InfoPanelTabPage.SkillInfo);
-                ClassMain.G_OBJ_MAIN_WINDOW.HideThisInfoTab(InfoPanelTabPage.NavigationInfo);
+                ClassMain.G_OBJ_MAIN_WINDOW.HideThisInfoTab(InfoPanelTabPage.InfoPanelNavigations);
             }
             catch (Exception ex)
             {

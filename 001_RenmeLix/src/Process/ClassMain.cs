@@ -47,6 +47,7 @@ using RenmeLix.DATASTRUCTURE.Chats.Operators;
 using RenmeLix.Process.FileHandling;
 using RenmeLix.Process.Settings;
 using RenmeLix.Process.CannedMessage;
+using SoundPlayer;
 
 namespace RenmeLix.Process
 {
@@ -108,7 +109,7 @@ namespace RenmeLix.Process
         internal static bool IsNeedToLog = false;
 
         internal static ClassServerSettings gServerSettings = new ClassServerSettings();
-        internal static ClassUserSettings gUserSettings = new ClassUserSettings();
+        internal static DATASTRUCTURE.ClassUserSettings gUserSettings = new DATASTRUCTURE.ClassUserSettings();
 
         internal static bool IsClosed = false;
 
@@ -454,7 +455,7 @@ namespace RenmeLix.Process
             TempInfoWebBrowser.Navigate("about:blank;");
             TempInfoWebBrowser.DocumentCompleted += new ClassContactsV2().ThisWebBrowser_DocumentCompleted;
 
-            TempInfoWebBrowser.Navigating += new ClassHistoryV2().ThisWebBrowser_Navigating;
+            TempInfoWebBrowser.Navigating += new Visitors.InfoPanel.ClassHistoryV2().ThisWebBrowser_Navigating;
         }
 
         private void StartPing()
@@ -688,13 +689,13 @@ namespace RenmeLix.Process
                 // IsLoginData stays true through settings loading. ParseLoginServerData sets it
                 // again and finally clears it to false.
                 IsLoginData = true;
-                new ClassSettingsMain().ApplicationSettings();
-                new ClassSettingsMain().ProcessOperatorStatusMenuSettings();
+                new Settings.ClassSettingsMain().ApplicationSettings();
+                new Settings.ClassSettingsMain().ProcessOperatorStatusMenuSettings();
                 new ClassModuleSettingsMain().DoModuleSettings();
 
                 new ClassCannedMessage().GetCannedMessageV2();
                 new ClassSettingsFile().LoadSettingFileData();
-                new ClassSettingsMain().ApplySettings();
+                new Settings.ClassSettingsMain().ApplySettings();
                 
                 new ProcessOperatorStatusChange().ChangeStatusText(gObjOperatorLogin.login_status);
                 new ClassOperatorPanel().SetTickMarkForCurrentStatus((int)gObjOperatorLogin.login_status);
@@ -817,12 +818,12 @@ namespace RenmeLix.Process
 
         private void GetChatTextFormatToolBarButtons()
         {
-            // Casts the tag of every plain ToolStripButton to ToolbarTags. A button whose tag is
-            // not a ToolbarTags throws here.
+            // Casts the tag of every plain ToolStripButton that has one to ToolbarTags; the
+            // hyperlink button carries no tag.
             ClassApplicationInterface.ObjToolBarChatPanelTextFormat = G_OBJ_MAIN_WINDOW.GetChatsTextFormatToolBarButtons() as ToolStrip;
             for (int lIntTemp = 0; lIntTemp < ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items.Count; lIntTemp++)
             {
-                if (typeof(ToolStripButton).Equals(ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[lIntTemp].GetType()))
+                if (typeof(ToolStripButton).Equals(ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[lIntTemp].GetType()) && ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[lIntTemp].Tag != null)
                 {
                     ToolbarTags lEnumToolBarTags = (ToolbarTags)ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[lIntTemp].Tag;
                 }
@@ -964,7 +965,7 @@ namespace RenmeLix.Process
         {
             for (int lIntTemp = 0; lIntTemp < ClassApplicationInterface.ObjToolBarTop.Items.Count; lIntTemp++)
             {
-                if (typeof(ToolStripButton).Equals(ClassApplicationInterface.ObjToolBarTop.Items[lIntTemp].GetType()) && ClassApplicationInterface.ObjToolBarTop.Items[lIntTemp].Tag != null && ClassApplicationInterface.ObjToolBarTop.Items[lIntTemp].Tag.Equals(ToolBarMainButton.ToLastActivity))
+                if (typeof(ToolStripButton).Equals(ClassApplicationInterface.ObjToolBarTop.Items[lIntTemp].GetType()) && ClassApplicationInterface.ObjToolBarTop.Items[lIntTemp].Tag != null && ClassApplicationInterface.ObjToolBarTop.Items[lIntTemp].Tag.Equals(ToolBarMainButton.DefaultSorting))
                 {
                     G_OBJ_LISTPANEL.SetToolStripDefaultSortingButton(ClassApplicationInterface.ObjToolBarTop.Items[lIntTemp] as ToolStripButton);
                     break;

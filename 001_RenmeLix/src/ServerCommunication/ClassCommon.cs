@@ -5,7 +5,7 @@ using System.Net;
 
 namespace RenmeLix.ServerCommunication
 {
-    class ClassCommon
+    class ClassServerCommon
     {
         /// <summary>
         /// One shared cookie container keeps the server session across requests.

@@ -23,7 +23,7 @@ namespace RenmeLix.ServerCommunication
             stream.Close();
 
             var response = (System.Net.HttpWebResponse)StaticRequest.GetResponse();
-            var responseStream = new System.IO.StreamReader(response.GetResponseStream(), ClassCommon.GlobalEncodingFormat);
+            var responseStream = new System.IO.StreamReader(response.GetResponseStream(), ClassServerCommon.GlobalEncodingFormat);
 
             System.Net.HttpWebResponse httpResponse = StaticRequest.GetResponse() as System.Net.HttpWebResponse;
             
@@ -32,11 +32,11 @@ namespace RenmeLix.ServerCommunication
                 {                    
                     foreach (System.Net.Cookie cookie in httpResponse.Cookies) 
                     {
-                        ClassCommon.ServerCookie.Add(cookie);
+                        ClassServerCommon.ServerCookie.Add(cookie);
                     }
                 }
             
-            StaticRequest.CookieContainer = ClassCommon.ServerCookie;
+            StaticRequest.CookieContainer = ClassServerCommon.ServerCookie;
 
             System.IO.StreamReader streamReader = new System.IO.StreamReader(httpResponse.GetResponseStream());            
             httpResponse.Close();
@@ -61,7 +61,7 @@ namespace RenmeLix.ServerCommunication
             stream.Close();
 
             var response = (System.Net.HttpWebResponse)StaticRequest.GetResponse();
-            var responseStream = new System.IO.StreamReader(response.GetResponseStream(), ClassCommon.GlobalEncodingFormat);
+            var responseStream = new System.IO.StreamReader(response.GetResponseStream(), ClassServerCommon.GlobalEncodingFormat);
 
             System.Net.HttpWebResponse httpResponse = response;
 
@@ -69,7 +69,7 @@ namespace RenmeLix.ServerCommunication
             {
                 foreach (System.Net.Cookie cookie in httpResponse.Cookies)
                 {                   
-                    ClassCommon.ServerCookie.Add(cookie);
+                    ClassServerCommon.ServerCookie.Add(cookie);
                 }
             }
             
@@ -99,10 +99,10 @@ namespace RenmeLix.ServerCommunication
             stream.Close();
 
             var response = (System.Net.HttpWebResponse)webrequest.GetResponse();
-            var responseStream = new System.IO.StreamReader(response.GetResponseStream(), ClassCommon.GlobalEncodingFormat);
+            var responseStream = new System.IO.StreamReader(response.GetResponseStream(), ClassServerCommon.GlobalEncodingFormat);
 
             System.Net.HttpWebResponse httpResponse = webrequest.GetResponse() as System.Net.HttpWebResponse;
-            System.IO.StreamReader streamReader = new System.IO.StreamReader(httpResponse.GetResponseStream());
+            using System.IO.StreamReader streamReader = new System.IO.StreamReader(httpResponse.GetResponseStream());
             
             return streamReader.ReadToEnd();
             }
@@ -123,7 +123,7 @@ namespace RenmeLix.ServerCommunication
             stream.Close();
 
             System.Net.HttpWebResponse httpResponse = webrequest.GetResponse() as System.Net.HttpWebResponse;
-            System.IO.StreamReader streamReader = new System.IO.StreamReader(httpResponse.GetResponseStream());
+            using System.IO.StreamReader streamReader = new System.IO.StreamReader(httpResponse.GetResponseStream());
              
             return streamReader.ReadToEnd();
             }
@@ -138,7 +138,7 @@ namespace RenmeLix.ServerCommunication
                 ((System.Net.HttpWebRequest)webRequest).UserAgent = "TordaliaApplication Client";
                 
                 httpResponse = webRequest.GetResponse();
-                System.IO.StreamReader streamReader = new System.IO.StreamReader(httpResponse.GetResponseStream());
+                using System.IO.StreamReader streamReader = new System.IO.StreamReader(httpResponse.GetResponseStream());
                 return streamReader.ReadToEnd();
                 }
             catch (System.Exception aEx)
@@ -157,7 +157,7 @@ namespace RenmeLix.ServerCommunication
                 ((System.Net.HttpWebRequest)webRequest).UserAgent = "TordaliaApplication Client";
                 
                 httpResponse = webRequest.GetResponse();
-                System.IO.StreamReader streamReader = new System.IO.StreamReader(httpResponse.GetResponseStream());
+                using System.IO.StreamReader streamReader = new System.IO.StreamReader(httpResponse.GetResponseStream());
                 return streamReader.ReadToEnd();
                 }
             catch (System.Exception aEx)

@@ -33,8 +33,8 @@ namespace RenmeLix.ServerCommunication
 
             // The call blocks until the whole response body has been read; HTTP error statuses
             // surface as WebException.
-            string strResponse = new StreamReader((webrequest.GetResponse() as HttpWebResponse).GetResponseStream())
-                .ReadToEnd();
+            using StreamReader responseReader = new StreamReader((webrequest.GetResponse() as HttpWebResponse).GetResponseStream());
+            string strResponse = responseReader.ReadToEnd();
                 
             return strResponse;
         }

@@ -76,7 +76,8 @@ namespace JallaTro
         private void CallAUProgressWindow()
         {
             ClassErrorLog.writeLog(15, "CallAUProgressWindow:");
-            FormProgress tmpFrmProgress = new FormProgress();
+            FormProgress tmpFrmProgress = ObjProgress;
+            DoPreLogin();
             tmpFrmProgress.ShowDialogX(TmpObjServerDetails, gLoginData);
         }
 
@@ -103,7 +104,7 @@ namespace JallaTro
             string tmpMessage = string.Empty;
             try
             {
-                var url = ClassCommon.ServerAddress
+                var url = (System.Configuration.ConfigurationManager.AppSettings["WhoAmIUrl"] ?? ClassCommon.ServerAddress)
                     + "find={\"partner_code\":\""
                     + gLoginData.PartnerCode
                     + "\",\"tstamp\":"
@@ -476,9 +477,11 @@ namespace JallaTro
 
                 tmpWebResponse = tmpRequest.GetResponse();
 
-                StreamReader sr = new StreamReader(tmpWebResponse.GetResponseStream());
-
-                return sr.ReadToEnd();
+                // Closing the reader closes the response, so its connection is free for the next lookup.
+                using (StreamReader sr = new StreamReader(tmpWebResponse.GetResponseStream()))
+                {
+                    return sr.ReadToEnd();
+                }
             }
             catch (Exception ex)
             {

@@ -88,7 +88,8 @@ namespace JallaTro
 
         private void InitializeSettings()
         {
-            ButtonLogin.DialogResult = DialogResult.OK;
+            // ButtonLogin_Click sets the result itself, so a refused login keeps the window open.
+            ButtonLogin.DialogResult = DialogResult.None;
             ButtonCancel.DialogResult = DialogResult.Cancel;
 
             TimerExpandCollapse.Stop();
@@ -169,7 +170,7 @@ namespace JallaTro
         private void ButtonLogin_Click(object sender, EventArgs e)
         {
             if (CheckValidation())
-                this.Hide();
+                DialogResult = DialogResult.OK;
             else
                   DialogResult = DialogResult.Retry;
         }

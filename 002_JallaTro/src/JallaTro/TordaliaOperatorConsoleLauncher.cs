@@ -49,7 +49,7 @@ namespace JallaTro
 
                     TmpLFolderName = GetFolderName(ApplicationPath, aFileDetail.destination_url);
                     TmpDFileName = GetLocalFileName(ApplicationPath, aFileDetail.destination_url);
-                    TmpLFileVersion = GetFileVersion(ApplicationPath + "\\" + TmpDFileName, TempMessage);
+                    TmpLFileVersion = GetFileVersion(ApplicationPath + "\\" + (TmpLFolderName == string.Empty ? string.Empty : TmpLFolderName + "\\") + TmpDFileName, TempMessage);
                     TmpRFileVersion = aFileDetail.version_no;
 
                     Console.WriteLine(aFileDetail.source_url);
@@ -138,7 +138,7 @@ namespace JallaTro
             Console.WriteLine(GetFileVersion(DestinationPath, SB));
             GetFileInfo(DestinationPath, SB);
 
-            if (!MoveFile(DestinationPath, DestinationPath + ".bak", SB))
+            if (File.Exists(DestinationPath) && !MoveFile(DestinationPath, DestinationPath + ".bak", SB))
             {
                 aRichTextBox.AppendText("Failure.");
                 return false;

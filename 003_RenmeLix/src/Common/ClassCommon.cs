@@ -2,7 +2,7 @@ namespace RenmeLix.Common
 {
     using System.Windows.Forms;
 
-    internal class ClassCommon
+    internal partial class ClassCommon
     {
 
         internal const short CustomerIDValidLength = 5;
@@ -22,13 +22,11 @@ namespace RenmeLix.Common
         public const int Browsing = 1;
         public const int ChatEnd = 6;
         public const int Chatting = 4;
-        public const string Comma = ",";
         public const int Conference = 2;
         public const int Decline = 5;
         public const int DocumentFileUpload = 3;
         public const int DocumentPushImage = 2;
         public const int DocumentPushUrl = 1;
-        public const string DropDownDefaultText = "--Select--";
         public const string ErrEmptyDescription = "The URL description should not be empty.";
         public const string ErrEmptyUrl = "The URL should not be blank.";
         public const string ErrInvalidEmail = "Please Enter Valid Email Address";
@@ -49,16 +47,11 @@ namespace RenmeLix.Common
         public const int IconPlus = 6;
         public const int InviteChat = 1;
         public const int Invited = 2;
-        public const string KeyConference = "Conference";
-        public const string KeyOffline = "Offline";
-        public const string KeyOnline = "Online";
         public const string MessageBoxCaption = "Tordalia";
         public const int NoChat = 7;
         public const int NoResponse = 10;
         public const int Offline = 0;
         public const int Online = 1;
-        public const string PrefixConference = "C_";
-        public const string PrefixSkill = "S_";
         public const int PushImage = 6;
         public const int PushUrl = 5;
         public const int Redirected = 8;
@@ -70,11 +63,7 @@ namespace RenmeLix.Common
         /// </summary>
         public const string SaveFileFilter = "Text Files (*.txt)|*.txt|HTML Files (*.html)|*.html";
         public const string ShortCutCannedMessage = "//";
-        public const string SkillSeperator = "M";
         public const int StatusUpdate = 2;
-        public const string TextConference = "Conference";
-        public const string TextOffline = "Offline";
-        public const string TextOnline = "Online";
         public const int TreeViewRowHeight = 20;
         public const string UploadFileFilter = "(*.html)|*.html|(*.txt)|*.txt|(*.doc)|*.doc|(*.docx)|*.docx|(*.pdf)|*.pdf|(*.img)|*.img|(*.png)|*.png|(*.gif)|*.gif|(*.jpg)|*.jpg";
         public static string CannedMessageFileName;

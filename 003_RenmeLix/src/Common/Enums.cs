@@ -42,7 +42,15 @@ namespace RenmeLix.Common
         TimeStamp,
         SpellEnable,
         SpellDisable,
-        SpellMust
+        SpellMust,
+        // Only the role checks of ClassModuleSettings1 name these; no item of this window carries them.
+        Un_Ordered_List,
+        Ordered_List,
+        IndentLeft,
+        IndentRight,
+        AlignLeft,
+        AlignCenter,
+        AlignRight
     }
 
     /// <summary>
@@ -79,7 +87,16 @@ namespace RenmeLix.Common
         ControlPanel = 9,
         Notification = 10,
         BlockSession = 11,
-        BlockIP = 12
+        BlockIP = 12,
+        // Only the role checks of ClassModuleSettings1 name these; no item of this window carries them.
+        Transfer = 13,
+        Decline_Queue = 14,
+        Terminate_Chat = 15,
+        Set_Online = 16,
+        Set_Away = 17,
+        OnlineVisitorInfo = 18,
+        Chat_History = 19,
+        AutoInvite = 20
     }
 
     /// <summary>
@@ -111,7 +128,15 @@ namespace RenmeLix.Common
         InfoPanelHistory = 6,
         InfoPanelTickets = 7,
         InfoPanelSurvey = 8,
-        InfoPanelGeoMap = 9
+        InfoPanelGeoMap = 9,
+        // The info panel has no page for these; showing or hiding them finds no page.
+        Privilege = 10,
+        SkillInfo = 11,
+        URLPUSH = 12,
+        VISITOR_CARE = 13,
+        DATA_SHARE = 14,
+        CO_BROWSE = 15,
+        MONITOR = 16
     }
     
     /// <summary>
@@ -147,7 +172,9 @@ namespace RenmeLix.Common
         ChatEnd = 9,
         QueuePull = 10,
         BlockVisitor = 11,
-        ConferenceEnd = 12
+        ConferenceEnd = 12,
+        // Only the role checks of ClassModuleSettings1 name these; no item of this window carries them.
+        Monitor_History = 13
     }
 
     /// <summary>

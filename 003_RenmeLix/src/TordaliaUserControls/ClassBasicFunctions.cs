@@ -430,7 +430,7 @@ namespace RenmeLix.TordaliaUserControls
     /// <summary>
     /// Shared container for nested info types and static helpers used across the console.
     /// </summary>
-    public class ClassCommon
+    public class ClassCommonInfo
     {
         public class VisitorInfo
         {

@@ -60,7 +60,7 @@ namespace RenmeLix.TordaliaUserControls
 
                 // Show Search Egine ico
                 if (aObjVisitorInfo.GetSetSearchEngine != "")
-                    returnStr = "<td width=\"49%\" class=\"bodyTxt\"><img src=\"file:///" + ClassCommon.Searchengine_path + Encode(aObjVisitorInfo.GetSetSearchEngine) + ".jpg\"></td>";
+                    returnStr = "<td width=\"49%\" class=\"bodyTxt\"><img src=\"file:///" + ClassCommonInfo.Searchengine_path + Encode(aObjVisitorInfo.GetSetSearchEngine) + ".jpg\"></td>";
                 else
                     returnStr = "<td width=\"49%\" class=\"bodyTxt\"></td>";
 

@@ -8,10 +8,8 @@ using RenmeLix.IMPLE;
 using RenmeLix.Common;
 using System.IO;
 using TXTextControl.Proofing;
-using RenmeLix.HTMLConversion;
 using System.Globalization;
 using System.Resources;
-using RenmeLix.LocalSaveChat;
 
 namespace RenmeLix.TordaliaUserControls  
 {
@@ -153,7 +151,7 @@ namespace RenmeLix.TordaliaUserControls
             // set the name of the dictionary
             objUserDictionary.Name = "MyDictionary";
 
-            gDictionaryFileName = aFileName;
+            gDictionaryFileName = aDictionaryDirectory + aFileName;
            
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using CommonDLL;
-using MOOT_Class.JSonParameters;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Xml.Serialization;

@@ -12,7 +12,6 @@ namespace RenmeLix.WINDOW
     using System.Windows.Forms;
     using RenmeLix.Common;
     using TordaliaMessageBox;
-    using RenmeLix.Properties;
     using System.Globalization;
     using System.Resources;
 

@@ -7,11 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
-using TordaliaLiveChat;
-using RenmeLix.Library;
-using TordaliaMessageBox;
 using System.Resources;
-using RenmeLix.FileHandling;
 using RenmeLix.Common;
 
 namespace RenmeLix.WINDOW

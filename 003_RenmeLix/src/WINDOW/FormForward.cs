@@ -7,11 +7,7 @@ using System.Globalization;
 using System.Resources;
 
 using RenmeLix.Common;
-using RenmeLix.Common.ACD;
-using RenmeLix.Common.Communication;
-using TordaliaLiveChatCommon;
 using TordaliaMessageBox;
-using RenmeLix.COMMUNICATION;
 
 
 namespace RenmeLix.WINDOW

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
-using TordaliaMessageBox;
 using RenmeLix.Common;
 
 namespace RenmeLix.WINDOW

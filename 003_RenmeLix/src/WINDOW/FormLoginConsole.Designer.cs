@@ -296,7 +296,7 @@ namespace RenmeLix.WINDOW
                 strJSON=objCommonClass.LoginOperator(this.TextBoxCustomerID.Text, this.TextBoxUsername.Text, this.TextBoxPassword.Text,0);
          
                 JavaScriptSerializer oSerializer = new JavaScriptSerializer();
-                CommonDLL.JsonLoginParameters oLoginParameters = oSerializer.Deserialize<CommonDLL.JsonLoginParameters>(strJSON);
+                JsonLoginParameters oLoginParameters = oSerializer.Deserialize<JsonLoginParameters>(strJSON);
                 int iStatus = oLoginParameters.response_status;
                 OperatorPartnerId = oLoginParameters.partner_id;
                 OperatorSessionId = oLoginParameters.operator_sessionId;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Resources;
-using RenmeLix.Properties;
 using TordaliaDialog;
 using RenmeLix.Common;
 using System.Net;

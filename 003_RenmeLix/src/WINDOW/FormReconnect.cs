@@ -9,8 +9,6 @@ using System.Resources;
 using RenmeLix;
 using RenmeLix.Common;
 using RenmeLix.WINDOW;
-using RenmeLix.DB;
-using RenmeLix.Properties;
 
 namespace RenmeLix.WINDOW
 {

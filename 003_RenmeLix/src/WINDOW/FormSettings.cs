@@ -15,6 +15,7 @@ using System.Text.RegularExpressions;
 using RenmeLix.Common;
 using RenmeLix.DATASTRUCTURE;
 using RenmeLix.DialogBoxes;
+using SoundPlayer;
 
 namespace RenmeLix.WINDOW
 {

@@ -67,13 +67,9 @@ namespace RenmeLix.WINDOW
         public int FontColor { get; set; }
         public string TimeStamp { get; set; }
         public string SpellCheck { get; set; }
-        /// <summary>
-        /// This type shares its name with System.Drawing.FontStyle, so a file importing both
-        /// namespaces must qualify the one it means.
-        /// </summary>
-        public FontStyle fontstyle = new FontStyle();
+        public JsonFontStyle fontstyle = new JsonFontStyle();
     }
-    public class FontStyle
+    public class JsonFontStyle
     {
         public string IsBold { get; set; }
         public string IsItalic { get; set; }

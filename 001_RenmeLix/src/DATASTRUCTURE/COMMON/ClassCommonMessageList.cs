@@ -5,7 +5,7 @@ namespace RenmeLix.DATASTRUCTURE.COMMON
     /// <summary>
     /// Common Message List.
     /// </summary>
-    public class ClassCommonMessageList
+    public partial class ClassCommonMessageList
     {
         /// <summary>
         /// Status.

@@ -8,6 +8,12 @@ namespace RenmeLix.Data.Chats
 {
     public partial struct ChatMessageTempTest
     {
+        private struct ForwardChatInvitation
+        {
+            private int visitor_id;
+            private int chat_id;
+            private string message;
+        }
         /// <summary>
         /// Being a struct, assignments copy it. Setting message on a copy, such as one read out of
         /// a list, leaves the stored element unchanged.
@@ -70,6 +76,12 @@ namespace RenmeLix.Data.Chats
 
     public partial class ChatMessageTempTest1
     {
+        private class ForwardChatInvitation
+        {
+            private int visitor_id;
+            private int chat_id;
+            private string message;
+        }
         public short service_id;
         public int chat_id;
         public int sender_id;

@@ -1,6 +1,4 @@
 using RenmeLix.Data.Visitors;
-using RenmeLix.Connection;
-using RenmeLix.Controls.UI;
 using System.Windows.Forms;
 using RenmeLix.Process;
 using RenmeLix.Common;

@@ -11,7 +11,17 @@ namespace RenmeLix.Data.Operators
         InActive    = 5,
         Terminate   = 6,
         BeforeLogout = 7,
-        Away        = 8
+        Away        = 8,
+        /// <summary>
+        /// Available, as the away timer calls it.
+        /// </summary>
+        Active      = 1,
+        /// <summary>
+        /// The ping reply's status for this operator's session ending or ended; passed on as a
+        /// 704 message, whose handler acts on exactly these two (12 closes, 13 restarts).
+        /// </summary>
+        ShiftEnding = 12,
+        ShiftEnded  = 13
     }
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RenmeLix.Process;
-using RenmeLix.Data.Tpl;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.Serialization.Formatters.Binary;

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using RenmeLix.Process;
-using RenmeLix.Connection;
 using RenmeLix.Data.Navigation;
-using RenmeLix.Controls.UI;
-using RenmeLix.Data.Histories;
 
 namespace RenmeLix.Data.Visitors
 {

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using RenmeLix.Process;
-using RenmeLix.Connection;
 using RenmeLix.Data.Navigation;
-using RenmeLix.Controls.UI;
-using RenmeLix.Data.Histories;
 
 namespace RenmeLix.Data.Visitors
 {

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using RenmeLix.Process;
-using RenmeLix.Connection;
-using RenmeLix.Echo;
-using RenmeLix.Controls.UI;
 
 namespace RenmeLix.Data.Visitors
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using RenmeLix.Controls.UI;
 
 namespace RenmeLix.Data.Visitors
 {

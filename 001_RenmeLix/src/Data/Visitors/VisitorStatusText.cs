@@ -1,4 +1,3 @@
-using RenmeLix.Language;
 namespace RenmeLix.Data.Visitors
 {
     /// <summary>

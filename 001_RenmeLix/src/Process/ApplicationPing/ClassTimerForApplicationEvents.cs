@@ -1,6 +1,5 @@
 using System.Threading;
 using System.ComponentModel;
-using RenmeLix.Class;
 using RenmeLix.Common;
 using System.Windows.Forms;
 

@@ -10,6 +10,7 @@ namespace RenmeLix.Process.ApplicationPing
     using System.Collections.Generic;
     using System.Windows.Forms;
     using RenmeLix.Common;
+    using RenmeLix.Data.Operators;
 
     internal class ProcessPing
     {
@@ -205,7 +206,7 @@ namespace RenmeLix.Process.ApplicationPing
 
                 response = webRequest.GetResponse();
 
-                return new StreamReader(response.GetResponseStream()).ReadToEnd();
+                using StreamReader responseReader = new StreamReader(response.GetResponseStream()); return responseReader.ReadToEnd();
             }
             catch (System.Exception e1)
             {
@@ -883,7 +884,7 @@ namespace RenmeLix.Process.ApplicationPing
                 requestStream.Close();
 
                 HttpWebResponse httpWebResponse = PingRequest.GetResponse() as HttpWebResponse;
-                return new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+                using StreamReader responseReader = new StreamReader(httpWebResponse.GetResponseStream()); return responseReader.ReadToEnd();
             }
             catch (System.Net.WebException ex)
             {
@@ -1816,8 +1817,8 @@ namespace RenmeLix.Process.ApplicationPing
         {
             DownloadData1(new global::RenmeLix.Common.Input.ParamForOperators()
                 .BindOperatorIMLiveParameter(
-                    global::RenmeLix.ClassMain.gObjOperatorLogin.partner_id,
-                    global::RenmeLix.ClassMain.gObjOperatorLogin.operator_id));
+                    global::RenmeLix.Process.ClassMain.gObjOperatorLogin.partner_id,
+                    global::RenmeLix.Process.ClassMain.gObjOperatorLogin.operator_id));
         }
 
         /// <summary>
@@ -1835,7 +1836,7 @@ namespace RenmeLix.Process.ApplicationPing
 
                 response = webRequest.GetResponse();
 
-                return new StreamReader(response.GetResponseStream()).ReadToEnd();
+                using StreamReader responseReader = new StreamReader(response.GetResponseStream()); return responseReader.ReadToEnd();
             }
             catch (System.Exception e1)
             {

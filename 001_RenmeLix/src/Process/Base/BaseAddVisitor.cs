@@ -7,8 +7,8 @@ namespace RenmeLix.Process.Base
     abstract class BaseAddVisitor
     {
         abstract internal void CreateReference();
-        abstract internal void AddToMemory(RenmeLix.DATASTRUCTURE.Visitors.visitor_list x);
-        abstract internal void PrepareUIData(RenmeLix.DATASTRUCTURE.Visitors.visitor_list x);
+        abstract internal void AddToMemory(RenmeLix.Data.Visitors.visitor_list x);
+        abstract internal void PrepareUIData(RenmeLix.Data.Visitors.visitor_list x);
         abstract internal void ImplementToUI();
         abstract internal void UISetting();
         abstract internal void CleanUIData();

@@ -5,7 +5,7 @@ namespace RenmeLix.Process.Base
     /// </summary>
     abstract class BaseRemoveVisitor
     {
-        abstract internal RenmeLix.DATASTRUCTURE.Visitors.visitor_list GetReference(int VisitorID);
+        abstract internal RenmeLix.Data.Visitors.visitor_list GetReference(int VisitorID);
         abstract internal void RemoveVisitorFromUI();
         abstract internal void RemoveVisitorFromMemory();
         abstract internal void CleanObject();

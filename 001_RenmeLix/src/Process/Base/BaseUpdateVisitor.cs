@@ -6,9 +6,9 @@ namespace RenmeLix.Process.Base
     /// </summary>
     abstract class BaseUpdateVisitor
     {
-        abstract internal RenmeLix.DATASTRUCTURE.Visitors.visitor_list GetReference(int VisitorID);
-        abstract internal void UpdateData(RenmeLix.DATASTRUCTURE.Visitors.visitor_list VisitorListV1, RenmeLix.DATASTRUCTURE.Visitors.visitor_list VisitorListV2);
-        abstract internal void PrepareUIData(RenmeLix.DATASTRUCTURE.Visitors.visitor_list x);
+        abstract internal RenmeLix.Data.Visitors.visitor_list GetReference(int VisitorID);
+        abstract internal void UpdateData(RenmeLix.Data.Visitors.visitor_list VisitorListV1, RenmeLix.Data.Visitors.visitor_list VisitorListV2);
+        abstract internal void PrepareUIData(RenmeLix.Data.Visitors.visitor_list x);
         abstract internal void ImplementToUI();
         abstract internal void UISetting();
         abstract internal void CleanUIData();

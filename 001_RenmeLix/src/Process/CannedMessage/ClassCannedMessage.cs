@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Linq;
 using RenmeLix.Data;
 using RenmeLix.Data.Skills;
-using RenmeLix.Process.AppHandler;
 using RenmeLix.Process.Chats;
 using RenmeLix.Process.Operators;
 using RenmeLix.DATASTRUCTURE.COMMON.CannedMessage;

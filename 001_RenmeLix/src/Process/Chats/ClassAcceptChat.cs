@@ -5,6 +5,7 @@ namespace RenmeLix.Process.Chats
     using RenmeLix.Data;
     using RenmeLix.Data.Chats;
     using RenmeLix.Data.Visitors;
+    using VisitorStatus = RenmeLix.Common.VisitorStatus;
     using RenmeLix.Process.AppParser;
     using RenmeLix.Process.UserInterfaces;
     using RenmeLix.Process.Visitors;

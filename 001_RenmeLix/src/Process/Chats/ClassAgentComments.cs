@@ -11,7 +11,7 @@ namespace RenmeLix.Process.Chats
     {
         internal void UISettings()
         {
-            new ClassChatPanelSettings().UISettings(Common.ChatPanelTabControl.TabNotes);
+            new ClassChatPanelSettings().UISettings(Common.ChatPanelTabControl.TabAgentComment);
         }
 
         /// <summary>

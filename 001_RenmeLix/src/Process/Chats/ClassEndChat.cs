@@ -11,14 +11,10 @@ using RenmeLix.Data.Chats;
 using RenmeLix.Data.Operators;
 using RenmeLix.Data.Visitors;
 
-using RenmeLix.DATASTRUCTURE.AppHelper;
-using RenmeLix.DATASTRUCTURE.Operator;
-using RenmeLix.DATASTRUCTURE.AppVisitor;
 
 using RenmeLix.Process.AppParser;
 using RenmeLix.Process.Chats.Conference;
 using RenmeLix.Process.Chats.Monitor;
-using RenmeLix.Process.Tool;
 using RenmeLix.Process.ApplicationPing;
 using RenmeLix.Process.Logout;
 using RenmeLix.Process.Login;
@@ -232,7 +228,7 @@ namespace RenmeLix.Process.Chats
                     {
                         if (ClassART.IsVisitorQuery(aObjVisitor.visitor_id))
                         {
-                            ClassART.AddResponseTime(lObjServerData.operator_id, DateTime.Now.ToUniversalTime());
+                            ClassART.AddResponseTime(aObjVisitor.visitor_id, DateTime.Now.ToUniversalTime());
                             ClassMain.ObjVisitorDataManipulation.ShowArt(aObjVisitor.visitor_id, ClassART.GetART(aObjVisitor.visitor_id));
                         }
 

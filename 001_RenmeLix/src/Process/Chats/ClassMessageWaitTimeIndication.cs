@@ -1,8 +1,6 @@
-using Eclipse.PopupNotifier;
 using RenmeLix.Data;
 using RenmeLix.Data.Chats;
 using RenmeLix.Data.Visitors;
-using RenmeLix.Logging;
 using RenmeLix.Process.Visitors;
 using System;
 using System.Collections.Generic;

@@ -4,11 +4,8 @@ using RenmeLix.Common.Input;
 using RenmeLix.Data;
 using RenmeLix.Data.Visitors;
 
-using RenmeLix.DATASTRUCTURE.AppVisitor;
-using RenmeLix.DATASTRUCTURE.AppVariable;
 
 using RenmeLix.Process.AppParser;
-using RenmeLix.Process.Tool;
 using RenmeLix.Process.UserInterfaces;
 
 using RenmeLix.ServerCommunication;

@@ -7,16 +7,11 @@ using RenmeLix.Data;
 using RenmeLix.Data.Chats;
 using RenmeLix.Data.Visitors;
 
-using RenmeLix.DATASTRUCTURE.AppVisitor;
 
 using RenmeLix.ServerCommunication;
-using RenmeLix.Helper;
 
-using RenmeLix.Process.Sound;
-using RenmeLix.DATASTRUCTURE.Login;
 using RenmeLix.Process.AppParser;
 using RenmeLix.DATASTRUCTURE.COMMON.CannedMessage;
-using RenmeLix.DATASTRUCTURE.Operator;
 using RenmeLix.DATASTRUCTURE.Chats;
 using RenmeLix.Process.UserInterfaces;
 
@@ -25,7 +20,6 @@ using System.Windows.Forms;
 using System.Net;
 
 using RenmeLix.DATASTRUCTURE.Chats.CommonChats;
-using RenmeLix.Process.ServerProcess;
 
 
 

@@ -7,7 +7,7 @@ namespace RenmeLix.Process.Chats
         /// </summary>
         internal void UISettings()
         {
-            new RenmeLix.Process.UserInterfaces.ClassChatPanelSettings().UISettings(Common.ChatPanelTabControl.Monitor);
+            new RenmeLix.Process.UserInterfaces.ClassChatPanelSettings().UISettings(Common.ChatPanelTabControl.TagQualityAnalyzer);
         }
     }
 }

@@ -6,8 +6,6 @@ using RenmeLix.Data;
 using RenmeLix.Data.Chats;
 using RenmeLix.Data.Visitors;
 
-using RenmeLix.DATASTRUCTURE.AppHelper;
-using RenmeLix.DATASTRUCTURE.AppVisitor;
 using RenmeLix.DATASTRUCTURE.Chats;
 
 

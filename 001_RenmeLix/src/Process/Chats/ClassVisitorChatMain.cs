@@ -7,7 +7,6 @@ using DATASTRUCTURE = RenmeLix.DATASTRUCTURE;
 
 using RenmeLix.Common;
 using RenmeLix.Common.Input;
-using RenmeLix.InputFormat;
 
 using DATACONTAINER = RenmeLix.Data;
 

@@ -8,7 +8,6 @@ using RenmeLix.Process.Chats.Monitor;
 using RenmeLix.Process.Chats.Operators;
 using RenmeLix.Process.EventMethods;
 using RenmeLix.Process.UserInterfaces;
-using RenmeLix.Process.Visitors.Info;
 using RenmeLix.Process.Visitors.InfoPanel;
 using RenmeLix.Process.Visitors.QA;
 using RenmeLix.Data;
@@ -84,7 +83,7 @@ namespace RenmeLix.Process.EventHandlers
                     {
                         ClassApplicationInterface.ObjToolBarChatPanel.Items[i].Click += new EventHandler(MessageArchive_Click);
                     }
-                    else if (ClassApplicationInterface.ObjToolBarChatPanel.Items[i].Tag != null && ClassApplicationInterface.ObjToolBarChatPanel.Items[i].Tag.Equals(ToolBarChatButton.GoBack)) // Go Back   
+                    else if (ClassApplicationInterface.ObjToolBarChatPanel.Items[i].Tag != null && ClassApplicationInterface.ObjToolBarChatPanel.Items[i].Tag.Equals(ToolBarChatButton.GoBackToChat)) // Go Back   
                     {
                         ClassApplicationInterface.ObjToolBarChatPanel.Items[i].Click += new EventHandler(GoBack_Click);
                     }
@@ -105,15 +104,15 @@ namespace RenmeLix.Process.EventHandlers
                     {
                         ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Click += new EventHandler(CannedMessage_Click);
                     }
-                    else if (ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag != null && ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag.Equals(ChatDataShare.Url)) // Push Url 
+                    else if (ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag != null && ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag.Equals(ChatDataShare.PushURL)) // Push Url 
                     {
                         ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Click += new EventHandler(PushUrl_Click);
                     }
-                    else if (ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag != null && ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag.Equals(ChatDataShare.Image)) // Send Image
+                    else if (ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag != null && ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag.Equals(ChatDataShare.SendImageURL)) // Send Image
                     {
                         ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Click += new EventHandler(PushImage_Click);
                     }
-                    else if (ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag != null && ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag.Equals(ChatDataShare.FileUpload)) // Send Attachment
+                    else if (ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag != null && ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Tag.Equals(ChatDataShare.FileShare)) // Send Attachment
                     {
                         ClassApplicationInterface.ObjToolBarChatPanelTextFormat.Items[i].Click += new EventHandler(FileUpload_Click);
                     }

@@ -46,19 +46,19 @@ namespace RenmeLix.Process.EventHandlers
                 if (typeof (ToolStripButton).Equals(ClassApplicationInterface.ObjToolBarTop.Items[i].GetType()))
                 {
                     if (ClassApplicationInterface.ObjToolBarTop.Items[i].Tag != null &&
-                        ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.Equals(Common.ToolBarMainButton.InviteChat))
+                        ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.Equals(Common.ToolBarMainButton.Invite))
                     {
                         ClassApplicationInterface.ObjToolBarTop.Items[i].Click += InviteChat_Click;
                     }
                     else if (ClassApplicationInterface.ObjToolBarTop.Items[i].Tag != null &&
                              ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.Equals(
-                                 Common.ToolBarMainButton.AcceptChat))
+                                 Common.ToolBarMainButton.Accept))
                     {
                         ClassApplicationInterface.ObjToolBarTop.Items[i].Click += AcceptChat_Click;
                     }
                     else if (ClassApplicationInterface.ObjToolBarTop.Items[i].Tag != null &&
                              ClassApplicationInterface.ObjToolBarTop.Items[i].Tag.Equals(
-                                 Common.ToolBarMainButton.DeclineChat))
+                                 Common.ToolBarMainButton.Decline))
                     {
                         ClassApplicationInterface.ObjToolBarTop.Items[i].Click += DeclineChat_Click;
                     }
@@ -167,11 +167,11 @@ namespace RenmeLix.Process.EventHandlers
                         {
                             menuItem.Click += TrainingStatusClick;
                         }
-                        else if (menuItem.Tag.Equals(Common.MenuStatus.WorkOffline))
+                        else if (menuItem.Tag.Equals(Common.MenuStatus.HoldStopAssignment))
                         {
                             menuItem.Click += HoldStopAssignmentStatusClick;
                         }
-                        else if (menuItem.Tag.Equals(Common.MenuStatus.CallInPhone))
+                        else if (menuItem.Tag.Equals(Common.MenuStatus.OnPhone))
                         {
                             menuItem.Click += OnPhoneStatusClick;
                         }
@@ -199,7 +199,7 @@ namespace RenmeLix.Process.EventHandlers
                         {
                             menuItem.Click += SurveyClick;
                         }
-                        else if (menuItem.Tag.Equals(Common.MenuVisitor.Ticket))
+                        else if (menuItem.Tag.Equals(Common.MenuVisitor.Tickets))
                         {
                             menuItem.Click += TicketsClick;
                         }
@@ -207,15 +207,15 @@ namespace RenmeLix.Process.EventHandlers
                         {
                             menuItem.Click += GeoMapClick;
                         }
-                        else if (menuItem.Tag.Equals(Common.MenuChat.Accept))
+                        else if (menuItem.Tag.Equals(Common.MenuChat.AcceptChat))
                         {
                             menuItem.Click += AcceptChatClick;
                         }
-                        else if (menuItem.Tag.Equals(Common.MenuChat.Decline))
+                        else if (menuItem.Tag.Equals(Common.MenuChat.DeclineChat))
                         {
                             menuItem.Click += DeclineChatClick;
                         }
-                        else if (menuItem.Tag.Equals(Common.MenuChat.Forward))
+                        else if (menuItem.Tag.Equals(Common.MenuChat.ForwardChat))
                         {
                             menuItem.Click += ForwardChatClick;
                         }
@@ -227,7 +227,7 @@ namespace RenmeLix.Process.EventHandlers
                         {
                             menuItem.Click += EndChatClick;
                         }
-                        else if (menuItem.Tag.Equals(Common.MenuChat.Save))
+                        else if (menuItem.Tag.Equals(Common.MenuChat.SaveChat))
                         {
                             menuItem.Click += SaveChatClick;
                         }
@@ -417,49 +417,49 @@ namespace RenmeLix.Process.EventHandlers
         {
             // The tab is made visible first and then selected. The same two-step order is used by
             // every info-tab handler below.
-            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.GeoMap);
+            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.InfoPanelGeoMap);
             new ClassInfoPanelMain().InfoPanelSelectTab(true);
         }
 
         //Tickets
         private void TicketsClick(object sender, EventArgs e)
         {
-            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.Ticket);
+            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.InfoPanelTickets);
             new ClassInfoPanelMain().InfoPanelSelectTab(true);
         }
 
         //Survey Click
         private void SurveyClick(object sender, EventArgs e)
         {
-            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.Survey);
+            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.InfoPanelSurvey);
             new ClassInfoPanelMain().InfoPanelSelectTab(true);
         }
 
         //History Click
         private void HistoryClick(object sender, EventArgs e)
         {
-            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.History);
+            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.InfoPanelHistory);
             new ClassInfoPanelMain().InfoPanelSelectTab(true);
         }
 
         //Contacts Click
         private void ContactsClick(object sender, EventArgs e)
         {
-            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.Contacts);
+            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.InfoPanelContacts);
             new ClassInfoPanelMain().InfoPanelSelectTab(true);
         }
 
         //Navigation Click
         private void NavigationClick(object sender, EventArgs e)
         {
-            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.Navigation);
+            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.InfoPanelNavigations);
             new ClassInfoPanelMain().InfoPanelSelectTab(true);
         }
 
         //Information Click
         private void InformationClick(object sender, EventArgs e)
         {
-            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.Information);
+            ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(Common.InfoPanelTabPage.InfoPanelInformation);
             new ClassInfoPanelMain().InfoPanelSelectTab(true);
         }
 

@@ -33,7 +33,7 @@ namespace RenmeLix.Process.EventHandlers
                     {
                         _subMenu.Click += new EventHandler(ContextMenuInviteChat_Click);
                     }
-                    else if (_subMenu.Tag.Equals(ContextMenuListPanel.ChatAccept))
+                    else if (_subMenu.Tag.Equals(ContextMenuListPanel.AcceptChat))
                     {
                         _subMenu.Click += new EventHandler(ContextMenuAcceptChat_Click);
                     }
@@ -41,15 +41,15 @@ namespace RenmeLix.Process.EventHandlers
                     {
                         _subMenu.Click += new EventHandler(ContextMenuEndChat_Click);
                     }
-                    else if (_subMenu.Tag.Equals(ContextMenuListPanel.ChatDecline))
+                    else if (_subMenu.Tag.Equals(ContextMenuListPanel.DeclineChat))
                     {
                         _subMenu.Click += new EventHandler(ContextMenuDeclineChat_Click);
                     }
-                    else if (_subMenu.Tag.Equals(ContextMenuListPanel.ChatBlock))
+                    else if (_subMenu.Tag.Equals(ContextMenuListPanel.BlockVisitor))
                     {
                         _subMenu.Click += new EventHandler(ContextMenuBlockVisitor_Click);
                     }
-                    else if (_subMenu.Tag.Equals(ContextMenuListPanel.ForwardInvite))
+                    else if (_subMenu.Tag.Equals(ContextMenuListPanel.ForwardChat))
                     {
                         _subMenu.Click += new EventHandler(ContextMenuForwardInviteChat_Click);
                     }
@@ -69,7 +69,7 @@ namespace RenmeLix.Process.EventHandlers
                     {
                         _subMenu.Click += new EventHandler(ContextMenuConferenceEnd_Click);
                     }
-                    else if (_subMenu.Tag.Equals(ContextMenuListPanel.MonitorInitiate))
+                    else if (_subMenu.Tag.Equals(ContextMenuListPanel.MonitorChat))
                     {
                         _subMenu.Click += new EventHandler(ContextMenuMonitorChatInitiate_Click);
                     }

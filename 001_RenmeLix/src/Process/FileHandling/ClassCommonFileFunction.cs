@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.IO;
-using RenmeLix.Process.ApplicationLog;
 
 namespace RenmeLix.Process.FileHandling
 {
@@ -169,13 +168,12 @@ namespace RenmeLix.Process.FileHandling
             {
                 if (IsFileExist(aFileName))
                 {
-                    // The reader is never closed, so the file stays open until the object is
-                    // collected.
                     StreamReader sr = File.OpenText(aFileName);
                     StringBuilder _data = new StringBuilder();
                     // AppendLine adds a line break after the content, so the returned text always
                     // ends with one even when the file does not.
                     _data.AppendLine(sr.ReadToEnd());
+                    sr.Close();
                     return new GetFileData
                     {
                         IsFileOk = true,

@@ -1,8 +1,6 @@
-using RenmeLix.Process.NewChat;
 using System;
 using System.Diagnostics;
 
-using TordaliaChatEngine;
 using RenmeLix.ServerCommunication;
 using RenmeLix.Common.Input;
 using System.Windows.Forms;
@@ -18,7 +16,6 @@ using RenmeLix.Process.ApplicationPing;
 using RenmeLix.Process.Operators;
 using RenmeLix.Common;
 using RenmeLix.Data.Visitors;
-using RenmeLix.Process.Conferences;
 
 namespace RenmeLix.Process.Logout {
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using RenmeLix.TaskPool.ModuleActiveChat;
 
 namespace RenmeLix.Process.Notifications
 {

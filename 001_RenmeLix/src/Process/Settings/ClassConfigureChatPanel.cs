@@ -5,7 +5,6 @@ using RenmeLix.Data;
 using System.Drawing;
 using RenmeLix.Common;
 
-using RenmeLix.Data.OperatorPanel;
 
 namespace RenmeLix.Process.Settings
 {

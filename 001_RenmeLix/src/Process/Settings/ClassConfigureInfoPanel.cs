@@ -4,7 +4,6 @@ using RenmeLix.Data.Settings;
 using System.Windows.Forms;
 using RenmeLix.Common;
 
-using RenmeLix.Data.OperatorPanel;
 
 namespace RenmeLix.Process.Settings
 {

@@ -3,7 +3,6 @@ using RenmeLix.Data;
 using RenmeLix.Data.Operators;
 using RenmeLix.Data.Settings;
 using RenmeLix.Process.EventHandlers;
-using RenmeLix.UserControls;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -82,7 +81,7 @@ namespace RenmeLix.Process.Settings
             foreach (ToolStripItem holder in ClassApplicationInterface.gMainMenus.OfType<ToolStripMenuItem>())
             {
                 
-                if (holder.Tag != null && holder.Tag.Equals(MainMenu.AgentMenu))
+                if (holder.Tag != null && holder.Tag.Equals(Common.MainMenu.Status))
                 {
                     tmp = (ToolStripMenuItem)holder;
                     break;

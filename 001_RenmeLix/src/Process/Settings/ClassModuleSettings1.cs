@@ -19,11 +19,11 @@ namespace RenmeLix.Process.Settings
        {
            switch (aMenuChat)
            {
-               case MenuChat.Decline_Chat:
+               case MenuChat.DeclineChat:
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.DeclineChat);
-               case MenuChat.Save_Chat:
+               case MenuChat.SaveChat:
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.SaveChat);
-               case MenuChat.Book_Ticket:
+               case MenuChat.BookAsTicket:
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.BookTicket);
                default:
                    return true;
@@ -60,7 +60,7 @@ namespace RenmeLix.Process.Settings
                case ToolBarMainButton.AutoInvite:
                    // AutoInvite uses the BlockVisitors permission, not its own.
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.BlockVisitors);
-               case ToolBarMainButton.BlockChat:
+               case ToolBarMainButton.BlockSession:
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.BlockVisitors);
                default:
                    return true;
@@ -71,13 +71,13 @@ namespace RenmeLix.Process.Settings
        {
            switch (aContextMenu)
            {
-               case ContextMenuListPanel.Invite_Chat:
+               case ContextMenuListPanel.InviteChat:
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.InviteChat);
-               case ContextMenuListPanel.Decline:
+               case ContextMenuListPanel.DeclineChat:
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.DeclineChat);
-               case ContextMenuListPanel.Monitor:
+               case ContextMenuListPanel.MonitorChat:
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.Monitoring);
-               case ContextMenuListPanel.Pull:
+               case ContextMenuListPanel.QueuePull:
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.QPull);
                case ContextMenuListPanel.Monitor_History:
                    // Monitor_History is also controlled by BlockVisitors.
@@ -94,9 +94,9 @@ namespace RenmeLix.Process.Settings
        {
            switch (aChatPanelButtons)
            {
-               case ToolBarChatButton.Save_File:
+               case ToolBarChatButton.SaveChat:
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.SaveChat);
-               case ToolBarChatButton.Raise_A_Ticket:
+               case ToolBarChatButton.BookAsTicket:
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.BookTicket);
                default:
                    return true;
@@ -107,8 +107,8 @@ namespace RenmeLix.Process.Settings
        {
            switch (aChatPanelButtons)
            {
-               case ChatDataShare.In_Image:
-               case ChatDataShare.In_File:
+               case ChatDataShare.SendImageURL:
+               case ChatDataShare.FileShare:
                    return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.Image_File_Upload);
                case ChatDataShare.Un_Ordered_List:
                case ChatDataShare.Ordered_List:
@@ -120,7 +120,7 @@ namespace RenmeLix.Process.Settings
                   return ClassModuleSettings1.GetThisModulePermitLevel(ApplicationRoleSettingsV3.TextFormatting);
                case ChatDataShare.SpellCheck:
                    // Spell check depends only on the server format setting, not on the role table.
-                   return ClassMain.gServerSettings.gSettingFormat.IsSpellCheck == DATASTRUCTURE.SpellCheckLevel.Yes;
+                   return ClassMain.gServerSettings.gSettingFormat.IsSpellCheck == DATASTRUCTURE.SpellCheckLevel.Enable;
                default:
                    return true;
            }

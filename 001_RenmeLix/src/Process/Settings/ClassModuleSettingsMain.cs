@@ -1,10 +1,8 @@
 using RenmeLix.Common;
 using RenmeLix.Data;
 using RenmeLix.Data.Settings;
-using RenmeLix.FILE_MANAGEMENT.TordaliaIni;
 using RenmeLix.Process.AppParser;
 using RenmeLix.ServerCommunication;
-using RenmeLix.UserControls;
 using System;
 using System.Collections.Generic;
 

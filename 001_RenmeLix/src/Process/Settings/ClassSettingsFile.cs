@@ -1,4 +1,3 @@
-using RenmeLix.DATABASE_LOCAL.OLDDATASTRUCTURE;
 using RenmeLix.DATASTRUCTURE;
 using RenmeLix.Process.FileHandling;
 using System;
@@ -61,10 +60,10 @@ namespace RenmeLix.Process.Settings
             return tmpParser.Deserialize<DATASTRUCTURE.ClassUserSettings>(aJSONData);
         }
 
-        private DATASTRUCTURE.ClassSettings ParseJsonData(string aJSONData)
+        private Data.Settings.ClassSettings ParseJsonData(string aJSONData)
         {
             System.Web.Script.Serialization.JavaScriptSerializer tmpParser = new System.Web.Script.Serialization.JavaScriptSerializer();
-            return tmpParser.Deserialize<DATASTRUCTURE.ClassSettings>(aJSONData);
+            return tmpParser.Deserialize<Data.Settings.ClassSettings>(aJSONData);
         }
 
         private string EncodeSettingData(string aEncryptData)

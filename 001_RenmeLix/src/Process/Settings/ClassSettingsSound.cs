@@ -4,7 +4,6 @@ using RenmeLix.Common;
 using RenmeLix.Data;
 using RenmeLix.Data.Settings;
 using RenmeLix.TordaliaUserControls;
-using RenmeLix.Process.Settings.Server;
 using RenmeLix.Process.FileHandling;
 
 namespace RenmeLix.Process.Settings

@@ -3,21 +3,13 @@ using System.Drawing;
 using System.Linq;
 
 using RenmeLix.Common;
-using RenmeLix.Common.Global;
 using RenmeLix.Data;
 using RenmeLix.Data.Settings;
 using RenmeLix.Data.Skills;
 using RenmeLix.DATASTRUCTURE;
-using RenmeLix.DATASTRUCTURE.VisitorChat;
-using RenmeLix.TordaliaPopupWindows.Settings;
 using RenmeLix.TordaliaUserControls;
-using RenmeLix.Process.Remote.API.ManageSettings;
-using RenmeLix.Process.Agents;
-using RenmeLix.Process.FileHandling.Logging;
 using RenmeLix.Process.Operators;
-using RenmeLix.Process.Settings.Server;
 using RenmeLix.Process.Skills;
-using RenmeLix.TordaliaPopupWindows.ManagersInvite;
 using RenmeLix.Process.FileHandling;
 
 namespace RenmeLix.Process.Settings

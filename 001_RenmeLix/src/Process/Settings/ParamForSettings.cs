@@ -1,9 +1,7 @@
 using RenmeLix.Common;
-using RenmeLix.Common.Global;
 using RenmeLix.Data;
 using RenmeLix.Data.Operators;
 using RenmeLix.Data.Settings;
-using RenmeLix.RemoteCommands.Common;
 
 namespace RenmeLix.Process.Settings
 {

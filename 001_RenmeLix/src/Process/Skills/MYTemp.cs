@@ -1,8 +1,6 @@
 using RenmeLix.Common;
-using RenmeLix.Common.Global;
 using RenmeLix.Data.Skills;
 using RenmeLix.Process.Base;
-using RenmeLix.RemoteCommands.Common;
 
 namespace RenmeLix.Process.Skills
 {

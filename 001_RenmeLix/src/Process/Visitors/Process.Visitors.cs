@@ -171,7 +171,7 @@ namespace RenmeLix.Process.Visitors
         internal void GetThisVisitorFromServer(int aVisitorID)
         {
             ClassServerCommuniation objComm = new ClassServerCommuniation();
-            ParamForVisitors objGetVisitor =
+            string objGetVisitor =
                 new ParamForVisitors().GetVisitorDetails(ClassMain.gObjOperatorLogin.partner_id,
                                                          ClassMain.gObjOperatorLogin.operator_id, aVisitorID);
 
@@ -215,7 +215,7 @@ namespace RenmeLix.Process.Visitors
     {
         internal DATASTRUCTURE.BlockVisitor ShowIgnoreVisitorWindow()
         {
-            WINDOW.FormIgnoreVisitor Obj = new WINDOW.FormIgnoreVisitor(ClassMain.gAppsCulture, ClassMain.gAppsResource);
+            WINDOW.FormIgnoreIP Obj = new WINDOW.FormIgnoreIP(ClassMain.gAppsCulture, ClassMain.gAppsResource);
 
             // The reason codes are copied into combo items in the same order as ListReasonCode.
             List<Common.ComboBoxItem> tmpListReasonCode =

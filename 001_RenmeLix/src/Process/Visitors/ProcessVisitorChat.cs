@@ -1,7 +1,6 @@
 using RenmeLix.USERINTERFACE;
 using RenmeLix.DATASTRUCTURE;
 using RenmeLix.Common.Input;
-using RenmeLix.Data.ResponseClasses;
 
 namespace RenmeLix.Process.Visitors
 {

@@ -8,10 +8,10 @@ using RenmeLix.Data.Chats;
 using RenmeLix.Data.Operators;
 using RenmeLix.Data.Settings;
 using RenmeLix.Data.Visitors;
+using VisitorStatus = RenmeLix.Data.Visitors.VisitorStatus;
 using RenmeLix.Process.Chats;
 using RenmeLix.Process.Chats.Conference;
 using RenmeLix.Process.Chats.Monitor;
-using RenmeLix.Process.Filters;
 using RenmeLix.Process.Logout;
 using RenmeLix.Process.UserInterfaces;
 using RenmeLix.Process.Visitors.InfoPanel;
@@ -95,8 +95,8 @@ namespace RenmeLix.Process.Visitors
 				// These two branches only pre-assign fields that the unconditional copies just
 				// below also set. They change nothing in the result, but they mark the transitions
 				// that were considered.
-				if ((aExistVisitorData.visitor_status == ClassVisitorStatus.CHATING) && (aNewVisitorData.visitor_status == ClassVisitorStatus.CHAT_END)) { aExistVisitorData.visitor_status = aNewVisitorData.visitor_status; }
-				else if ((aExistVisitorData.visitor_status == ClassVisitorStatus.FORWARDING) && (aNewVisitorData.visitor_status == ClassVisitorStatus.CHATING) && aExistVisitorData.operator_id != aNewVisitorData.operator_id) { aExistVisitorData.operator_id = aNewVisitorData.operator_id; }
+				if ((aExistVisitorData.visitor_status == VisitorStatus.CHATTING) && (aNewVisitorData.visitor_status == VisitorStatus.CHAT_END)) { aExistVisitorData.visitor_status = aNewVisitorData.visitor_status; }
+				else if ((aExistVisitorData.visitor_status == VisitorStatus.FORWARDING) && (aNewVisitorData.visitor_status == VisitorStatus.CHATTING) && aExistVisitorData.operator_id != aNewVisitorData.operator_id) { aExistVisitorData.operator_id = aNewVisitorData.operator_id; }
 				aExistVisitorData.IsVisitorStatusChange = true;
 				aExistVisitorData.visitor_status		= aNewVisitorData.visitor_status;
 				aExistVisitorData.VisitorStatusOnList	= aNewVisitorData.VisitorStatusOnList;
@@ -162,7 +162,7 @@ namespace RenmeLix.Process.Visitors
 			ObjDictionary.Add("unique_id", aVisitor.unique_id);
 			// For these statuses a pending alert box for the visitor is closed, because the
 			// request it announced has already been handled.
-			if (aVisitor.visitor_status == ClassVisitorStatus.ASSIGNED || aVisitor.visitor_status == ClassVisitorStatus.CHAT_END || aVisitor.visitor_status == ClassVisitorStatus.CHATING || aVisitor.visitor_status == ClassVisitorStatus.CONFERENCE || aVisitor.visitor_status == ClassVisitorStatus.CONFERENCE_END || aVisitor.visitor_status == ClassVisitorStatus.DCR || aVisitor.visitor_status == ClassVisitorStatus.DECLINED || aVisitor.visitor_status == ClassVisitorStatus.FORWARDING || aVisitor.visitor_status == ClassVisitorStatus.INVITED || aVisitor.visitor_status == ClassVisitorStatus.MONITORING || aVisitor.visitor_status == ClassVisitorStatus.NO_CHAT)
+			if (aVisitor.visitor_status == VisitorStatus.ASSIGNED || aVisitor.visitor_status == VisitorStatus.CHAT_END || aVisitor.visitor_status == VisitorStatus.CHATTING || aVisitor.visitor_status == VisitorStatus.CONFERENCE || aVisitor.visitor_status == VisitorStatus.CONFERENCE_END || aVisitor.visitor_status == VisitorStatus.DCR || aVisitor.visitor_status == VisitorStatus.DECLINED || aVisitor.visitor_status == VisitorStatus.FORWARDING || aVisitor.visitor_status == VisitorStatus.INVITED || aVisitor.visitor_status == VisitorStatus.MONITORING || aVisitor.visitor_status == VisitorStatus.NO_CHAT)
 			{
 				ClassMain.G_OBJ_MAIN_WINDOW.CloseThisMessageBoxAlert(aVisitor.visitor_id);
 			}
@@ -175,7 +175,7 @@ namespace RenmeLix.Process.Visitors
 			// Keeps chat sessions in step with the list. For this agent it opens a session window
 			// when the row carries a real chat ID. For a chat now owned by someone else it takes
 			// the visitor out of this agent's chatting set and keeps the last ART.
-			if ((aVisitor.visitor_status == ClassVisitorStatus.CHATING || aVisitor.visitor_status == ClassVisitorStatus.FORWARDING) && aVisitor.operator_id != 0)
+			if ((aVisitor.visitor_status == VisitorStatus.CHATTING || aVisitor.visitor_status == VisitorStatus.FORWARDING) && aVisitor.operator_id != 0)
 			{
 				if (aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
 				{
@@ -211,7 +211,7 @@ namespace RenmeLix.Process.Visitors
 					new ClassMessageWaiting().InicationForThisVisitor(aVisitor.visitor_id);
 				}
 			}
-			else if (aVisitor.visitor_status == ClassVisitorStatus.CONFERENCE && ClassMain.IsLoginData && ClassMain.gObjOperatorLogin.ActiveChatIDs.Contains(aVisitor.chat_id))
+			else if (aVisitor.visitor_status == VisitorStatus.CONFERENCE && ClassMain.IsLoginData && ClassMain.gObjOperatorLogin.ActiveChatIDs.Contains(aVisitor.chat_id))
 			{
 				new ClassVisitorChatMain().InitiateChatVT(aVisitor.visitor_id, aVisitor.chat_id, aVisitor.skill_id, ClassMain.gObjOperatorLogin.partner_id, aVisitor.operator_id, false, InitiateChatMode.ConferenceAccept);
 			}
@@ -220,42 +220,42 @@ namespace RenmeLix.Process.Visitors
 			// stale values.
 			switch (aVisitor.visitor_status)
 			{
-				case ClassVisitorStatus.Browsing:
-				case ClassVisitorStatus.Blocked:
-				case ClassVisitorStatus.No_Response:
-				case ClassVisitorStatus.NO_CHAT:
-				case ClassVisitorStatus.INVITE_ACCEPTED:
-				case ClassVisitorStatus.RequestCanceled:
+				case VisitorStatus.BROWSING:
+				case VisitorStatus.BLOCKED:
+				case VisitorStatus.NO_RESPONSE:
+				case VisitorStatus.NO_CHAT:
+				case VisitorStatus.INVITE_ACCEPTED:
+				case VisitorStatus.REQUEST_CANCELED:
 					ClearDetails(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.INVITED:
+				case VisitorStatus.INVITED:
 					AddOperatorName(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.REQUESTED:
+				case VisitorStatus.REQUESTED:
 					ClearDetails(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.DCR:
-					ClearDetails(ObjDictionary, aVisitor);
-					AddOperatorName(ObjDictionary, aVisitor);
-					break;
-				case ClassVisitorStatus.Queueing:
-					ClearDetails(ObjDictionary, aVisitor);
-					break;
-				case ClassVisitorStatus.DECLINED:
+				case VisitorStatus.DCR:
 					ClearDetails(ObjDictionary, aVisitor);
 					AddOperatorName(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.ASSIGNED:
+				case VisitorStatus.QUEUING:
+					ClearDetails(ObjDictionary, aVisitor);
+					break;
+				case VisitorStatus.DECLINED:
 					ClearDetails(ObjDictionary, aVisitor);
 					AddOperatorName(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.ACCEPTED:
+				case VisitorStatus.ASSIGNED:
+					ClearDetails(ObjDictionary, aVisitor);
+					AddOperatorName(ObjDictionary, aVisitor);
+					break;
+				case VisitorStatus.ACCEPTED:
 					ClearDetails(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.CANCELED:
+				case VisitorStatus.CANCELED:
 					ClearDetails(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.CHATING:
+				case VisitorStatus.CHATTING:
 					RemoveWaitTimer(ObjDictionary, aVisitor);
 					// ART is shown only for this agent's own chats; for other operators the column
 					// is left as it was.
@@ -266,19 +266,19 @@ namespace RenmeLix.Process.Visitors
 					AddOperatorName(ObjDictionary, aVisitor);
 					AddChatID(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.FORWARDING:
+				case VisitorStatus.FORWARDING:
 					AddOperatorName(ObjDictionary, aVisitor);
 					AddChatID(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.CONFERENCE:
+				case VisitorStatus.CONFERENCE:
 					AddConferenceOperatorName(ObjDictionary, aVisitor);
 					AddChatID(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.MONITORING:
+				case VisitorStatus.MONITORING:
 					AddOperatorName(ObjDictionary, aVisitor);
 					AddChatID(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.CHAT_END:
+				case VisitorStatus.CHAT_END:
 					RemoveWaitTimer(ObjDictionary, aVisitor);
 					// After a chat ends, ART stays visible to either the current or the last
 					// operator if that operator is this agent.
@@ -289,14 +289,14 @@ namespace RenmeLix.Process.Visitors
 					AddOperatorName(ObjDictionary, aVisitor);
 					AddChatID(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.Redirected:
+				case VisitorStatus.RE_DIRECTED:
 					ClearDetails(ObjDictionary, aVisitor);
 					AddOperatorName(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.Visior_Left:
+				case VisitorStatus.VISITOR_HAS_LEFT:
 					ClearDetails(ObjDictionary, aVisitor);
 					break;
-				case ClassVisitorStatus.CONFERENCE_END:
+				case VisitorStatus.CONFERENCE_END:
 					RemoveWaitTimer(ObjDictionary, aVisitor);
 					AddConferenceOperatorName(ObjDictionary, aVisitor);
 					AddChatID(ObjDictionary, aVisitor);
@@ -469,10 +469,10 @@ namespace RenmeLix.Process.Visitors
 			ObjDictionary.Add("VisitorID", aVisitor.visitor_id);
 			ObjDictionary.Add("StatusID", aVisitor.VisitorStatusOnList);
 			ObjDictionary.Add("visitor_status", aVisitor.VisitorStatusText);
-			if (aVisitor.visitor_status == ClassVisitorStatus.CHATING || aVisitor.visitor_status == ClassVisitorStatus.CONFERENCE || aVisitor.visitor_status == ClassVisitorStatus.MONITORING)
+			if (aVisitor.visitor_status == VisitorStatus.CHATTING || aVisitor.visitor_status == VisitorStatus.CONFERENCE || aVisitor.visitor_status == VisitorStatus.MONITORING)
 			{
 				ObjDictionary.Add("opertaor_id", aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id ? ClassMain.gObjOperatorLogin.operator_fname : ClassDataContainer.HashOperators.ContainsKey(aVisitor.operator_id) ? ClassDataContainer.HashOperators[aVisitor.operator_id].operator_fname : string.Empty);
-				if (aVisitor.visitor_status == ClassVisitorStatus.MONITORING)
+				if (aVisitor.visitor_status == VisitorStatus.MONITORING)
 				{
 					ObjDictionary.Add("chat_id", aVisitor.chat_id > 0 ? aVisitor.chat_id.ToString() : string.Empty);
 				}
@@ -483,7 +483,7 @@ namespace RenmeLix.Process.Visitors
 					ObjDictionary.Add("chat_id", aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id ? (aVisitor.chat_id > 0 ? aVisitor.chat_id.ToString() : string.Empty) : string.Empty);
 				}
 			}
-			if (aVisitor.visitor_status == ClassVisitorStatus.CHATING || aVisitor.visitor_status == ClassVisitorStatus.MONITORING) { ObjDictionary.Add("wait_time", null); }
+			if (aVisitor.visitor_status == VisitorStatus.CHATTING || aVisitor.visitor_status == VisitorStatus.MONITORING) { ObjDictionary.Add("wait_time", null); }
 			aVisitor.ToVisitorList = ObjDictionary;
 		}
 
@@ -521,7 +521,7 @@ namespace RenmeLix.Process.Visitors
 			aVisitor.ToVisitorList = ObjDictionary;
 			// A finished conference empties its operator list right after the row values are
 			// built.
-			if (aVisitor.visitor_status == ClassVisitorStatus.CONFERENCE_END) { ClassConferenceMain.RemoveAllOperatorFromConferenceList(aVisitor); }
+			if (aVisitor.visitor_status == VisitorStatus.CONFERENCE_END) { ClassConferenceMain.RemoveAllOperatorFromConferenceList(aVisitor); }
 		}
 
 		internal string GetConferenceOperatorNameV2(visitor_list aVisitor)
@@ -620,35 +620,35 @@ namespace RenmeLix.Process.Visitors
 		{
 			switch (aVisitor.visitor_status)
 			{
-				case ClassVisitorStatus.Browsing: Browsing(aVisitor); break;
-				case ClassVisitorStatus.Blocked: Blocked(aVisitor); break;
-				case ClassVisitorStatus.INVITED: Invited(aVisitor); break;
-				case ClassVisitorStatus.No_Response: NoResponse(aVisitor); break;
-				case ClassVisitorStatus.NO_CHAT: NoChat(aVisitor); break;
-				case ClassVisitorStatus.INVITE_ACCEPTED: InviteAccepted(aVisitor); break;
-				case ClassVisitorStatus.REQUESTED: Requested(aVisitor); break;
-				case ClassVisitorStatus.DCR: DCR(aVisitor); break;
-				case ClassVisitorStatus.Queueing: Queueing(aVisitor); break;
-				case ClassVisitorStatus.DECLINED: Declined(aVisitor); break;
-				case ClassVisitorStatus.ASSIGNED: Assigned(aVisitor); break;
-				case ClassVisitorStatus.QUEUE_RE_REQUESTED: ReRequested(aVisitor); break;
-				case ClassVisitorStatus.ACCEPTED: Accepted(aVisitor); break;
-				case ClassVisitorStatus.CANCELED: Canceled(aVisitor); break;
-				case ClassVisitorStatus.CHATING: Chatting(aVisitor); break;
-				case ClassVisitorStatus.FORWARDING: Forwarding(aVisitor); break;
-				case ClassVisitorStatus.CONFERENCE: Conference(aVisitor); break;
-				case ClassVisitorStatus.MONITORING: Monitoring(aVisitor); break;
-				case ClassVisitorStatus.CHAT_END: ChatEnd(aVisitor); break;
-				case ClassVisitorStatus.Redirected: Redirected(aVisitor); break;
-				case ClassVisitorStatus.Visior_Left: Left(aVisitor); break;
-				case ClassVisitorStatus.CONFERENCE_END: ConferenceEnd(aVisitor); break;
-				case ClassVisitorStatus.RequestCanceled: RequestCanceled(aVisitor); break;
-				case ClassVisitorStatus.ClosedOnQ: ClosedOnQ(aVisitor); break;
-				case ClassVisitorStatus.MonitorEndOwn: MonitorEndOwn(aVisitor); break;
+				case VisitorStatus.BROWSING: Browsing(aVisitor); break;
+				case VisitorStatus.BLOCKED: Blocked(aVisitor); break;
+				case VisitorStatus.INVITED: Invited(aVisitor); break;
+				case VisitorStatus.NO_RESPONSE: NoResponse(aVisitor); break;
+				case VisitorStatus.NO_CHAT: NoChat(aVisitor); break;
+				case VisitorStatus.INVITE_ACCEPTED: InviteAccepted(aVisitor); break;
+				case VisitorStatus.REQUESTED: Requested(aVisitor); break;
+				case VisitorStatus.DCR: DCR(aVisitor); break;
+				case VisitorStatus.QUEUING: Queueing(aVisitor); break;
+				case VisitorStatus.DECLINED: Declined(aVisitor); break;
+				case VisitorStatus.ASSIGNED: Assigned(aVisitor); break;
+				case VisitorStatus.RE_REQUEST: ReRequested(aVisitor); break;
+				case VisitorStatus.ACCEPTED: Accepted(aVisitor); break;
+				case VisitorStatus.CANCELED: Canceled(aVisitor); break;
+				case VisitorStatus.CHATTING: Chatting(aVisitor); break;
+				case VisitorStatus.FORWARDING: Forwarding(aVisitor); break;
+				case VisitorStatus.CONFERENCE: Conference(aVisitor); break;
+				case VisitorStatus.MONITORING: Monitoring(aVisitor); break;
+				case VisitorStatus.CHAT_END: ChatEnd(aVisitor); break;
+				case VisitorStatus.RE_DIRECTED: Redirected(aVisitor); break;
+				case VisitorStatus.VISITOR_HAS_LEFT: Left(aVisitor); break;
+				case VisitorStatus.CONFERENCE_END: ConferenceEnd(aVisitor); break;
+				case VisitorStatus.REQUEST_CANCELED: RequestCanceled(aVisitor); break;
+				case VisitorStatus.CLOSED_ON_Q: ClosedOnQ(aVisitor); break;
+				case VisitorStatus.MONITOR_END_OWN: MonitorEndOwn(aVisitor); break;
 			}
 			// Every status except MONITORING clears IsMonitoring, so MonitorEndOwn's true value
 			// lasts only until the next status update.
-			if (aVisitor.visitor_status != ClassVisitorStatus.MONITORING) { EnableDisableMonitor(aVisitor, false); }
+			if (aVisitor.visitor_status != VisitorStatus.MONITORING) { EnableDisableMonitor(aVisitor, false); }
 		}
 
 		private void ClosedOnQ(visitor_list aVisitor)
@@ -808,7 +808,7 @@ namespace RenmeLix.Process.Visitors
 				// The status itself is rewritten to MONITORING here, so later code that checks
 				// visitor_status (BuildValuesForList, the final EnableDisableMonitor call) treats
 				// the row as monitored.
-				aVisitor.visitor_status			= ClassVisitorStatus.MONITORING;
+				aVisitor.visitor_status			= VisitorStatus.MONITORING;
 				aVisitor.VisitorStatusOnList	= "F";
 				aVisitor.VisitorStatusText		= ClassMain.ObjVisitorStatusText.MONITORING;
 				return;
@@ -824,7 +824,7 @@ namespace RenmeLix.Process.Visitors
 					aVisitor.VisitorStatusOnList = "F";
 					aVisitor.VisitorStatusText = ClassMain.ObjVisitorStatusText.MONITORING;
 					// Only a CHATING status is rewritten; the row text and code change either way.
-					if (aVisitor.visitor_status == ClassVisitorStatus.CHATING) { aVisitor.visitor_status = ClassVisitorStatus.MONITORING; }
+					if (aVisitor.visitor_status == VisitorStatus.CHATTING) { aVisitor.visitor_status = VisitorStatus.MONITORING; }
 					// Registers the monitored chat in memory under this agent's own operator ID,
 					// not the chat owner's.
 					new ClassVisitorChatMain().AddMemory(aVisitor.visitor_id, aVisitor.chat_id, aVisitor.skill_id, ClassMain.gObjOperatorLogin.partner_id, ClassMain.gObjOperatorLogin.operator_id);

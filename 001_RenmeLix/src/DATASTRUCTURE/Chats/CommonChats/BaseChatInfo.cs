@@ -1,4 +1,3 @@
-using RenmeLix.Class;
 
 
 namespace RenmeLix.DATASTRUCTURE.Chats.CommonChats

@@ -4,15 +4,11 @@ using RenmeLix.Common;
 using RenmeLix.Data;
 using RenmeLix.Data.Chats;
 using RenmeLix.Data.Visitors;
-using RenmeLix.DATASTRUCTURE.AppVisitor;
 using RenmeLix.Process.AppParser;
 using RenmeLix.ServerCommunication;
 using RenmeLix.Common.Input;
 using RenmeLix.DATASTRUCTURE.Chats;
-using RenmeLix.DATASTRUCTURE.Operator;
-using RenmeLix.Process.ApplicationLog;
 using RenmeLix.Process.ApplicationPing;
-using RenmeLix.Process.Chats.TransferChat;
 
 namespace RenmeLix.Process.Chats.Conference
 {

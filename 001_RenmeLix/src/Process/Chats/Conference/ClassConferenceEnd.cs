@@ -8,7 +8,6 @@ using RenmeLix.Data;
 using RenmeLix.Data.Chats;
 using RenmeLix.Data.Visitors;
 
-using RenmeLix.DATASTRUCTURE.AppVisitor;
 using RenmeLix.DATASTRUCTURE.Chats;
 
 using RenmeLix.Process.AppParser;
@@ -16,8 +15,6 @@ using RenmeLix.Process.Notifications;
 using RenmeLix.Process.UserInterfaces;
 
 using RenmeLix.ServerCommunication;
-using RenmeLix.Process.ApplicationLog;
-using RenmeLix.DATASTRUCTURE.Operator;
 
 
 namespace RenmeLix.Process.Chats.Conference

@@ -7,7 +7,6 @@ using RenmeLix.Data;
 using RenmeLix.Data.Chats;
 using RenmeLix.Data.Visitors;
 
-using RenmeLix.DATASTRUCTURE.AppVisitor;
 
 using RenmeLix.Process.Notifications;
 using RenmeLix.Process.AppParser;

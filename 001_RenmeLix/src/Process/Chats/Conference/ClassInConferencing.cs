@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using RenmeLix.DATASTRUCTURE.COMMON;
 using RenmeLix.Process.UserInterfaces;
-using RenmeLix.Process.ServiceObjects;
 using RenmeLix.Process.ApplicationPing;
 using RenmeLix.Process.Login;
 using RenmeLix.Process.AppParser;
@@ -12,7 +11,6 @@ using RenmeLix.Common;
 using RenmeLix.Common.Input;
 using RenmeLix.Data;
 using RenmeLix.Data.Chats;
-using RenmeLix.Data.OperatorChats;
 using RenmeLix.Data.Skills;
 using RenmeLix.Data.Navigation;
 using RenmeLix.Data.Operators;

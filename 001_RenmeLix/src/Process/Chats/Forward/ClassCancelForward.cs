@@ -9,7 +9,6 @@ using RenmeLix.Common;
 using RenmeLix.Common.Input;
 using RenmeLix.Data;
 using RenmeLix.Data.Chats;
-using RenmeLix.Data.OperatorChats;
 using RenmeLix.Data.Skills;
 using RenmeLix.Data.Navigation;
 using RenmeLix.Data.Operators;

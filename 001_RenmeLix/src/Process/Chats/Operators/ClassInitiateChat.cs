@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using RenmeLix.Process.Base;
 using RenmeLix.ServerCommunication;
 using RenmeLix.Process.AppParser;
-using RenmeLix.DATASTRUCTURE.Operator;
 using RenmeLix.Common;
 using RenmeLix.Common.Input;
 

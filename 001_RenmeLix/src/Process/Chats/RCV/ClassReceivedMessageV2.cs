@@ -1,5 +1,4 @@
 using RenmeLix.Process.Base;
-using RenmeLix.Logging;
 using RenmeLix.Data.Chats;
 using RenmeLix.Process.Visitors;
 

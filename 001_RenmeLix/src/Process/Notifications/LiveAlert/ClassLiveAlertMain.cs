@@ -21,6 +21,8 @@ namespace RenmeLix.Process.Notifications.LiveAlert
             aFormLiveAlert.LoadAlertData(RenmeLix.Data.ClassDataContainer.CollectionLiveAlerts, ClassMain.gObjOperatorLogin.partner_id, ClassMain.gObjOperatorLogin.operator_id, Common.ServerAddress.OperatorLiveAlertDelete);
             // Modal: the call does not return until the alert window is closed.
             aFormLiveAlert.ShowDialog();
+            // Alerts marked read in the window are taken off the list; the toolbar count follows.
+            new RenmeLix.Process.CommonMessages.ClassCommonMessage1().UpdateAlertCount();
         }
     }
 }

@@ -62,7 +62,7 @@ namespace RenmeLix.Process.UserInterfaces.Operators
                 // Finds the top-level main menu tagged as the Status menu.
                 foreach (ToolStripMenuItem item in ClassApplicationInterface.gMainMenus.OfType<ToolStripMenuItem>())
                 {
-                    if (item.Tag != null && item.Tag.Equals(Common.MainMenu.ItemStatus))
+                    if (item.Tag != null && item.Tag.Equals(Common.MainMenu.Status))
                     {
                         m = item;
                         break;

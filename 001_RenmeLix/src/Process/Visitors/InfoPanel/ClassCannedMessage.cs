@@ -3,7 +3,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
     /// <summary>
     /// Info panel handler for canned messages; ShowCannedMessage takes no action.
     /// </summary>
-    class ClassCannedMessage
+    class ClassInfoPanelCannedMessage
     {
         internal void ShowCannedMessage()
         {

@@ -155,7 +155,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
             {
                 foreach (var FieldItem in GFieldName)
                 {
-                    foreach (var TempHtmlElement in ClassMain.TempInfoWebBrowser.Document.All.GetElementsByName(FieldItem))
+                    foreach (System.Windows.Forms.HtmlElement TempHtmlElement in ClassMain.TempInfoWebBrowser.Document.All.GetElementsByName(FieldItem))
                     {
                         switch (TempHtmlElement.Id)
                         {

@@ -6,8 +6,6 @@ using System.Threading;
 using RenmeLix.Common;
 using RenmeLix.Data;
 using RenmeLix.Data.Visitors;
-using LiveChatApplication.Gui;
-using RenmeLix.Process.Visitors.Common;
 
 namespace RenmeLix.Process.Visitors.InfoPanel
 {
@@ -80,7 +78,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
         {
             // Refreshes only when the Navigation tab is showing, and passes false so the
             // repeated-tab check can still apply.
-            if (ClassApplicationInterface.ObjTabControlInfoPanel.SelectedTab.Tag.Equals(InfoPanelTabPage.InfoPanelNavigation))
+            if (ClassApplicationInterface.ObjTabControlInfoPanel.SelectedTab.Tag.Equals(InfoPanelTabPage.InfoPanelNavigations))
             {
                 InfoPanelSelectTab(false);
             }
@@ -128,32 +126,32 @@ namespace RenmeLix.Process.Visitors.InfoPanel
             // The switch below still loads the tab captured earlier.
             if (CheckPreviousTabSelected((InfoPanelTabPage)ClassApplicationInterface.ObjTabControlInfoPanel.SelectedTab.Tag) && !IsSelected)
             {
-                ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(InfoPanelTabPage.VisitorInformation);
+                ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(InfoPanelTabPage.InfoPanelInformation);
             }
 
             switch (llastSelectedTab)
             {
-                case InfoPanelTabPage.VisitorInformation:
+                case InfoPanelTabPage.InfoPanelInformation:
                     WriteMessage(new ClassInformation().BrowserInformation(new ClassInformation().GetInformationData()));
                     break;
-                case InfoPanelTabPage.InfoPanelNavigation:
+                case InfoPanelTabPage.InfoPanelNavigations:
                     WriteMessage(new ClassNavigation().NavigationInformation());
                     break;
-                case InfoPanelTabPage.Contacts:
+                case InfoPanelTabPage.InfoPanelContacts:
                     new ClassContactsV2().ContactsV2();
                     break;
-                case InfoPanelTabPage.History:
+                case InfoPanelTabPage.InfoPanelHistory:
                     // Set just before the thread starts; every other tab leaves it false.
                     ClassMain.IsNavigating = true;
                     DoWorkThread();
                     break;
-                case InfoPanelTabPage.Survey:
+                case InfoPanelTabPage.InfoPanelSurvey:
                     DoWorkThread();
                     break;
-                case InfoPanelTabPage.Tickets:
+                case InfoPanelTabPage.InfoPanelTickets:
                     DoWorkThread();
                     break;
-                case InfoPanelTabPage.Geomap:
+                case InfoPanelTabPage.InfoPanelGeoMap:
                     DoWorkThread();
                     break;
                 default:
@@ -189,13 +187,13 @@ namespace RenmeLix.Process.Visitors.InfoPanel
         {
             switch (infoPanelTabPage)
             {
-                case InfoPanelTabPage.VisitorInformation:
+                case InfoPanelTabPage.InfoPanelInformation:
                     LastSelectedTab = infoPanelTabPage;
                     break;
-                case InfoPanelTabPage.Contacts:
+                case InfoPanelTabPage.InfoPanelContacts:
                     LastSelectedTab = infoPanelTabPage;
                     break;
-                case InfoPanelTabPage.InfoPanelNavigation:
+                case InfoPanelTabPage.InfoPanelNavigations:
                     LastSelectedTab = infoPanelTabPage;
                     break;
                 default:
@@ -231,31 +229,31 @@ namespace RenmeLix.Process.Visitors.InfoPanel
         {
             switch (tmpTag)
             {
-                case InfoPanelTabPage.VisitorInformation:
+                case InfoPanelTabPage.InfoPanelInformation:
                     Console.WriteLine(DateTime.Now.ToString("hh:mm:ss") + " :Information");
                     WriteMessage(new ClassInformation().BrowserInformation(new ClassInformation().GetInformationData()));
                     break;
-                case InfoPanelTabPage.InfoPanelNavigation:
+                case InfoPanelTabPage.InfoPanelNavigations:
                     WriteMessage(new ClassNavigation().NavigationInformation());
                     Console.WriteLine(DateTime.Now.ToString("hh:mm:ss") + " :Navigation");
                     break;
-                case InfoPanelTabPage.Contacts:
+                case InfoPanelTabPage.InfoPanelContacts:
                     new ClassContactsV2().ContactsV2();
                     Console.WriteLine(DateTime.Now.ToString("hh:mm:ss") + " :ContactsV2");
                     break;
-                case InfoPanelTabPage.History:
+                case InfoPanelTabPage.InfoPanelHistory:
                     new ClassHistoryV2().DoVisitorHistoryV2();
                     Console.WriteLine(DateTime.Now.ToString("hh:mm:ss") + " :History");
                     break;
-                case InfoPanelTabPage.Survey:
+                case InfoPanelTabPage.InfoPanelSurvey:
                     new ClassSurveyV2().SurveyV2();
                     Console.WriteLine(DateTime.Now.ToString("hh:mm:ss") + " :Survey");
                     break;
-                case InfoPanelTabPage.Tickets:
+                case InfoPanelTabPage.InfoPanelTickets:
                     new ClassTickets().Tickets();
                     Console.WriteLine(DateTime.Now.ToString("hh:mm:ss") + " :Tickets");
                     break;
-                case InfoPanelTabPage.Geomap:
+                case InfoPanelTabPage.InfoPanelGeoMap:
                     new ClassGeoMap().GeoMap();
                     Console.WriteLine(DateTime.Now.ToString("hh:mm:ss") + " :GeoMap");
                     break;
@@ -275,18 +273,18 @@ namespace RenmeLix.Process.Visitors.InfoPanel
             {
                 switch (llastSelectedTab)
                 {
-                    case InfoPanelTabPage.History:
+                    case InfoPanelTabPage.InfoPanelHistory:
                         InvokeData(new ClassHistoryV2().DoVisitorHistoryV2());
                         Console.WriteLine(DateTime.Now.ToString("hh:mm:ss") + " :History");
                         break;
-                    case InfoPanelTabPage.Survey:
+                    case InfoPanelTabPage.InfoPanelSurvey:
                         InvokeData(new ClassSurveyV2().SurveyV2());
                         break;
-                    case InfoPanelTabPage.Tickets:
+                    case InfoPanelTabPage.InfoPanelTickets:
                         new ClassTickets().Tickets();
                         Console.WriteLine(DateTime.Now.ToString("hh:mm:ss") + " :Tickets");
                         break;
-                    case InfoPanelTabPage.Geomap:
+                    case InfoPanelTabPage.InfoPanelGeoMap:
                         new ClassGeoMap().GeoMap();
                         Console.WriteLine(DateTime.Now.ToString("hh:mm:ss") + " :GeoMap");
                         break;

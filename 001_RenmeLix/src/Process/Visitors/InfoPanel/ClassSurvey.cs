@@ -7,9 +7,7 @@ using System.Drawing;
 using RenmeLix.Data.Survey;
 using RenmeLix.Common;
 using RenmeLix.Process.Visitors.InfoPanel;
-using Shared;
 using RenmeLix.ServerCommunication;
-using RenmeLix.Common.Template;
 
 
 namespace RenmeLix.Process.Visitors.InfoPanel

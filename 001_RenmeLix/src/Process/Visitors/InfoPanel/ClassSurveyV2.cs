@@ -13,7 +13,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
 
     class ClassSurveyV2
     {
-        List<ClassSurvey> obj11;
+        List<Data.Survey.ClassSurvey> obj11;
 
         internal void Temp()
         {
@@ -55,7 +55,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
 
                 bool SurveyExists = false;
 
-                foreach (ClassSurvey tmpSurvey in obj11.OrderBy(t => t.survey_type))
+                foreach (Data.Survey.ClassSurvey tmpSurvey in obj11.OrderBy(t => t.survey_type))
                 {
                     if (tmpSurvey.survey_type == 1)
                     {
@@ -91,16 +91,16 @@ namespace RenmeLix.Process.Visitors.InfoPanel
         {
             string res = "[{\"survey_master_id\":544,\"partner_id\":4227,\"visitor_id\":14976,\"session_id\":16214,\"contact_id\":0,\"chat_id\":0,\"ticket_id\":0,\"survey_id\":30,\"skill_id\":7,\"survey_type\":1,\"survey_comments\":\"\",\"survey_name\":\"Service - prchat\",\"survey_title\":\"Please Attend the Prechat survey - service\",\"survey_description\":\"Please Attend the Prechat survey - service\",\"submited_on\":\"May 27, 2014 7:22:03 AM\",\"surveyResult\":[{\"survey_master_id\":544,\"question_id\":62,\"result1\":false,\"result2\":false,\"result3\":false,\"result4\":true,\"result5\":false}],\"surveyQuestion\":[{\"partner_id\":4227,\"question_id\":60,\"survey_id\":30,\"positions\":60,\"question_type\":1,\"is_optional\":true,\"question_name\":\"Are you using the tordalia free trial ?\",\"choice1\":\"Yes\",\"choice2\":\"No\",\"choice3\":\"\",\"choice4\":\"\",\"choice5\":\"\",\"comments\":\"Comments\"},{\"partner_id\":4227,\"question_id\":61,\"survey_id\":30,\"positions\":61,\"question_type\":2,\"is_optional\":true,\"question_name\":\"You have any issues in tordalia free trial ?\",\"choice1\":\"Monitoring\",\"choice2\":\"Forward chat\",\"choice3\":\"Conference\",\"choice4\":\"Queing\",\"choice5\":\"\",\"comments\":\"Comments\"},{\"partner_id\":4227,\"question_id\":62,\"survey_id\":30,\"positions\":62,\"question_type\":3,\"is_optional\":false,\"question_name\":\"Give the feedback and rating our software .\",\"choice1\":\"Poor\",\"choice2\":\"Excellent\",\"choice3\":\"1\"}]}]";
 
-            List<ClassSurvey> objSurvey = new ClassJSONParser().ParseSurveyData(res);
+            List<Data.Survey.ClassSurvey> objSurvey = new ClassJSONParser().ParseSurveyData(res);
 
-            foreach (ClassSurvey tmpSurvey in objSurvey.OrderBy(t => t.survey_type))
+            foreach (Data.Survey.ClassSurvey tmpSurvey in objSurvey.OrderBy(t => t.survey_type))
             {
                 DoSurveyQuestion(tmpSurvey, new StringBuilder());
             }
 
         }
 
-        void DoSurveyQuestion(ClassSurvey tmpSurvey, StringBuilder SBSurvey)
+        void DoSurveyQuestion(Data.Survey.ClassSurvey tmpSurvey, StringBuilder SBSurvey)
         {
             List<string> tmpSurveyQuestion = new List<string>();
             foreach (surveyQuestion tmp in tmpSurvey.surveyQuestion)
@@ -199,7 +199,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
             return tmpOutput;
         }
 
-        int[] GetMultipleAnswer(surveyQuestion tmp1, ClassSurvey tmpSurvey)
+        int[] GetMultipleAnswer(surveyQuestion tmp1, Data.Survey.ClassSurvey tmpSurvey)
         {
             List<surveyResult> tmpSR = GetSurveyResults(tmp1, tmpSurvey);
             int[] tmp2 = new int[5];
@@ -262,7 +262,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
             return tmpOutput;
         }
 
-        int GetSingleAnswer(surveyQuestion tmp1, ClassSurvey tmpSurvey)
+        int GetSingleAnswer(surveyQuestion tmp1, Data.Survey.ClassSurvey tmpSurvey)
         {
             try
             {
@@ -303,7 +303,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
             return 0;
         }
 
-        List<surveyResult> GetSurveyResults(surveyQuestion tmp1, ClassSurvey tmpSurvey)
+        List<surveyResult> GetSurveyResults(surveyQuestion tmp1, Data.Survey.ClassSurvey tmpSurvey)
         {
             return tmpSurvey.surveyResult.Where(t => t.question_id == tmp1.question_id).ToList();
         }

@@ -1,12 +1,8 @@
 using RenmeLix.Data.Visitors;
 using System.Windows.Forms;
 using RenmeLix.Common;
-using Shared;
 using RenmeLix.ServerCommunication;
 using RenmeLix.Common.Input;
-using RenmeLix.Template.CommonControls;
-using RenmeLix.Common.Template;
-using RenmeLix.Process.Chat;
 using System.Web.UI;
 
 

@@ -3,8 +3,6 @@ using System.Collections;
 using RenmeLix.USERINTERFACE;
 using RenmeLix.Data.Settings;
 using RenmeLix.Data;
-using RenmeLix.Data.QualityAnalyzerObjects;
-using RenmeLix.Process.Visitors.Callback;
 
 namespace RenmeLix.Process.Visitors.QA
 {

@@ -4,7 +4,6 @@ using RenmeLix.USERINTERFACE;
 using RenmeLix.DATASTRUCTURE;
 using RenmeLix.Process.Visitors.QA;
 using RenmeLix.Data.Settings;
-using RenmeLix.Data.QualityAnalyzerObjects;
 
 namespace RenmeLix.Process.Visitors.QA
 {
@@ -19,7 +18,7 @@ namespace RenmeLix.Process.Visitors.QA
         {
             try
             {
-                string[] ChatId_SessionId = Chats.ClassVisitorChatMain.GetThisVisitorChatID(ClassMain.ListPanelSelectedVisitorID);
+                int ChatId_SessionId = Chats.ClassVisitorChatMain.GetThisVisitorChatID(ClassMain.ListPanelSelectedVisitorID);
                 Panel PanelQA = ClassMain.G_OBJ_MAIN_WINDOW.InitializeQAForm();
                 Data.Visitors.visitor_list ObjVisitor = Data.Visitors.VisitorData.GetThisVisitor(ClassMain.ListPanelSelectedVisitorID);
                 

@@ -1,0 +1,28 @@
+using EnCryptDecrypt;
+using Validation;
+using Xunit;
+
+namespace Tests
+{
+    // The small libraries that the launcher and the console share.
+    public class LibraryTests
+    {
+        [Fact]
+        public void RegistryValueEncryptionRoundTrips()
+        {
+            var crypt = new Cls_EnCryptDecrypt();
+            string stored = crypt.Encrypt("secret pass");
+            Assert.NotEqual("secret pass", stored);
+            Assert.Equal("secret pass", crypt.Decrypt(stored));
+        }
+
+        [Fact]
+        public void IsAlphaNumericIsTrueForTextWithSpecialCharacters()
+        {
+            // The launcher's login form refuses a field when this returns true.
+            var check = new Cls_Validations();
+            Assert.True(check.IsAlphaNumeric("ab c"));
+            Assert.False(check.IsAlphaNumeric("abc12"));
+        }
+    }
+}
