@@ -63,7 +63,7 @@ namespace RenmeLix.WINDOW
                 MessageBox.Show("Please Select any Reason");
                 DialogResult = DialogResult.Retry;
             }
-            else if (!ValidateIP())
+            else if (TextBoxIP.Visible && !ValidateIP())
             {
                 MessageBox.Show("Please give valid IP Address.");
                 TextBoxIP.Focus();
@@ -93,6 +93,13 @@ namespace RenmeLix.WINDOW
             }
             else
                 return null;
+        }
+
+        // The session form (FormIgnoreVisitor): the same window without the IP address.
+        public BlockVisitor ShowSessionForm(List<RenmeLix.Common.ComboBoxItem> aReasonCode)
+        {
+            label1.Visible = TextBoxIP.Visible = false;
+            return ShowForm(aReasonCode);
         }
 
         private bool ValidateIP()

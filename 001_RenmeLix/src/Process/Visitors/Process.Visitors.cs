@@ -228,7 +228,7 @@ namespace RenmeLix.Process.Visitors
             }
 
             // The form's result is returned as it is.
-            return Obj.ShowForm(tmpListReasonCode);
+            return Obj.ShowSessionForm(tmpListReasonCode);
         }
 
         internal DATASTRUCTURE.BlockVisitor ShowIgnoreVisitorIP()

@@ -144,7 +144,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
            
             foreach (Data.HistoryChatMessageList history in obj11.chatmessage_list)
             {
-                SBChat.Append(WebUtility.HtmlEncode(history.senderType == 0 ? gVisitorName : aOpName) + "(" + ClassCommonProcess.ServerTimeToLocal(history.added_on).ToString("hh:mm:ss tt") + "): " + WebUtility.HtmlEncode(history.message) + "</br>");
+                SBChat.Append(WebUtility.HtmlEncode(history.senderType == 1 ? gVisitorName : aOpName) + "(" + ClassCommonProcess.ServerTimeToLocal(history.added_on).ToString("hh:mm:ss tt") + "): " + WebUtility.HtmlEncode(history.message) + "</br>");
             }
 
             return GetChatRow(SBChat.ToString());
