@@ -302,7 +302,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
                     case "zipcode":
                         FieldName.Add(TmpclsSiteSettings.fieldName);
                         FieldText.Add(TmpclsSiteSettings.promptAs);
-                        FieldValue.Add(Tmpvisitor.email_id);
+                        FieldValue.Add(Tmpvisitor.zipcode);
                         break;
 
                     case "company_name":
@@ -400,7 +400,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
                 case "custom_field9":
                     FieldName.Add(aFieldName);
                     FieldPrompt.Add(aFieldText);
-                    FieldValue.Add(Tmpvisitor.custom_field1);
+                    FieldValue.Add(Tmpvisitor.custom_field9);
                     break;
 
                 case "custom_field10":
