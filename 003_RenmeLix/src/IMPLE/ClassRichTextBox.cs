@@ -504,7 +504,7 @@ namespace RenmeLix.IMPLE
         {
             // The control's base font takes the restored selection font so that typing into the
             // now-empty box keeps that style.
-            gRichTextBox.Font = gRichTextBox.SelectionFont;
+            gRichTextBox.Font = tmpFont;
             gRichTextBox.ForeColor = tmpFontColor;
         }
 

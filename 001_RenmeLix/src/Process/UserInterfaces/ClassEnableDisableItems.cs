@@ -273,6 +273,8 @@ namespace RenmeLix.Process.UserInterfaces
 
             ClassApplicationInterface.gSendButtonChatPanel.Enabled = IsSendEnabled;
             ClassApplicationInterface.gObjChatPanelRichTextBox.Enabled = IsSendEnabled;
+            // A writable editor is armed for the operator's typing notice (EventsChatPanel).
+            if (IsSendEnabled) { EventHandlers.EventsChatPanel.EnableTextChanged(); } else { EventHandlers.EventsChatPanel.DisableTextChanged(); }
             ClassApplicationInterface.gMonitorMsgToVisitorChatPanel.Visible = IsMonitor;
         }
 
