@@ -748,6 +748,16 @@ namespace ChatServer
         {
             Operator op = LoggedIn(aRequest.Params, "operator_id");
             Visitor visitor = State.GetVisitor(Json.Int(aRequest.Params, "visitor_id"));
+            // A request to the skill (7) declined by an operator is refused (10): its chat ends.
+            if (op != null && visitor != null && visitor.Status == VisitorStatus.REQUESTED && State.GetChat(visitor.ChatID) != null)
+            {
+                State.GetChat(visitor.ChatID).IsEnded = true;
+                State.GetChat(visitor.ChatID).EndedOn = Now;
+                visitor.OperatorID = op.OperatorID;
+                visitor.Status = VisitorStatus.DECLINED;
+                Touch(visitor);
+                return Confirmation("OK", visitor.Status, op.OperatorID, visitor, visitor.ChatID);
+            }
             if (op == null || visitor == null || visitor.OperatorID != op.OperatorID
                 || (visitor.Status != VisitorStatus.ASSIGNED && visitor.Status != VisitorStatus.DCR))
             {
