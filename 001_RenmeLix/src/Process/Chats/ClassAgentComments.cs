@@ -12,6 +12,9 @@ namespace RenmeLix.Process.Chats
         internal void UISettings()
         {
             new ClassChatPanelSettings().UISettings(Common.ChatPanelTabControl.TabAgentComment);
+            // The comment is written in the chat editor and sent with its Send button (EventsChatPanel).
+            ClassApplicationInterface.gSendButtonChatPanel.Enabled = true;
+            ClassApplicationInterface.gObjChatPanelRichTextBox.Enabled = true;
         }
 
         /// <summary>

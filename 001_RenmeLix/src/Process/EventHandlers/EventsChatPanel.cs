@@ -173,7 +173,12 @@ namespace RenmeLix.Process.EventHandlers
 
         private void gButtonSend_Click(object sender, EventArgs e)
         {
-            // send button
+            // send button; with the Agent Comments tab selected the text is the agent's comment
+            if (ClassApplicationInterface.ObjTabControlChatPanel.SelectedTab != null && ChatPanelTabControl.TabAgentComment.Equals(ClassApplicationInterface.ObjTabControlChatPanel.SelectedTab.Tag))
+            {
+                OperatorComments();
+                return;
+            }
             ClassInChatting.SendButtonClick();
         }
 
@@ -382,13 +387,13 @@ namespace RenmeLix.Process.EventHandlers
         {
             // When the selected visitor has no chat in HashChats, fixed values are sent in place
             // of the visitor and chat ids.
-            if (!ClassDataContainer.HashChats.ContainsKey(ClassMain.ListPanelSelectedVisitorID))
+            if (!ClassDataContainer.HashChats.ContainsKey(ClassVisitorChatMain.GetThisVisitorChatID(ClassMain.ListPanelSelectedVisitorID)))
             {
                 new ClassAgentComments().AgentComments(28, 19, ClassMain.G_OBJ_MAIN_WINDOW.GetMessage(), "MySearchKeyword"); // agent comments 
             }
             else
             {
-                new ClassAgentComments().AgentComments(ClassMain.ListPanelSelectedVisitorID, ClassDataContainer.HashChats[ClassMain.ListPanelSelectedVisitorID].chat_id, ClassMain.G_OBJ_MAIN_WINDOW.GetMessage(), "MySearchKeyword"); // agent comments 
+                new ClassAgentComments().AgentComments(ClassMain.ListPanelSelectedVisitorID, ClassDataContainer.HashChats[ClassVisitorChatMain.GetThisVisitorChatID(ClassMain.ListPanelSelectedVisitorID)].chat_id, ClassMain.G_OBJ_MAIN_WINDOW.GetMessage(), "MySearchKeyword"); // agent comments 
             }
 
         }
