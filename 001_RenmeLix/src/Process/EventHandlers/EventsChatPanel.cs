@@ -180,6 +180,10 @@ namespace RenmeLix.Process.EventHandlers
                 return;
             }
             ClassInChatting.SendButtonClick();
+            // As after Enter: the next message raises its own typing notice.
+            EnableTextChanged();
+            ClassApplicationInterface.gObjChatPanelRichTextBox.TextChanged -= new EventHandler(gObjChatPanelRichTextBox_TextChanged);
+            ClassApplicationInterface.gObjChatPanelRichTextBox.TextChanged += new EventHandler(gObjChatPanelRichTextBox_TextChanged);
         }
 
         private void TabControlChatPanel_SelectedIndexChanged(object sender, EventArgs e)
