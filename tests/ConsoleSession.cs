@@ -1,0 +1,104 @@
+extern alias RenmeLixExe;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Web.Script.Serialization;
+using ChatServer;
+using RenmeLixExe::RenmeLix.Process;
+using RenmeLixExe::RenmeLix.Process.ApplicationPing;
+using RenmeLixExe::RenmeLix.Data.Operators;
+using RenmeLixExe::RenmeLix.Process.Logout;
+using Xunit;
+
+namespace Tests
+{
+    // One console for the whole test run, started the way the launcher starts it: the stand-in
+    // server in-process on a free port, then the console's own start (ClassMain) with the seven
+    // arguments on an STA thread. ClassMain keeps its state in static fields, so a process holds
+    // one console only; the tests that need it share it through the "Console" collection.
+    [CollectionDefinition("Console")]
+    public class ConsoleCollection : ICollectionFixture<ConsoleSession>
+    {
+    }
+
+    public sealed class ConsoleSession : IDisposable
+    {
+        public readonly ChatServerHost Server;
+        private readonly Thread ConsoleThread;
+
+        public ConsoleSession()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Server = new ChatServerHost(port, ChatServerHost.DefaultSeedPath(), null) { Log = Console.Out };
+            Server.Start();
+
+            string[] args = { "10001", "alice", "alice1", "1", Server.AppUrl, Server.WebUrl, Server.ControlPanelUrl };
+            // Mono's Windows Forms posts BackgroundWorker progress (the ping's results) to the
+            // thread that first made its synchronization context: make it on the console's thread.
+            ConsoleThread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                new ClassMain(args);
+            }) { IsBackground = true };
+            ConsoleThread.SetApartmentState(ApartmentState.STA);
+            ConsoleThread.Start();
+            if (!SpinWait.SpinUntil(() => ClassMain.IsApplicationLoaded && ClassMain.G_OBJ_MAIN_WINDOW.Visible, 90000))
+            {
+                throw new TimeoutException("The console's main window did not open.");
+            }
+        }
+
+        // Runs on the console's UI thread, as a click or a ping result does.
+        public T Ui<T>(Func<T> aWork)
+        {
+            return (T)ClassMain.G_OBJ_MAIN_WINDOW.Invoke(aWork);
+        }
+
+        public void Ui(Action aWork)
+        {
+            ClassMain.G_OBJ_MAIN_WINDOW.Invoke(aWork);
+        }
+
+        // Waits, checking on the UI thread, until the condition holds (the ping runs every 3 s).
+        public bool WaitFor(Func<bool> aCondition, int aMilliseconds = 20000)
+        {
+            return SpinWait.SpinUntil(() => { Thread.Sleep(200); return Ui(aCondition); }, aMilliseconds);
+        }
+
+        // The stand-in's control interface: plays a visitor, or reads the state.
+        public Dictionary<string, object> Control(string aAction, string aJson = "{}")
+        {
+            var request = (HttpWebRequest)WebRequest.Create(Server.BaseUrl + "control/" + aAction);
+            byte[] data = Encoding.UTF8.GetBytes(aJson);
+            request.Method = "POST";
+            request.ContentLength = data.Length;
+            using (Stream stream = request.GetRequestStream())
+            {
+                stream.Write(data, 0, data.Length);
+            }
+            using (var response = request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream()))
+            {
+                return (Dictionary<string, object>)new JavaScriptSerializer().DeserializeObject(reader.ReadToEnd());
+            }
+        }
+
+        // Logs out through the console's own logout (no confirmation asked), which stops its
+        // threads and closes the main window; then stops the stand-in.
+        public void Dispose()
+        {
+            ClassMain.G_OBJ_MAIN_WINDOW.BeginInvoke((Action)(() =>
+                new ClassLogout().ProcessLogout(ClassMain.gObjOperatorLogin, ApplicationCloseMode.ApplicationClose)));
+            ConsoleThread.Join(30000);
+            SpinWait.SpinUntil(() => !ProcessPing.gPingWorker.IsBusy, 10000);
+            Server.Dispose();
+        }
+    }
+}
