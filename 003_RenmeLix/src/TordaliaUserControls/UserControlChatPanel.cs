@@ -622,7 +622,7 @@ namespace RenmeLix.TordaliaUserControls
 
        internal string GetHTMLText()
        {
-           return WebBrowserChatPanel.Document.Body.InnerHtml;
+           return WebBrowserChatPanel.Document == null ? string.Empty : WebBrowserChatPanel.Document.Body.InnerHtml;
        }
 
         private void timer1_Tick(object sender, EventArgs e)

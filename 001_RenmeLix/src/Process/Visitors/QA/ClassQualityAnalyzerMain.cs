@@ -23,9 +23,7 @@ namespace RenmeLix.Process.Visitors.QA
                 Data.Visitors.visitor_list ObjVisitor = Data.Visitors.VisitorData.GetThisVisitor(ClassMain.ListPanelSelectedVisitorID);
                 
 
-                // The visitor id is passed in the chat id slot, so ClassRootQA.chat_id ends up
-                // holding the visitor id.
-                LoadQualityAnalyzerData Obj = new LoadQualityAnalyzerData(PanelQA, ObjVisitor.visitor_id, ObjVisitor.skill_id);
+                LoadQualityAnalyzerData Obj = new LoadQualityAnalyzerData(PanelQA, ChatId_SessionId, ObjVisitor.skill_id);
                 Obj.InitializeControls(Data.ClassDataContainer.HashVisitors[ClassMain.ListPanelSelectedVisitorID].skill_id);
                 if (ClassMain.G_OBJ_MAIN_WINDOW.ShowQA(ClassMain.G_OBJ_MAIN_WINDOW.GetChatText())==DialogResult.OK)
                 {
