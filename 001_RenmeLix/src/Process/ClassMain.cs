@@ -1181,11 +1181,11 @@ namespace RenmeLix.Process
         {
             try
             {
+                gHTTPApps = new HttpApplication();
                 TempWebBrowser = new WebBrowser();
                 TempWebBrowser.Url = new Uri("about:blank;", UriKind.Absolute);
                 TempWebBrowser.Document.Write("--");
                 gHtmlDocument = TempWebBrowser.Document;
-                gHTTPApps = new HttpApplication();
             }
             catch (Exception ex)
             {

@@ -503,8 +503,9 @@ namespace RenmeLix.IMPLE
         private void SetFontStyle()
         {
             // The control's base font takes the restored selection font so that typing into the
-            // now-empty box keeps that style.
-            gRichTextBox.Font = gRichTextBox.SelectionFont;
+            // now-empty box keeps that style. (tmpFont, just restored to SelectionFont: Mono's
+            // SelectionFont getter throws after Clear() while the last selection is still held.)
+            gRichTextBox.Font = tmpFont;
             gRichTextBox.ForeColor = tmpFontColor;
         }
 

@@ -451,7 +451,10 @@ namespace RenmeLix.TordaliaUserControls
                WebBrowserChatPanel.Document.OpenNew(true);   
            }
                      
-           WebBrowserChatPanel.Document.Write(aText);           
+           if (WebBrowserChatPanel.Document != null)
+           {
+               WebBrowserChatPanel.Document.Write(aText);
+           }
        }
 
        internal  void WebBrowserScroll()
