@@ -383,7 +383,9 @@ namespace RenmeLix.Process.CommonMessages
         {
             ClassMain.G_OBJ_MAIN_WINDOW.ShowAlertMessage("ERROR : YOU ARE LOGGED IN ANOTHER APPLICATION :-() ");
             // Unlike DoCloseApplication, this stops threads and closes operator chats but does not
-            // set IsStopApplication, so the window stays open.
+            // set IsStopApplication, so the window stays open. The logout flag is set first, as
+            // ProcessLogout does, so the aborted send thread returns instead of suspending again.
+            ClassMain.IsApplicationLogoutCalled = true;
             new ClassLogout().StopAllThread();
             new ClassOperator2OperatorChat().CloseAllOperatorsChat();
         }
