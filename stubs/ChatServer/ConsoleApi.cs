@@ -467,7 +467,7 @@ namespace ChatServer
             var watched = WatchedIDs(aOperator, null);
             var visitors = State.Visitors.Values.Where(t => t.Status != VisitorStatus.VISITOR_HAS_LEFT && Sees(aOperator, t, watched)).ToList();
             var offline = State.OfflineMessages.Where(t => t.ReceiverID == id && !t.IsRead).ToList();
-            var lastLog = State.ActivityLog.LastOrDefault(t => Json.Int(t, "operator_id") == id);
+            var lastLog = State.ActivityLog.LastOrDefault(t => Json.Int(t, "operator_id") == id && Json.Str(t, "kind") != "OperatorPostActivityLiveUpdate");
 
             return Json.Obj(
                 "response_status", 1,
