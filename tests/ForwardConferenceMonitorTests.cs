@@ -125,6 +125,22 @@ namespace Tests
         }
 
         [Fact]
+        public void BobCancelsHisWaitingForwardAndAlicesPromptCloses()
+        {
+            LogIn("bob", "bob123");
+            int[] ids = Request(5, 3);
+            AsOperator("OperatorAcceptChat", "{\"partner_id\":1,\"operator_id\":3,\"visitor_id\":" + ids[0] + "}");
+            string forward = "{\"partner_id\":1,\"sender_id\":3,\"skill_id\":5,\"reciver_id\":2,\"receiver_id\":2,\"visitor_id\":" + ids[0] + ",\"message\":\"\",\"chat_id\":" + ids[1] + "}";
+            AsOperator("OperatorForwardRequest", forward);
+            Assert.True(Session.WaitFor(() => Application.OpenForms.OfType<FormMessageBox>().Any(f => f.Visible)));
+
+            AsOperator("OperatorForwardDecline", forward);
+            Assert.True(Session.WaitFor(() => !Application.OpenForms.OfType<FormMessageBox>().Any(f => f.Visible)));
+            Assert.False(ClassMain.gObjOperatorLogin.MyChatDetails.Exists(t => t.VisitorID == ids[0]));
+            Assert.Equal(3, Chat(ids[1])["owner_id"]);
+        }
+
+        [Fact]
         public void ConferenceFromTheChatToolbarIsJoinedByBobAndEndedFromTheChatMenu()
         {
             LogIn("bob", "bob123");
