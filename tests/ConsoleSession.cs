@@ -20,7 +20,8 @@ namespace Tests
     // server in-process on a free port, then the console's own start (ClassMain) with the seven
     // arguments on an STA thread. ClassMain keeps its state in static fields, so a process holds
     // one console only; the tests that need it share it through the "Console" collection
-    // ([Collection("Console")] on the test class, ConsoleSession in its constructor). A test
+    // ([Collection("Console")] and [Trait("Session", "Console")] on the test class, ConsoleSession
+    // in its constructor; the trait runs them in a process of their own). A test
     // leaves the console as it found it: logged in as alice, Available, no chat open (end the
     // chats it opened); a job that ends the session (logout, forced log-off) is tested through
     // its own steps without ending this one. The runner runs without app domains

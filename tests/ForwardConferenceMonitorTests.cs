@@ -17,6 +17,7 @@ namespace Tests
     // shared session); bob and carol are played through the stand-in with requests shaped like
     // the console's own (operatorparams={json}).
     [Collection("Console")]
+    [Trait("Session", "Console")]
     public class ForwardConferenceMonitorTests
     {
         private readonly ConsoleSession Session;
