@@ -101,6 +101,12 @@ namespace Tests
             Assert.Equal("Corinna", visitor["first_name"]);
             Assert.Equal("cora@mail.example", visitor["email_id"]);
             Assert.Contains(State("contact_notes"), t => (string)t["adminNotes"] == "Prefers e-mail");
+
+            // The ping brings the change; the contacts view then shows the new name and the note.
+            Assert.True(Session.WaitFor(() => ClassDataContainer.HashVisitors[id].admin_note));
+            ClickVisitorMenu(MenuVisitor.Contacts);
+            Assert.Contains("Corinna", Browser.LastPage);
+            Assert.Contains("Prefers e-mail", Browser.LastPage);
         }
 
         [Fact]
