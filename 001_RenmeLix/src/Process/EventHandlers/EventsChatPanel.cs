@@ -177,9 +177,11 @@ namespace RenmeLix.Process.EventHandlers
             if (ClassApplicationInterface.ObjTabControlChatPanel.SelectedTab != null && ChatPanelTabControl.TabAgentComment.Equals(ClassApplicationInterface.ObjTabControlChatPanel.SelectedTab.Tag))
             {
                 OperatorComments();
-                return;
             }
-            ClassInChatting.SendButtonClick();
+            else
+            {
+                ClassInChatting.SendButtonClick();
+            }
             // As after Enter: the next message raises its own typing notice.
             EnableTextChanged();
             ClassApplicationInterface.gObjChatPanelRichTextBox.TextChanged -= new EventHandler(gObjChatPanelRichTextBox_TextChanged);

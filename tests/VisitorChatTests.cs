@@ -1,0 +1,195 @@
+extern alias RenmeLixExe;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using RenmeLixExe::RenmeLix.Common;
+using RenmeLixExe::RenmeLix.Data;
+using RenmeLixExe::RenmeLix.Process;
+using RenmeLixExe::RenmeLix.Process.Chats;
+using RenmeLixExe::RenmeLix.Process.UserInterfaces;
+using Xunit;
+
+namespace Tests
+{
+    // Issue 9: the visitor list (C2), chatting with a visitor (C3) and the chat records (C5), on
+    // the running console; the stand-in's control interface plays the visitors.
+    [Collection("Console")]
+    public class VisitorChatTests
+    {
+        private readonly ConsoleSession Session;
+
+        public VisitorChatTests(ConsoleSession aSession)
+        {
+            Session = aSession;
+        }
+
+        private int AddVisitor(string aFirstName)
+        {
+            var reply = Session.Control("visitor", "{\"first_name\":\"" + aFirstName + "\",\"last_name\":\"Test\",\"skill_id\":3,\"url\":\"http://shop.example/cart\"}");
+            return Convert.ToInt32(((Dictionary<string, object>)reply["visitor"])["visitor_id"]);
+        }
+
+        private int Request(int aVisitorID, string aExtra = "")
+        {
+            var reply = Session.Control("request", "{\"visitor_id\":" + aVisitorID + ",\"message\":\"I need help\"" + aExtra + "}");
+            return Convert.ToInt32(reply["chat_id"]);
+        }
+
+        private void Leave(int aVisitorID)
+        {
+            Session.Control("leave", "{\"visitor_id\":" + aVisitorID + "}");
+            Assert.True(Session.WaitFor(() => Cell(aVisitorID, "visitor_status") == null));
+        }
+
+        private Dictionary<string, object> Chat(int aChatID)
+        {
+            return (Dictionary<string, object>)Session.Control("transcript", "{\"chat_id\":" + aChatID + "}")["chat"];
+        }
+
+        private object[] Messages(int aChatID)
+        {
+            return (object[])Session.Control("transcript", "{\"chat_id\":" + aChatID + "}")["messages"];
+        }
+
+        private bool ChatHas(int aChatID, int aType, string aText)
+        {
+            return Messages(aChatID).Cast<Dictionary<string, object>>()
+                .Any(m => Convert.ToInt32(m["message_type"]) == aType && ((string)m["message"]).Contains(aText));
+        }
+
+        // The visitor's cell in the list, read on the UI thread; null while the row is absent.
+        private string Cell(int aVisitorID, string aColumn)
+        {
+            return Session.Ui(() =>
+            {
+                DataGridViewRow row = ClassMain.G_OBJ_MAIN_WINDOW.GetThisListViewPanel().Rows.Cast<DataGridViewRow>()
+                    .FirstOrDefault(r => aVisitorID.Equals(r.Cells["VisitorID"].Value));
+                return row == null ? null : Convert.ToString(row.Cells[aColumn].Value);
+            });
+        }
+
+        // Selects the visitor's row and clicks the main tool bar button with the tag, as a user does.
+        private void SelectAndClick(int aVisitorID, ToolBarMainButton aButton)
+        {
+            Session.Ui(() =>
+            {
+                DataGridView grid = ClassMain.G_OBJ_MAIN_WINDOW.GetThisListViewPanel();
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().First(r => aVisitorID.Equals(r.Cells["VisitorID"].Value)).Selected = true;
+                ClassApplicationInterface.ObjToolBarTop.Items.Cast<ToolStripItem>().First(t => aButton.Equals(t.Tag)).PerformClick();
+            });
+        }
+
+        private int AcceptedChat(string aFirstName)
+        {
+            int visitor = AddVisitor(aFirstName);
+            int chat = Request(visitor);
+            Assert.True(Session.WaitFor(() => Cell(visitor, "visitor_status") == "Requested"));
+            SelectAndClick(visitor, ToolBarMainButton.Accept);
+            Assert.True(Session.WaitFor(() => Cell(visitor, "visitor_status") == "Chatting"));
+            return chat;
+        }
+
+        // C2: a visitor added, requesting and leaving at the server shows in the list, in its
+        // columns (the partner's columnDefinition) and in the tool bar counts.
+        [Fact]
+        public void VisitorArrivesRequestsAndLeavesInTheList()
+        {
+            int visitor = AddVisitor("Lia");
+            Assert.True(Session.WaitFor(() => Cell(visitor, "visitor_status") == "Browsing"));
+            Assert.Equal("Lia Test", Cell(visitor, "full_name"));
+            Assert.Equal("Sales", Cell(visitor, "skill_id"));
+            Assert.Equal("http://shop.example/cart", Cell(visitor, "current_page"));
+
+            Request(visitor);
+            Assert.True(Session.WaitFor(() => Cell(visitor, "visitor_status") == "Requested"));
+            Session.Ui(() => Assert.Equal(ClassDataContainer.HashVisitors.Values.Count(v => v.visitor_status == 7 || v.visitor_status == 8).ToString(),
+                                          ClassApplicationInterface.ObjToolStripButtonRequestCount.Text.Trim()));
+
+            Leave(visitor);
+            Session.Ui(() => Assert.Equal(ClassMain.G_OBJ_MAIN_WINDOW.GetThisListViewPanel().Rows.Count.ToString(),
+                                          ClassApplicationInterface.ObjToolStripButtonVisitorCount.Text.Trim()));
+        }
+
+        // C3: the toolbar's Accept takes the request; the visitor's message arrives in the chat,
+        // and the operator's text goes out with the Send button, after a typing notice.
+        [Fact]
+        public void AcceptedChatCarriesMessagesBothWays()
+        {
+            int chat = AcceptedChat("Vera");
+            int visitor = Convert.ToInt32(Chat(chat)["visitor_id"]);
+            Assert.Equal(2, Convert.ToInt32(Chat(chat)["owner_id"]));
+
+            Session.Control("message", "{\"visitor_id\":" + visitor + ",\"message\":\"Blue shoes please\"}");
+            Assert.True(Session.WaitFor(() => ClassDataContainer.HashChats.ContainsKey(chat)
+                                              && ClassDataContainer.HashChats[chat].ListChaMessage.Any(m => m.message == "Blue shoes please")));
+
+            TextWriter serverLog = Session.Server.Log;
+            var requests = new StringWriter();
+            Session.Server.Log = TextWriter.Synchronized(requests);
+            try
+            {
+                Session.Ui(() => ClassApplicationInterface.gObjChatPanelRichTextBox.Text = "Sizes?");
+                Session.Ui(() => ClassApplicationInterface.gSendButtonChatPanel.PerformClick());
+                Assert.True(Session.WaitFor(() => ChatHas(chat, 1, "Sizes?")));
+            }
+            finally
+            {
+                Session.Server.Log = serverLog;
+            }
+            Assert.Contains("\"chat_id\":" + chat + ",\"sender_id\":2,\"message\":\"\",\"message_type\":13", requests.ToString());
+            Leave(visitor);
+        }
+
+        // C3: a request assigned to this operator opens without a click.
+        [Fact]
+        public void AssignedRequestIsAcceptedByItself()
+        {
+            int visitor = AddVisitor("Abe");
+            int chat = Request(visitor, ",\"operator_id\":2");
+
+            Assert.True(Session.WaitFor(() => Cell(visitor, "visitor_status") == "Chatting"));
+            Assert.Equal(2, Convert.ToInt32(Chat(chat)["owner_id"]));
+            Leave(visitor);
+        }
+
+        // C3: Decline on a request to the skill refuses it at the server.
+        [Fact]
+        public void DeclinedRequestIsRefused()
+        {
+            int visitor = AddVisitor("Dee");
+            int chat = Request(visitor);
+            Assert.True(Session.WaitFor(() => Cell(visitor, "visitor_status") == "Requested"));
+
+            SelectAndClick(visitor, ToolBarMainButton.Decline);
+
+            Assert.True(Session.WaitFor(() => Cell(visitor, "visitor_status") == "Declined"));
+            Assert.True((bool)Chat(chat)["is_ended"]);
+            Leave(visitor);
+        }
+
+        // C3 + C5: the visitor ends the chat, the console confirms it (OperatorRemoveChatId), and
+        // the agent's comment written on the Agent Comments tab reaches the chat.
+        [Fact]
+        public void VisitorEndedChatTakesTheAgentComment()
+        {
+            int chat = AcceptedChat("Cleo");
+            int visitor = Convert.ToInt32(Chat(chat)["visitor_id"]);
+
+            Session.Control("close", "{\"visitor_id\":" + visitor + "}");
+            Assert.True(Session.WaitFor(() => Cell(visitor, "visitor_status") == "Chat End"));
+            Assert.Empty((object[])Chat(chat)["pending_ack"]);
+
+            Session.Ui(() => new ClassAgentComments().UISettings());     // the status cell's click
+            Session.Ui(() => ClassApplicationInterface.gObjChatPanelRichTextBox.Text = "Sizes");
+            Session.Ui(() => ClassApplicationInterface.gSendButtonChatPanel.PerformClick());
+
+            Assert.Contains("Sizes", (string)Chat(chat)["comments"]);
+            Assert.False(ChatHas(chat, 1, "Sizes"));
+            Session.Ui(() => new ClassChatPanelSettings().UISettings(ChatPanelTabControl.TabChat));   // back to the chat tab
+            Leave(visitor);
+        }
+    }
+}
