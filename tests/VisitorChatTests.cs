@@ -9,6 +9,8 @@ using RenmeLixExe::RenmeLix.Data;
 using RenmeLixExe::RenmeLix.Process;
 using RenmeLixExe::RenmeLix.Process.Chats;
 using RenmeLixExe::RenmeLix.Process.UserInterfaces;
+using RenmeLixExe::RenmeLix.WINDOW;
+using RenmeLixExe::RenmeLix;
 using Xunit;
 
 namespace Tests
@@ -79,6 +81,50 @@ namespace Tests
                 grid.ClearSelection();
                 grid.Rows.Cast<DataGridViewRow>().First(r => aVisitorID.Equals(r.Cells["VisitorID"].Value)).Selected = true;
                 ClassApplicationInterface.ObjToolBarTop.Items.Cast<ToolStripItem>().First(t => aButton.Equals(t.Tag)).PerformClick();
+            });
+        }
+
+        // Clicks a tool bar button or menu item whose window opens modally, and works that window
+        // as a user does once it shows (a timer on the UI thread, which the modal loop runs).
+        private void ClickIntoDialog<T>(ToolStripItem aItem, Action<T> aWork) where T : Form
+        {
+            Session.Ui(() =>
+            {
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (form != null && form.Visible)
+                    {
+                        timer.Stop();
+                        aWork(form);
+                    }
+                };
+                timer.Start();
+                aItem.PerformClick();
+            });
+        }
+
+        private static TControl Find<TControl>(Form aForm, string aName) where TControl : Control
+        {
+            return (TControl)aForm.Controls.Find(aName, true)[0];
+        }
+
+        private ToolStripItem MainButton(ToolBarMainButton aTag)
+        {
+            return Session.Ui(() => ClassApplicationInterface.ObjToolBarTop.Items.Cast<ToolStripItem>().First(t => aTag.Equals(t.Tag)));
+        }
+
+        private void Filter(string aCheckBox)
+        {
+            ClickIntoDialog<FormFilter>(MainButton(ToolBarMainButton.Filter), f =>
+            {
+                Find<CheckBox>(f, "CheckBoxRemoveAllFilter").Checked = aCheckBox == "CheckBoxRemoveAllFilter";
+                if (aCheckBox != "CheckBoxRemoveAllFilter")
+                {
+                    Find<CheckBox>(f, aCheckBox).Checked = true;
+                }
+                Find<Button>(f, "ButtonOK").PerformClick();
             });
         }
 
@@ -190,6 +236,47 @@ namespace Tests
             Assert.False(ChatHas(chat, 1, "Sizes"));
             Session.Ui(() => new ClassChatPanelSettings().UISettings(ChatPanelTabControl.TabChat));   // back to the chat tab
             Leave(visitor);
+        }
+        // C2: the filter window keeps only the chosen kind of visitor in the list, and "remove
+        // all filters" brings the others back.
+        [Fact]
+        public void FilterWindowShowsOnlyTheChosenVisitors()
+        {
+            int browsing = AddVisitor("Bea");
+            int requesting = AddVisitor("Rex");
+            Request(requesting);
+            Assert.True(Session.WaitFor(() => Cell(requesting, "visitor_status") == "Requested" && Cell(browsing, "visitor_status") == "Browsing"));
+
+            Filter("CheckBoxChatRequest");
+            Assert.Null(Cell(browsing, "visitor_status"));
+            Assert.Equal("Requested", Cell(requesting, "visitor_status"));
+
+            Filter("CheckBoxRemoveAllFilter");
+            Assert.Equal("Browsing", Cell(browsing, "visitor_status"));
+            Leave(browsing);
+            Leave(requesting);
+        }
+
+        // C5: Mail Chat in the Chat menu opens the e-mail window; what it sends reaches the server
+        // (OperatorSendMail).
+        [Fact]
+        public void ChatMailedFromTheChatMenuReachesTheServer()
+        {
+            int chat = AcceptedChat("Mae");
+            ToolStripItem mail = Session.Ui(() => ClassApplicationInterface.gMainMenus.SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
+                                                          .First(t => MenuChat.MailChat.Equals(t.Tag)));
+
+            ClickIntoDialog<FormEmailChat>(mail, f =>
+            {
+                Find<TextBox>(f, "TextBoxToEmail").Text = "mae@mail.example";
+                Find<TextBox>(f, "TextBoxSubject").Text = "Your chat";
+                Find<Button>(f, "ButtonSendEmail").PerformClick();
+            });
+
+            var mails = ((object[])Session.Control("state")["mails"]).Cast<Dictionary<string, object>>();
+            Assert.Contains(mails, m => (string)m["toAddress"] == "mae@mail.example" && (string)m["subject"] == "Your chat"
+                                        && (string)m["fromAddress"] == "alice@shop.example");
+            Leave(Convert.ToInt32(Chat(chat)["visitor_id"]));
         }
     }
 }
