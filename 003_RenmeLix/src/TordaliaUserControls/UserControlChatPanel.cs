@@ -451,7 +451,10 @@ namespace RenmeLix.TordaliaUserControls
                WebBrowserChatPanel.Document.OpenNew(true);   
            }
                      
-           WebBrowserChatPanel.Document.Write(aText);           
+           if (WebBrowserChatPanel.Document != null)
+           {
+               WebBrowserChatPanel.Document.Write(aText);
+           }
        }
 
        internal  void WebBrowserScroll()
@@ -619,7 +622,7 @@ namespace RenmeLix.TordaliaUserControls
 
        internal string GetHTMLText()
        {
-           return WebBrowserChatPanel.Document.Body.InnerHtml;
+           return WebBrowserChatPanel.Document == null ? string.Empty : WebBrowserChatPanel.Document.Body.InnerHtml;
        }
 
         private void timer1_Tick(object sender, EventArgs e)
