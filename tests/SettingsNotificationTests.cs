@@ -20,6 +20,7 @@ namespace Tests
     // The settings window, the alerts it governs, and the console's small jobs: control panel
     // link and activity-log posts, all through the running console.
     [Collection("Console")]
+    [Trait("Session", "Console")]
     public class SettingsNotificationTests
     {
         private readonly ConsoleSession Session;
