@@ -64,6 +64,26 @@ namespace Tests
             return ids;
         }
 
+        // Runs a chat-ending click without the "are you sure" pop-up, then puts the setting back.
+        private void WithoutEndPopup(Action aClick)
+        {
+            Session.Ui(() =>
+            {
+                bool popup = ClassMain.gUserSettings.gSettingAlerts.IsPopupForBeforeEndingChat;
+                ClassMain.gUserSettings.gSettingAlerts.IsPopupForBeforeEndingChat = false;
+                aClick();
+                ClassMain.gUserSettings.gSettingAlerts.IsPopupForBeforeEndingChat = popup;
+            });
+        }
+
+        // Ends the selected chat from the chat toolbar, as the user does.
+        private void EndChat(int aVisitorID)
+        {
+            Session.Ui(() => ProcessVisitorManipulation.ObjProcessVisitorWithUI.SelectThisRow(aVisitorID));
+            WithoutEndPopup(() => ClassApplicationInterface.ObjToolBarChatPanel.Items.OfType<ToolStripButton>()
+                .First(i => ToolBarChatButton.EndChat.Equals(i.Tag)).PerformClick());
+        }
+
         // Answers the next dialog of type T on the UI thread, as the user would.
         private static void Answer<T>(Action<T> aAnswer) where T : Form
         {
@@ -123,6 +143,7 @@ namespace Tests
 
             Assert.True(Session.WaitFor(() => ClassMain.gObjOperatorLogin.MyChatDetails.Exists(t => t.VisitorID == ids[0])));
             Assert.Equal(2, Chat(ids[1])["owner_id"]);
+            EndChat(ids[0]);
         }
 
         [Fact]
@@ -166,9 +187,8 @@ namespace Tests
             AsOperator("OperatorConferenceAccept", "{\"partner_id\":1,\"sender_id\":3,\"chat_id\":" + ids[1] + ",\"visitor_id\":" + ids[0] + ",\"visitorSessionId\":" + visitor.session_id + ",\"sender_type\":9}");
             Assert.True(Session.WaitFor(() => ClassDataContainer.HashVisitors[ids[0]].visitor_status == 17));
 
-            Session.Ui(() =>
+            WithoutEndPopup(() =>
             {
-                ClassMain.gUserSettings.gSettingAlerts.IsPopupForBeforeEndingChat = false;
                 ClassApplicationInterface.gMainMenus.SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
                     .First(i => MenuChat.EndConference.Equals(i.Tag)).PerformClick();
             });
@@ -193,6 +213,7 @@ namespace Tests
 
             // The rating names the chat (not the visitor), so the server stores it there.
             Assert.Equal(4, Chat(ids[1])["qa_rating"]);
+            EndChat(ids[0]);
         }
 
         [Fact]
@@ -204,12 +225,7 @@ namespace Tests
             AsOperator("OperatorSendChatMessage", "{\"partner_id\":1,\"chat_id\":" + ids[1] + ",\"sender_id\":7,\"message\":\"offer the coupon\",\"message_type\":3}");
             Assert.True(Session.WaitFor(() => ClassDataContainer.HashChats[ids[1]].ListChaMessage.Exists(m => m.sender_id == 7 && m.message == "offer the coupon")));
 
-            Session.Ui(() =>
-            {
-                ClassMain.gUserSettings.gSettingAlerts.IsPopupForBeforeEndingChat = false;
-                ClassApplicationInterface.ObjToolBarChatPanel.Items.OfType<ToolStripButton>()
-                    .First(i => ToolBarChatButton.EndChat.Equals(i.Tag)).PerformClick();
-            });
+            EndChat(ids[0]);
             Assert.True((bool)Chat(ids[1])["is_ended"]);
             Assert.Empty((object[])Chat(ids[1])["monitor_ids"]);
         }
