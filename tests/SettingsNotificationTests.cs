@@ -12,6 +12,7 @@ using RenmeLixExe::RenmeLix.Data;
 using RenmeLixExe::RenmeLix.Process;
 using RenmeLixExe::RenmeLix.Process.Settings;
 using RenmeLixExe::RenmeLix.WINDOW;
+using SettingChatColumn = RenmeLixExe::RenmeLix.DATASTRUCTURE.SettingChatColumn;
 using UserSettings = RenmeLixExe::RenmeLix.DATASTRUCTURE.ClassUserSettings;
 using Xunit;
 
@@ -40,7 +41,7 @@ namespace Tests
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(t => t.Visible);
                 if (form != null)
                 {
                     timer.Stop();
@@ -76,11 +77,12 @@ namespace Tests
                         Field<TextBox>(f, "TextBoxVisitorComesOnline").Text = ding;
                         Field<ComboBox>(f, "ComboBoxFontName").SelectedItem = "DejaVu Sans";
                         Field<CheckBox>(f, "CheckBoxBold").Checked = true;
-                        // Untick the second column on the Chat Column tab.
+                        // Untick the column "custom_field2" on the Chat Column tab.
                         Field<TabControl>(f, "TabControlSettings").SelectedTab = Field<TabPage>(f, "TabPageChatColumn");
                         Application.DoEvents();
                         var grid = Field<DataGridView>(f, "DataGridViewChat");
-                        grid.CurrentCell = grid.Rows[1].Cells["CheckBoxChat"];
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>()
+                            .First(r => ((SettingChatColumn)r.DataBoundItem).fieldName == "custom_field2").Cells["CheckBoxChat"];
                         grid.BeginEdit(true);
                         ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = false;
                         grid.NotifyCurrentCellDirty(true);
@@ -162,6 +164,22 @@ namespace Tests
             var stored = StateList("offline_messages").Where(t => (string)t["message"] == "Call back").ToList();
             Assert.NotEmpty(stored);
             Assert.All(stored, t => Assert.True((bool)t["is_read"]));
+        }
+
+        // C14: the tray icon's menu: My Status ▸ Busy changes the operator's status at the server.
+        [Fact]
+        public void TrayMenuStatusChangeReachesTheServer()
+        {
+            Func<string, ToolStripItem> trayStatus = aText => ClassMain.ObjNotifyMyStatus.DropDownItems.Cast<ToolStripItem>().First(t => t.Text == aText);
+            try
+            {
+                Session.Ui(() => trayStatus("Busy").PerformClick());
+                Assert.Equal(2, Convert.ToInt32(StateList("operators").First(t => (int)t["operator_id"] == 2)["login_status"]));
+            }
+            finally
+            {
+                Session.Ui(() => trayStatus("Available").PerformClick());
+            }
         }
 
         // C17: the control panel button hands the control panel address to the browser (no
