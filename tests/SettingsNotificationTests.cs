@@ -61,20 +61,25 @@ namespace Tests
             return ((object[])Session.Control("state")[aName]).Cast<Dictionary<string, object>>().ToList();
         }
 
-        // C13: Settings menu → a sound, the text format and a hidden column → OK. The window's
+        // C13: Settings menu → a sound (played from the window), the text format and a hidden column → OK. The window's
         // choices go to the chat box and the visitor list at once, into the encrypted settings
         // file, back from it at the next start, and the chosen sound is played for its alert.
         [Fact]
         public void SettingsWindowChoicesAreAppliedStoredAndLoadedAgain()
         {
             string ding = CommonClassSettings.SoundPath + "ding.wav";
+            string played = null;
             try
             {
                 Session.Ui(() =>
                 {
                     OnNextDialog<FormSettings>(f =>
                     {
+                        Field<TabControl>(f, "TabControlSettings").SelectedTab = Field<TabPage>(f, "TabPageSounds");
+                        Application.DoEvents();
                         Field<TextBox>(f, "TextBoxVisitorComesOnline").Text = ding;
+                        Field<Button>(f, "ButtonSoundVisitorComesOnline").PerformClick();
+                        played = Field<string>(Field<object>(f, "ObjPlaySound"), "PlayCommand");
                         Field<ComboBox>(f, "ComboBoxFontName").SelectedItem = "DejaVu Sans";
                         Field<CheckBox>(f, "CheckBoxBold").Checked = true;
                         // Untick the column "custom_field2" on the Chat Column tab.
@@ -92,6 +97,7 @@ namespace Tests
                     Field<ToolStripMenuItem>(ClassMain.G_OBJ_MAIN_WINDOW, "MenuSettings").PerformClick();
                 });
 
+                Assert.Contains(ding, played);
                 Session.Ui(() =>
                 {
                     Assert.Equal("DejaVu Sans", ClassApplicationInterface.gObjChatPanelRichTextBox.Font.Name);
