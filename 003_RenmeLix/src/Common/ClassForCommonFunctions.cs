@@ -74,14 +74,17 @@ namespace RenmeLix.Common
         }
 
         /// <summary>
-        /// Appends the documents of one type (1 URL, 2 image, 3 file upload).
+        /// The default entry at index 0 (FormPushUrl and FormFileUpload read index 0 as "no
+        /// archived document"), then the documents of one type (1 URL, 2 image, 3 file upload).
         /// </summary>
         internal void LoadDocumentList(List<DocumentDetails> aDocumentList, ComboBox aComboBox, int aDocumentType)
         {
+            AddDropDownDefaultValue(aComboBox, "--Select--");
             foreach (DocumentDetails aDocument in aDocumentList.Where(d => d.document_type == aDocumentType))
             {
                 AddToDropDownList(aDocument.document_id, aDocument.document_name, aComboBox);
             }
+            aComboBox.SelectedIndex = 0;
         }
 
         /// <summary>

@@ -27,6 +27,9 @@ namespace RenmeLix.Process.CannedMessage
         bool IsLoaded;
         int SelectedSkillId;
         ProcessTreeview ObjTreeView;
+        // The reply chosen in the tree: Mono's TreeView forgets its selection when the closed
+        // dialog's handle is destroyed, before the reply is read.
+        TreeNode ChosenNode;
 
         /// <summary>
         /// Downloads the replies for the skills from ClassSkill, parses them and refills the lists
@@ -180,6 +183,7 @@ namespace RenmeLix.Process.CannedMessage
             DialogResult dialogResult = ClassMain.G_OBJ_MAIN_WINDOW.ShowCannedMessage(skillIds.ToList(), ClassSkill.GetSkillNames(skillIds.ToList()));
             if (dialogResult == DialogResult.OK)
             {
+                TempTreeView.SelectedNode = ChosenNode;
                 LoadToRichTextEditor();
             }
         }
@@ -189,6 +193,7 @@ namespace RenmeLix.Process.CannedMessage
             TempComboBox.SelectedIndexChanged += new EventHandler(TempComboBox_SelectedIndexChanged);
             TempTextBox.TextChanged += new EventHandler(TempTextBox_TextChanged);
             TempTreeView.DoubleClick += new EventHandler(TreeViewCannedMessage_DoubleClick);
+            TempTreeView.AfterSelect += (sender, e) => ChosenNode = e.Node;
         }
 
         /// <summary>
