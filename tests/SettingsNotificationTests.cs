@@ -12,6 +12,7 @@ using RenmeLixExe::RenmeLix.Data;
 using RenmeLixExe::RenmeLix.Process;
 using RenmeLixExe::RenmeLix.Process.Settings;
 using RenmeLixExe::RenmeLix.WINDOW;
+using SettingChatColumn = RenmeLixExe::RenmeLix.DATASTRUCTURE.SettingChatColumn;
 using UserSettings = RenmeLixExe::RenmeLix.DATASTRUCTURE.ClassUserSettings;
 using Xunit;
 
@@ -41,7 +42,7 @@ namespace Tests
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(t => t.Visible);
                 if (form != null)
                 {
                     timer.Stop();
@@ -61,27 +62,33 @@ namespace Tests
             return ((object[])Session.Control("state")[aName]).Cast<Dictionary<string, object>>().ToList();
         }
 
-        // C13: Settings menu → a sound, the text format and a hidden column → OK. The window's
+        // C13: Settings menu → a sound (played from the window), the text format and a hidden column → OK. The window's
         // choices go to the chat box and the visitor list at once, into the encrypted settings
         // file, back from it at the next start, and the chosen sound is played for its alert.
         [Fact]
         public void SettingsWindowChoicesAreAppliedStoredAndLoadedAgain()
         {
             string ding = CommonClassSettings.SoundPath + "ding.wav";
+            string played = null;
             try
             {
                 Session.Ui(() =>
                 {
                     OnNextDialog<FormSettings>(f =>
                     {
+                        Field<TabControl>(f, "TabControlSettings").SelectedTab = Field<TabPage>(f, "TabPageSounds");
+                        Application.DoEvents();
                         Field<TextBox>(f, "TextBoxVisitorComesOnline").Text = ding;
+                        Field<Button>(f, "ButtonSoundVisitorComesOnline").PerformClick();
+                        played = Field<string>(Field<object>(f, "ObjPlaySound"), "PlayCommand");
                         Field<ComboBox>(f, "ComboBoxFontName").SelectedItem = "DejaVu Sans";
                         Field<CheckBox>(f, "CheckBoxBold").Checked = true;
-                        // Untick the second column on the Chat Column tab.
+                        // Untick the column "custom_field2" on the Chat Column tab.
                         Field<TabControl>(f, "TabControlSettings").SelectedTab = Field<TabPage>(f, "TabPageChatColumn");
                         Application.DoEvents();
                         var grid = Field<DataGridView>(f, "DataGridViewChat");
-                        grid.CurrentCell = grid.Rows[1].Cells["CheckBoxChat"];
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>()
+                            .First(r => ((SettingChatColumn)r.DataBoundItem).fieldName == "custom_field2").Cells["CheckBoxChat"];
                         grid.BeginEdit(true);
                         ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = false;
                         grid.NotifyCurrentCellDirty(true);
@@ -91,6 +98,7 @@ namespace Tests
                     Field<ToolStripMenuItem>(ClassMain.G_OBJ_MAIN_WINDOW, "MenuSettings").PerformClick();
                 });
 
+                Assert.Contains(ding, played);
                 Session.Ui(() =>
                 {
                     Assert.Equal("DejaVu Sans", ClassApplicationInterface.gObjChatPanelRichTextBox.Font.Name);
@@ -163,6 +171,22 @@ namespace Tests
             var stored = StateList("offline_messages").Where(t => (string)t["message"] == "Call back").ToList();
             Assert.NotEmpty(stored);
             Assert.All(stored, t => Assert.True((bool)t["is_read"]));
+        }
+
+        // C14: the tray icon's menu: My Status ▸ Busy changes the operator's status at the server.
+        [Fact]
+        public void TrayMenuStatusChangeReachesTheServer()
+        {
+            Func<string, ToolStripItem> trayStatus = aText => ClassMain.ObjNotifyMyStatus.DropDownItems.Cast<ToolStripItem>().First(t => t.Text == aText);
+            try
+            {
+                Session.Ui(() => trayStatus("Busy").PerformClick());
+                Assert.Equal(2, Convert.ToInt32(StateList("operators").First(t => (int)t["operator_id"] == 2)["login_status"]));
+            }
+            finally
+            {
+                Session.Ui(() => trayStatus("Available").PerformClick());
+            }
         }
 
         // C17: the control panel button hands the control panel address to the browser (no
