@@ -20,6 +20,7 @@ namespace Tests
     // the console accepted by itself, through the buttons of the chat panel's format tool bar; what
     // the visitor's side receives is read from the stand-in's transcript.
     [Collection("Console")]
+    [Trait("Session", "Console")]
     public class ChatToolsTests
     {
         private readonly ConsoleSession S;
