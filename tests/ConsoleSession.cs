@@ -21,7 +21,7 @@ namespace Tests
     // arguments on an STA thread. ClassMain keeps its state in static fields, so a process holds
     // one console only; the tests that need it share it through the "Console" collection
     // ([Collection("Console")] and [Trait("Session", "Console")] on the test class, ConsoleSession
-    // in its constructor; the trait runs them in a process of their own). A test
+    // in its constructor; tests/run.sh runs each such class in a process of its own). A test
     // leaves the console as it found it: logged in as alice, Available, no chat open (end the
     // chats it opened); a job that ends the session (logout, forced log-off) is tested through
     // its own steps without ending this one. The runner runs without app domains

@@ -70,6 +70,8 @@ namespace Tests
         {
             string ding = CommonClassSettings.SoundPath + "ding.wav";
             string played = null;
+            string font = ClassMain.gServerSettings.gSettingFormat.FontName;
+            System.Drawing.Font boxFont = Session.Ui(() => ClassApplicationInterface.gObjChatPanelRichTextBox.Font);
             try
             {
                 Session.Ui(() =>
@@ -124,7 +126,10 @@ namespace Tests
                 Session.Ui(() =>
                 {
                     ClassMain.gServerSettings.gSettingChatColumn.ForEach(t => t.status = true);
+                    ClassMain.gServerSettings.gSettingFormat.FontName = font;
+                    ClassMain.gServerSettings.gSettingFormat.IsBold = false;
                     new ClassSettingsMain().ApplySettings();
+                    ClassApplicationInterface.gObjChatPanelRichTextBox.Font = boxFont;
                 });
             }
         }
