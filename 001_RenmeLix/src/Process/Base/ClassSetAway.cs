@@ -17,7 +17,15 @@ namespace RenmeLix.Process.Base
             LASTINPUTINFO lastInputInfo = new LASTINPUTINFO();
             // GetLastInputInfo fails unless cbSize holds the size of the struct.
             lastInputInfo.cbSize = (uint)Marshal.SizeOf(lastInputInfo);
-            GetLastInputInfo(ref lastInputInfo);
+            try
+            {
+                GetLastInputInfo(ref lastInputInfo);
+            }
+            catch (DllNotFoundException)
+            {
+                // No User32 (Mono on Linux): the idle time can't be read, so none is counted.
+                return 0;
+            }
 
             // Unsigned subtraction still gives the right result after TickCount wraps, for example
             // 5 - 4294967291 = 10.
