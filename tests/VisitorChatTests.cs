@@ -230,7 +230,13 @@ namespace Tests
             Assert.Empty((object[])Chat(chat)["pending_ack"]);
 
             Session.Ui(() => new ClassAgentComments().UISettings());     // the status cell's click
-            Session.Ui(() => ClassApplicationInterface.gObjChatPanelRichTextBox.Text = "Sizes");
+            Session.Ui(() =>
+            {
+                RichTextBox editor = ClassApplicationInterface.gObjChatPanelRichTextBox;
+                editor.Text = "Sizes";
+                editor.SelectAll();
+                editor.SelectionColor = System.Drawing.Color.FromArgb(0, 128, 0);    // written as color='#008000'
+            });
             Session.Ui(() => ClassApplicationInterface.gSendButtonChatPanel.PerformClick());
 
             Assert.Contains("Sizes", (string)Chat(chat)["comments"]);

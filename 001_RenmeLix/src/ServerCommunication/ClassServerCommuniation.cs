@@ -133,7 +133,9 @@ namespace RenmeLix.ServerCommunication
             System.Net.WebResponse httpResponse = null;
             try
                 {
-                System.Net.WebRequest webRequest = System.Net.WebRequest.Create(aURL);
+                // The JSON travels unencoded in the query; a '#' in it (a font colour of the chat
+                // editor's HTML) would start the URL's fragment and cut the request short.
+                System.Net.WebRequest webRequest = System.Net.WebRequest.Create(aURL.Replace("#", "%23"));
                 
                 ((System.Net.HttpWebRequest)webRequest).UserAgent = "TordaliaApplication Client";
                 
