@@ -1020,9 +1020,11 @@ namespace RenmeLix.Process
             set
             {
                 gSelectedOperatorID = value;
+                // The visitor list is unselected first: its selection change sets the visitor to
+                // -1, which switches input back to visitor messages and clears the chat panel.
+                G_OBJ_LISTPANEL.UnSelect();
                 ClassInChatting.IsSendOperatorMessage = true;
                 new ClassOperator2OperatorChatMain().IntiateOperatorChat(gSelectedOperatorID);
-                G_OBJ_LISTPANEL.UnSelect();
             }
         }
         #endregion
