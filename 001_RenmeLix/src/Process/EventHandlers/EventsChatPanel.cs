@@ -173,8 +173,19 @@ namespace RenmeLix.Process.EventHandlers
 
         private void gButtonSend_Click(object sender, EventArgs e)
         {
-            // send button
-            ClassInChatting.SendButtonClick();
+            // send button; with the Agent Comments tab selected the text is the agent's comment
+            if (ClassApplicationInterface.ObjTabControlChatPanel.SelectedTab != null && ChatPanelTabControl.TabAgentComment.Equals(ClassApplicationInterface.ObjTabControlChatPanel.SelectedTab.Tag))
+            {
+                OperatorComments();
+            }
+            else
+            {
+                ClassInChatting.SendButtonClick();
+            }
+            // As after Enter: the next message raises its own typing notice.
+            EnableTextChanged();
+            ClassApplicationInterface.gObjChatPanelRichTextBox.TextChanged -= new EventHandler(gObjChatPanelRichTextBox_TextChanged);
+            ClassApplicationInterface.gObjChatPanelRichTextBox.TextChanged += new EventHandler(gObjChatPanelRichTextBox_TextChanged);
         }
 
         private void TabControlChatPanel_SelectedIndexChanged(object sender, EventArgs e)
@@ -382,13 +393,13 @@ namespace RenmeLix.Process.EventHandlers
         {
             // When the selected visitor has no chat in HashChats, fixed values are sent in place
             // of the visitor and chat ids.
-            if (!ClassDataContainer.HashChats.ContainsKey(ClassMain.ListPanelSelectedVisitorID))
+            if (!ClassDataContainer.HashChats.ContainsKey(ClassVisitorChatMain.GetThisVisitorChatID(ClassMain.ListPanelSelectedVisitorID)))
             {
                 new ClassAgentComments().AgentComments(28, 19, ClassMain.G_OBJ_MAIN_WINDOW.GetMessage(), "MySearchKeyword"); // agent comments 
             }
             else
             {
-                new ClassAgentComments().AgentComments(ClassMain.ListPanelSelectedVisitorID, ClassDataContainer.HashChats[ClassMain.ListPanelSelectedVisitorID].chat_id, ClassMain.G_OBJ_MAIN_WINDOW.GetMessage(), "MySearchKeyword"); // agent comments 
+                new ClassAgentComments().AgentComments(ClassMain.ListPanelSelectedVisitorID, ClassDataContainer.HashChats[ClassVisitorChatMain.GetThisVisitorChatID(ClassMain.ListPanelSelectedVisitorID)].chat_id, ClassMain.G_OBJ_MAIN_WINDOW.GetMessage(), "MySearchKeyword"); // agent comments 
             }
 
         }
