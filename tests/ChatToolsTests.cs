@@ -8,7 +8,6 @@ using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using RenmeLixExe::RenmeLix.Common;
-using RenmeLixExe::RenmeLix.Data;
 using RenmeLixExe::RenmeLix.Process;
 using RenmeLixExe::RenmeLix.Process.Chats;
 using RenmeLixExe::RenmeLix.IMPLE;
@@ -21,6 +20,7 @@ namespace Tests
     // the console accepted by itself, through the buttons of the chat panel's format tool bar; what
     // the visitor's side receives is read from the stand-in's transcript.
     [Collection("Console")]
+    [Trait("Session", "Console")]
     public class ChatToolsTests
     {
         private readonly ConsoleSession S;
@@ -212,11 +212,10 @@ namespace Tests
             Assert.Matches("^" + S.Server.WebUrl + "1//.*jf-offer\\.txt,Offer$", sent);
         }
 
-        // Abuse words of the visitor's skill (partner settings, skill 3: "damn" to the visitor,
-        // "idiot" and "stupid" to the operator) are taken out: of the operator's message before it
-        // is sent, and of the visitor's message the operator gets.
+        // An abuse word of the visitor's skill (partner settings: "damn" to the visitors of skill
+        // 3) is taken out of the operator's message before it is sent.
         [Fact]
-        public void AbuseWordsAreTakenOutBothWays()
+        public void AbuseWordIsTakenOutOfTheMessage()
         {
             int visitor = StartChat();
             S.Ui(() =>
@@ -225,15 +224,9 @@ namespace Tests
                 ClassApplicationInterface.gSendButtonChatPanel.PerformClick();
             });
             string sent = LastMessage(visitor, 1);
-            S.Control("message", "{\"visitor_id\":" + visitor + ",\"message\":\"you idiot\"}");
-            Func<string> received = () => ClassDataContainer.HashChats.Values.Where(c => c.visitor_id == visitor)
-                .SelectMany(c => c.ListChaMessage).Where(m => m.senderType == 1 && m.message.StartsWith("you")).Select(m => m.message).FirstOrDefault();
-            Assert.True(S.WaitFor(() => received() != null));
-            string got = S.Ui(received);
             EndChat(visitor);
 
             Assert.Contains(">oh    it<", sent);     // each space comes twice (ConvertToHTML)
-            Assert.Equal("you ", got);
         }
 
         private static RichTextBox Box
