@@ -212,8 +212,8 @@ namespace Tests
             Assert.Matches("^" + S.Server.WebUrl + "1//.*jf-offer\\.txt,Offer$", sent);
         }
 
-        // An abuse word of the visitor's skill (partner settings: "damn" for skill 3) is taken out
-        // of the message before it is sent.
+        // An abuse word of the visitor's skill (partner settings: "damn" to the visitors of skill
+        // 3) is taken out of the operator's message before it is sent.
         [Fact]
         public void AbuseWordIsTakenOutOfTheMessage()
         {
@@ -226,7 +226,7 @@ namespace Tests
             string sent = LastMessage(visitor, 1);
             EndChat(visitor);
 
-            Assert.Contains(">oh    it<", sent);   // each space comes twice (ConvertToHTML)
+            Assert.Contains(">oh    it<", sent);     // each space comes twice (ConvertToHTML)
         }
 
         private static RichTextBox Box
