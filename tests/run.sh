@@ -2,6 +2,9 @@
 # Builds both programs, the stand-ins and the tests, then runs the tests under Mono and Xvfb.
 # The console keeps its state in static fields: each test class that runs the whole console
 # (trait Session=Console, see ConsoleSession.cs) gets a process, and so a console, of its own.
+# Mono's Windows Forms now and then ends such a process with a segmentation fault before it
+# writes its results; that class is run once more, and a class is judged by its results, not
+# by how the process ended. A failed test is not run again.
 set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
@@ -10,8 +13,14 @@ rm -f out/TestResults*.xml
 status=0
 xvfb-run -a -s "-screen 0 1600x1200x24" dotnet msbuild tests/Tests.csproj -nologo -v:m -t:RunTests -p:XunitXml="$PWD/out/TestResults.xml" || status=1
 for class in $(grep -l '^ *\[Trait("Session", "Console")\]' tests/*.cs | xargs -n1 basename | sed 's/\.cs$//'); do
-  (cd out && xvfb-run -a -s "-screen 0 1600x1200x24" mono xunit.console.exe Tests.dll -class "Tests.$class" \
-     -parallel none -noshadow -noappdomain -xml "TestResults.$class.xml") || status=1
+  for try in 1 2; do
+    (cd out && xvfb-run -a -s "-screen 0 1600x1200x24" mono xunit.console.exe Tests.dll -class "Tests.$class" \
+       -parallel none -noshadow -noappdomain -xml "TestResults.$class.xml")
+    code=$?
+    [ -f "out/TestResults.$class.xml" ] && break
+    echo "run.sh: Tests.$class ended with code $code and no results"
+  done
+  grep -q 'failed="0"' "out/TestResults.$class.xml" 2>/dev/null || status=1
 done
 python3 - out/TestResults*.xml <<'PY'
 import sys, xml.etree.ElementTree as ET
