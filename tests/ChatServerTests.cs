@@ -22,12 +22,7 @@ namespace Tests
         {
             Directory.CreateDirectory(FilesFolder);
             File.Copy(typeof(ChatServerHost).Assembly.Location, Path.Combine(FilesFolder, "ChatServer.exe"));
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            Server = new ChatServerHost(port, ChatServerHost.DefaultSeedPath(), FilesFolder);
-            Server.Start();
+            Server = ConsoleSession.StartStandIn(FilesFolder);
         }
 
         public void Dispose()
@@ -44,19 +39,7 @@ namespace Tests
         // As the console's ClassServerCommuniation.DownloadData(url, body): raw form body.
         private string Post(string aEndpoint, string aParameters)
         {
-            var request = (HttpWebRequest)WebRequest.Create(Server.AppUrl + aEndpoint);
-            byte[] data = Encoding.UTF8.GetBytes(aParameters);
-            request.Method = "POST";
-            request.ContentType = "application/x-www-form-urlencoded";
-            request.ContentLength = data.Length;
-            using (Stream stream = request.GetRequestStream())
-            {
-                stream.Write(data, 0, data.Length);
-            }
-            using (var response = request.GetResponse())
-            {
-                return new StreamReader(response.GetResponseStream()).ReadToEnd();
-            }
+            return ConsoleSession.Post(Server.AppUrl + aEndpoint, aParameters);
         }
 
         private string Get(string aUrl)

@@ -38,12 +38,8 @@ namespace Tests
 
         public ConsoleSession()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            Server = new ChatServerHost(port, ChatServerHost.DefaultSeedPath(), null) { Log = Console.Out };
-            Server.Start();
+            Server = StartStandIn(null);
+            Server.Log = Console.Out;
 
             string[] args = { "10001", "alice", "alice1", "1", Server.AppUrl, Server.WebUrl, Server.ControlPanelUrl };
             // Mono's Windows Forms posts BackgroundWorker progress (the ping's results) to the
@@ -81,9 +77,28 @@ namespace Tests
         // The stand-in's control interface: plays a visitor, or reads the state.
         public Dictionary<string, object> Control(string aAction, string aJson = "{}")
         {
-            var request = (HttpWebRequest)WebRequest.Create(Server.BaseUrl + "control/" + aAction);
-            byte[] data = Encoding.UTF8.GetBytes(aJson);
+            return (Dictionary<string, object>)new JavaScriptSerializer().DeserializeObject(Post(Server.BaseUrl + "control/" + aAction, aJson));
+        }
+
+        // The chat server stand-in on a free port of this machine, seeded as when it is started.
+        public static ChatServerHost StartStandIn(string aFilesFolder)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var server = new ChatServerHost(port, ChatServerHost.DefaultSeedPath(), aFilesFolder);
+            server.Start();
+            return server;
+        }
+
+        // A form-style POST with a raw body, as the console sends its requests.
+        public static string Post(string aUrl, string aBody)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(aUrl);
+            byte[] data = Encoding.UTF8.GetBytes(aBody);
             request.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
             request.ContentLength = data.Length;
             using (Stream stream = request.GetRequestStream())
             {
@@ -92,7 +107,7 @@ namespace Tests
             using (var response = request.GetResponse())
             using (var reader = new StreamReader(response.GetResponseStream()))
             {
-                return (Dictionary<string, object>)new JavaScriptSerializer().DeserializeObject(reader.ReadToEnd());
+                return reader.ReadToEnd();
             }
         }
 

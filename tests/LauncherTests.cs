@@ -25,12 +25,7 @@ namespace Tests
         {
             Directory.CreateDirectory(AppFolder);
             Directory.CreateDirectory(FilesFolder);
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            Server = new ChatServerHost(port, ChatServerHost.DefaultSeedPath(), FilesFolder);
-            Server.Start();
+            Server = ConsoleSession.StartStandIn(FilesFolder);
         }
 
         public void Dispose()

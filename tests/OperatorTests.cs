@@ -28,19 +28,7 @@ namespace Tests
 
         private string Call(string aEndpoint, string aJson)
         {
-            var request = (HttpWebRequest)WebRequest.Create(Session.Server.AppUrl + aEndpoint + "?");
-            byte[] data = Encoding.UTF8.GetBytes("operatorparams=" + aJson);
-            request.Method = "POST";
-            request.ContentLength = data.Length;
-            using (Stream stream = request.GetRequestStream())
-            {
-                stream.Write(data, 0, data.Length);
-            }
-            using (var response = request.GetResponse())
-            using (var reader = new StreamReader(response.GetResponseStream()))
-            {
-                return reader.ReadToEnd();
-            }
+            return ConsoleSession.Post(Session.Server.AppUrl + aEndpoint + "?", "operatorparams=" + aJson);
         }
 
         private void Bob(bool aIsLogin)

@@ -3,7 +3,7 @@
 # The console keeps its state in static fields: each test class that runs the whole console
 # (trait Session=Console, see ConsoleSession.cs) gets a process, and so a console, of its own.
 # Mono's Windows Forms now and then ends such a process with a segmentation fault before it
-# writes its results; that class is run once more, and a class is judged by its results, not
+# writes its results; that class is run again (three tries), and a class is judged by its results, not
 # by how the process ended. A failed test is not run again.
 set -uo pipefail
 cd "$(dirname "$0")/.."
@@ -13,7 +13,7 @@ rm -f out/TestResults*.xml
 status=0
 xvfb-run -a -s "-screen 0 1600x1200x24" dotnet msbuild tests/Tests.csproj -nologo -v:m -t:RunTests -p:XunitXml="$PWD/out/TestResults.xml" || status=1
 for class in $(grep -l '^ *\[Trait("Session", "Console")\]' tests/*.cs | xargs -n1 basename | sed 's/\.cs$//'); do
-  for try in 1 2; do
+  for try in 1 2 3; do
     (cd out && xvfb-run -a -s "-screen 0 1600x1200x24" mono xunit.console.exe Tests.dll -class "Tests.$class" \
        -parallel none -noshadow -noappdomain -xml "TestResults.$class.xml")
     code=$?
