@@ -191,6 +191,8 @@ namespace Tests
             int visitor = StartChat();
             string file = Path.Combine(Path.GetTempPath(), "jf-offer.txt");
             File.WriteAllText(file, "offer");
+            // Mono's file dialog opens on the desktop folder, and stops on a message where it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             OnDialog<FormFileUpload>(f =>
             {
                 OnDialog<Form>(d =>
