@@ -191,18 +191,9 @@ namespace Tests
             int visitor = StartChat();
             string file = Path.Combine(Path.GetTempPath(), "jf-offer.txt");
             File.WriteAllText(file, "offer");
-            // Mono's file dialog opens on the desktop folder, and stops on a message where it is missing.
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             OnDialog<FormFileUpload>(f =>
             {
-                OnDialog<Form>(d =>
-                {
-                    // Mono's open-file dialog: its form's owner, the file name box, Open
-                    const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
-                    object dialog = typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm").GetField("owner", field).GetValue(d);
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", field).GetValue(dialog)).Text = file;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", field).GetValue(dialog)).PerformClick();
-                }, "DialogForm");
+                ChooseFile(file);
                 ((Button)f.Controls.Find("ButtonBrowse", true)[0]).PerformClick();
                 f.TextBoxDescription.Text = "Offer";
                 ((Button)f.Controls.Find("ButtonSend", true)[0]).PerformClick();
@@ -212,6 +203,22 @@ namespace Tests
             EndChat(visitor);
 
             Assert.Matches("^" + S.Server.WebUrl + "1//.*jf-offer\\.txt,Offer$", sent);
+        }
+
+        // C5: Save Chat on the chat tool bar writes the chat, as text (the first filter), to the
+        // file chosen in the save dialog. The text is what the chat's WebBrowser holds, which has
+        // no engine under Mono, so the file is written empty here.
+        [Fact]
+        public void SaveChatWritesTheChosenFile()
+        {
+            int visitor = StartChat();
+            string file = Path.Combine(Path.GetTempPath(), "jf-chat-" + visitor + ".txt");
+            File.Delete(file);
+            ChooseFile(file);
+            S.Ui(() => ClassApplicationInterface.ObjToolBarChatPanel.Items.Cast<ToolStripItem>().First(i => ToolBarChatButton.SaveChat.Equals(i.Tag)).PerformClick());
+            EndChat(visitor);
+
+            Assert.True(File.Exists(file));
         }
 
         // An abuse word of the visitor's skill (partner settings: "damn" to the visitors of skill
@@ -278,6 +285,21 @@ namespace Tests
             }, 10000);
             Assert.NotNull(last);
             return WebUtility.HtmlDecode((string)last["message"]);
+        }
+
+        // Picks aFile in the next file dialog (Mono's: its form's owner, the file name box, the
+        // Open or Save button). Mono's file dialog opens on the desktop folder, and stops on a
+        // message where it is missing.
+        private void ChooseFile(string aFile)
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            OnDialog<Form>(d =>
+            {
+                const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+                object dialog = typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm").GetField("owner", field).GetValue(d);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", field).GetValue(dialog)).Text = aFile;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", field).GetValue(dialog)).PerformClick();
+            }, "DialogForm");
         }
 
         // Acts on the dialog (of type T, or of the named type) as soon as it is shown: a timer on

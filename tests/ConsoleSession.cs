@@ -111,13 +111,22 @@ namespace Tests
             }
         }
 
+        // True once the console's start (ClassMain) has returned, as it does after a logout.
+        public bool Ended(int aMilliseconds)
+        {
+            return ConsoleThread.Join(aMilliseconds);
+        }
+
         // Logs out through the console's own logout (no confirmation asked), which stops its
         // threads and closes the main window; then stops the stand-in.
         public void Dispose()
         {
-            ClassMain.G_OBJ_MAIN_WINDOW.BeginInvoke((Action)(() =>
-                new ClassLogout().ProcessLogout(ClassMain.gObjOperatorLogin, ApplicationCloseMode.ApplicationClose)));
-            ConsoleThread.Join(30000);
+            if (!Ended(0))
+            {
+                ClassMain.G_OBJ_MAIN_WINDOW.BeginInvoke((Action)(() =>
+                    new ClassLogout().ProcessLogout(ClassMain.gObjOperatorLogin, ApplicationCloseMode.ApplicationClose)));
+            }
+            Ended(30000);
             SpinWait.SpinUntil(() => !ProcessPing.gPingWorker.IsBusy, 10000);
             Server.Dispose();
         }

@@ -217,13 +217,16 @@ namespace Tests
         }
 
         [Fact]
-        public void CarolsMonitorMessageToTheVisitorReachesAlicesChatAndAlicesEndStopsTheMonitoring()
+        public void CarolsMonitorMessagesReachAlicesChatAndAlicesEndStopsTheMonitoring()
         {
             LogIn("carol", "carol9");
             int[] ids = AliceChat(5);
             Assert.Equal("OK", AsOperator("OperatorChatMonitorRequest", "{\"partner_id\":1,\"chat_id\":" + ids[1] + ",\"operator_id\":2,\"supervisior_id\":7,\"longChatPing\":0}")["message"]);
+            // 3 is seen by the visitor too, 2 by the operators only; alice's chat takes both.
             AsOperator("OperatorSendChatMessage", "{\"partner_id\":1,\"chat_id\":" + ids[1] + ",\"sender_id\":7,\"message\":\"offer the coupon\",\"message_type\":3}");
-            Assert.True(Session.WaitFor(() => ClassDataContainer.HashChats[ids[1]].ListChaMessage.Exists(m => m.sender_id == 7 && m.message == "offer the coupon")));
+            AsOperator("OperatorSendChatMessage", "{\"partner_id\":1,\"chat_id\":" + ids[1] + ",\"sender_id\":7,\"message\":\"only for alice\",\"message_type\":2}");
+            Assert.True(Session.WaitFor(() => ClassDataContainer.HashChats[ids[1]].ListChaMessage.Exists(m => m.sender_id == 7 && m.message == "offer the coupon")
+                                           && ClassDataContainer.HashChats[ids[1]].ListChaMessage.Exists(m => m.sender_id == 7 && m.message == "only for alice")));
 
             EndChat(ids[0]);
             Assert.True((bool)Chat(ids[1])["is_ended"]);

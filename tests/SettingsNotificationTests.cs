@@ -221,6 +221,32 @@ namespace Tests
             }
         }
 
+        // C17: a click on the version label opens ReleaseNotes.txt from the program's folder.
+        // Mono has no program for a text file here, so the code's message names the file.
+        [Fact]
+        public void VersionLabelOpensTheReleaseNotes()
+        {
+            string shown = null;
+            Session.Ui(() =>
+            {
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        timer.Stop();
+                        shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                ClassApplicationInterface.ObjToolStripButtonVersion.PerformClick();
+            });
+            Assert.StartsWith("Please Check It ReleaseNotes.txt \n" + Application.StartupPath + @"\ReleaseNotes.txt", shown);
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "ReleaseNotes.txt")));
+        }
+
         // C17: the half-hour post carries the half-hour window and the seconds since the last
         // post; the 30-second live update reaches the stand-in as well.
         [Fact]

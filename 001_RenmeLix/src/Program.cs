@@ -30,6 +30,10 @@ namespace RenmeLix
         {
             // All startup work is done in the ClassMain constructor.
             ClassMain ObjMain = new ClassMain(args);
+            // The process ends with the last session, as on .NET, where the ping worker (a
+            // background thread) simply stops; Mono aborts it instead, and its retry loop catches
+            // the abort and waits on a request that never starts.
+            Environment.Exit(0);
         }
     }
 }

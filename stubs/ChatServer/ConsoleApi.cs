@@ -815,7 +815,7 @@ namespace ChatServer
             int type = Json.Int(p, "message_type", 1);
             // 13/19: operator typing / not typing; 2 and 52-54: for operators only (monitoring).
             bool isNotice = type == 13 || type == 19;
-            bool isForVisitor = type != (int)MessageType.OperatorDeflect && type < 52;
+            bool isForVisitor = type != (int)MessageType.MonitorOperator && type < 52;
             AddMessage(chat, senderID, 0, Json.Str(p, "message"), type, isNotice, isForVisitor);
             return PostReply("OK");
         }

@@ -959,7 +959,8 @@ namespace RenmeLix.Process
 
         /// <summary>
         /// Marks the first plain button tagged ToLastActivity as the default sort button, then
-        /// wires the path label to open the Content folder.
+        /// wires the path label to open the Content folder and the version label to open the
+        /// release notes.
         /// </summary>
         private void AttachToolStripDefaultSortingButton()
         {
@@ -972,6 +973,12 @@ namespace RenmeLix.Process
                 }
             }
             ClassApplicationInterface.ObjToolStripButtonPath.Click+=new EventHandler(ObjToolStripButtonPath_Click);
+            ClassApplicationInterface.ObjToolStripButtonVersion.Click += new EventHandler(ObjToolStripButtonVersion_Click);
+        }
+
+        private void ObjToolStripButtonVersion_Click(object sender, EventArgs e)
+        {
+            OpenReleaseNotes();
         }
 
         private void ObjToolStripButtonPath_Click(object sender, EventArgs e)

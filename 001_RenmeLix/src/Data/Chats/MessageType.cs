@@ -14,6 +14,7 @@ namespace RenmeLix.Data.Chats
          5 : Push URL "url,label"
          6 : Image "src,alt"
          7 : File "url,label"
+         8 : Chat forward notice (the forward itself comes as a service message)
          9 : Joined the conference
         10 : Left the conference
         14 : Visitor typing
@@ -25,12 +26,13 @@ namespace RenmeLix.Data.Chats
         FailedToSend = -1,
         Query = 0,
         Visitor = 1,
-        OperatorDeflect = 2,
+        MonitorOperator = 2,
         Operator = 3,
         BotMessage = 4,
         BlockedWord = 5,
         Image = 6,
         File = 7,
+        OperatorDeflect = 8,
         VisitorJoinedConference = 9,
         OperatorLeftConference = 10,
         VisitorTypingChat = 14,

@@ -41,6 +41,7 @@ namespace RenmeLix.Process.Chats
 
                         case (int)MessageType.Query:
                         case (int)MessageType.Operator:
+                        case (int)MessageType.MonitorOperator:
                         case (int)MessageType.Visitor:
                         case (int)MessageType.Image:
                         case (int)MessageType.File:
@@ -199,6 +200,7 @@ namespace RenmeLix.Process.Chats
             {
                 case (int)MessageType.Query:
                 case (int)MessageType.Operator:
+                case (int)MessageType.MonitorOperator:
                 case (int)MessageType.Visitor:
 
                     ClassChatCommon.DisplayThisMessage(GetSenderNameWithMessage(aChatMessage, ClassMain.gHTTPApps.Server.HtmlDecode(aChatMessage.message)));
