@@ -673,7 +673,7 @@ namespace ChatServer
                     {
                         long joined;
                         long from = Math.Max(chatMark, chat.JoinedAt.TryGetValue(id, out joined) ? joined : 0);
-                        messages.AddRange(chat.Messages.Where(t => t.LongAddedOn > from && !(t.SenderType == 0 && t.SenderID == id)));
+                        messages.AddRange(chat.Messages.Where(t => t.LongAddedOn > from && !(t.SenderType == 0 && (t.SenderID == id || t.IsNotice))));
                     }
                     messages = messages.OrderBy(t => t.LongAddedOn).ToList();
                     navigations = State.Visitors.Values.Where(t => Sees(op, t, watched))
