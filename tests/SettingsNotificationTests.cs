@@ -221,6 +221,23 @@ namespace Tests
             }
         }
 
+        // C17: Help, About opens the About window with the program's file version.
+        [Fact]
+        public void AboutWindowShowsTheVersion()
+        {
+            string version = null;
+            Session.Ui(() =>
+            {
+                OnNextDialog<FormAbout>(f =>
+                {
+                    version = f.Controls.Find("txtVersionNumber", true)[0].Text;
+                    f.Close();
+                });
+                ClassApplicationInterface.gMainMenus.SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).First(t => t.Name == "MenuItemAbout").PerformClick();
+            });
+            Assert.Equal("Version : " + System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion, version);
+        }
+
         // C17: a click on the version label opens ReleaseNotes.txt from the program's folder.
         // Mono has no program for a text file here, so the code's message names the file.
         [Fact]
