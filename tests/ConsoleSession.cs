@@ -2,6 +2,7 @@ extern alias RenmeLixExe;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -109,6 +110,12 @@ namespace Tests
             {
                 return reader.ReadToEnd();
             }
+        }
+
+        // One list of the stand-in's state (operators, chats, mails, activity_log, ...).
+        public List<Dictionary<string, object>> State(string aPart)
+        {
+            return ((object[])Control("state")[aPart]).Cast<Dictionary<string, object>>().ToList();
         }
 
         // True once the console's start (ClassMain) has returned, as it does after a logout.

@@ -100,7 +100,7 @@ namespace Tests
             Dictionary<string, object> visitor = StandInVisitor(id);
             Assert.Equal("Corinna", visitor["first_name"]);
             Assert.Equal("cora@mail.example", visitor["email_id"]);
-            Assert.Contains(State("contact_notes"), t => (string)t["adminNotes"] == "Prefers e-mail");
+            Assert.Contains(Session.State("contact_notes"), t => (string)t["adminNotes"] == "Prefers e-mail");
 
             // The ping brings the change; the contacts view then shows the new name and the note.
             Assert.True(Session.WaitFor(() => ClassDataContainer.HashVisitors[id].admin_note));
@@ -202,14 +202,9 @@ namespace Tests
             Assert.Contains("10.9.8.7", ((object[])Session.Control("state")["blocked_ips"]).Cast<string>());
         }
 
-        private List<Dictionary<string, object>> State(string aPart)
-        {
-            return ((object[])Session.Control("state")[aPart]).Cast<Dictionary<string, object>>().ToList();
-        }
-
         private Dictionary<string, object> StandInVisitor(int aVisitorID)
         {
-            return State("visitors").First(t => Convert.ToInt32(t["visitor_id"]) == aVisitorID);
+            return Session.State("visitors").First(t => Convert.ToInt32(t["visitor_id"]) == aVisitorID);
         }
     }
 

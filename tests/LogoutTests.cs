@@ -39,14 +39,14 @@ namespace Tests
             var alice = Alice();
             Assert.Equal(0, alice["session_id"]);
             Assert.Equal(0, alice["login_status"]);
-            Assert.Contains(((object[])Session.Control("state")["activity_log"]).Cast<Dictionary<string, object>>(), t => (string)t["kind"] == "OperatorPostActivityLog");
+            Assert.Contains(Session.State("activity_log"), t => (string)t["kind"] == "OperatorPostActivityLog");
             Thread.Sleep(4000);     // longer than the ping's 3 seconds
             Assert.Equal(alice["last_ping"], Alice()["last_ping"]);
         }
 
         private Dictionary<string, object> Alice()
         {
-            return ((object[])Session.Control("state")["operators"]).Cast<Dictionary<string, object>>().First(t => (int)t["operator_id"] == 2);
+            return Session.State("operators").First(t => (int)t["operator_id"] == 2);
         }
     }
 }

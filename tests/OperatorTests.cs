@@ -39,13 +39,8 @@ namespace Tests
             }
             else
             {
-                Call("OperatorLogout", "{\"partner_id\":1,\"operator_id\":3,\"session_id\":" + State("operators").First(t => (int)t["operator_id"] == 3)["session_id"] + "}");
+                Call("OperatorLogout", "{\"partner_id\":1,\"operator_id\":3,\"session_id\":" + Session.State("operators").First(t => (int)t["operator_id"] == 3)["session_id"] + "}");
             }
-        }
-
-        private IEnumerable<Dictionary<string, object>> State(string aList)
-        {
-            return ((object[])Session.Control("state")[aList]).Cast<Dictionary<string, object>>();
         }
 
         private string[] PanelNodes(string aGroup)
@@ -62,11 +57,11 @@ namespace Tests
             Assert.Equal(new[] { "Available", "Busy", "Away", "Logout" }, Session.Ui(() => status.DropDownItems.OfType<ToolStripMenuItem>().Select(t => t.Text).ToArray()));
 
             Session.Ui(() => status.DropDownItems.OfType<ToolStripMenuItem>().First(t => t.Text == "Busy").PerformClick());
-            Assert.Equal(2, State("operators").First(t => (int)t["operator_id"] == 2)["login_status"]);
+            Assert.Equal(2, Session.State("operators").First(t => (int)t["operator_id"] == 2)["login_status"]);
             Assert.EndsWith("(Busy)", Session.Ui(() => ClassMain.ObjOperatorPanelStatusLabel.Text));
 
             Session.Ui(() => ClassMain.ObjNotifyMyStatus.DropDownItems.OfType<ToolStripMenuItem>().First(t => t.Text == "Available").PerformClick());
-            Assert.Equal(1, State("operators").First(t => (int)t["operator_id"] == 2)["login_status"]);
+            Assert.Equal(1, Session.State("operators").First(t => (int)t["operator_id"] == 2)["login_status"]);
             Assert.EndsWith("(Available)", Session.Ui(() => ClassMain.ObjOperatorPanelStatusLabel.Text));
         }
 
@@ -117,7 +112,7 @@ namespace Tests
                     ClassApplicationInterface.gObjChatPanelRichTextBox.Text = "hello";
                     ClassApplicationInterface.gSendButtonChatPanel.PerformClick();
                 });
-                Assert.True(SpinWaitFor(() => State("service_messages").Any(t => (int)t["receiver_id"] == 3
+                Assert.True(SpinWaitFor(() => Session.State("service_messages").Any(t => (int)t["receiver_id"] == 3
                     && (int)((Dictionary<string, object>)t["fields"])["service_id"] == 709 && ((string)((Dictionary<string, object>)t["fields"])["message"]).Contains("hello"))));
 
                 Call("OperatorBroadcastMessages", "{\"partner_id\":1,\"service_id\":709,\"sender_id\":3,\"reciver_id\":2,\"skill_id\":-1,\"message\":\"hi alice\"}");
@@ -135,7 +130,7 @@ namespace Tests
                 ClassApplicationInterface.gObjChatPanelRichTextBox.Text = "later";
                 ClassApplicationInterface.gSendButtonChatPanel.PerformClick();
             });
-            Assert.True(SpinWaitFor(() => State("offline_messages").Any(t => (int)t["receiverId"] == 3 && ((string)t["message"]).Contains("later"))));
+            Assert.True(SpinWaitFor(() => Session.State("offline_messages").Any(t => (int)t["receiverId"] == 3 && ((string)t["message"]).Contains("later"))));
 
             // Input goes back to the visitors, as when no colleague and no visitor is selected.
             Session.Ui(() =>

@@ -57,11 +57,6 @@ namespace Tests
             return Field<string>(ClassMain.ObjSound, "PlayCommand");
         }
 
-        private List<Dictionary<string, object>> StateList(string aName)
-        {
-            return ((object[])Session.Control("state")[aName]).Cast<Dictionary<string, object>>().ToList();
-        }
-
         // C13: Settings menu → a sound (played from the window), the text format and a hidden column → OK. The window's
         // choices go to the chat box and the visitor list at once, into the encrypted settings
         // file, back from it at the next start, and the chosen sound is played for its alert.
@@ -173,7 +168,7 @@ namespace Tests
 
             Assert.Contains("Bob Agent:Call back", listed);
             Assert.Empty(ClassDataContainer.CollectionLiveAlerts);
-            var stored = StateList("offline_messages").Where(t => (string)t["message"] == "Call back").ToList();
+            var stored = Session.State("offline_messages").Where(t => (string)t["message"] == "Call back").ToList();
             Assert.NotEmpty(stored);
             Assert.All(stored, t => Assert.True((bool)t["is_read"]));
         }
@@ -186,7 +181,7 @@ namespace Tests
             try
             {
                 Session.Ui(() => trayStatus("Busy").PerformClick());
-                Assert.Equal(2, Convert.ToInt32(StateList("operators").First(t => (int)t["operator_id"] == 2)["login_status"]));
+                Assert.Equal(2, Convert.ToInt32(Session.State("operators").First(t => (int)t["operator_id"] == 2)["login_status"]));
             }
             finally
             {
@@ -274,14 +269,14 @@ namespace Tests
             ClassMain.ObjApplicationPing.PingForOperatorActivityLogV3(ActivityLogSendMode.CyclicSend);
             double seconds = (DateTime.Now - since).TotalSeconds;
 
-            var posted = StateList("activity_log").Last(t => ((string)t["kind"]).StartsWith("OperatorPostActivityLog"));
+            var posted = Session.State("activity_log").Last(t => ((string)t["kind"]).StartsWith("OperatorPostActivityLog"));
             Assert.Equal(from.ToString("MMM dd, yyyy h:mm:ss tt"), posted["from_time"]);
             Assert.Equal(from.AddMinutes(30).ToString("MMM dd, yyyy h:mm:ss tt"), posted["to_time"]);
             Assert.InRange(Convert.ToDouble(posted["login_time"]), seconds - 2, seconds + 1);
             Assert.Equal(from.AddMinutes(30), ClassMain.gOperatorFromTimeV2);
             ClassMain.gOperatorFromTimeV2 = from;       // sent mid-window here; the timer's window stays
 
-            Assert.True(System.Threading.SpinWait.SpinUntil(() => StateList("activity_log").Any(t => (string)t["kind"] == "OperatorPostActivityLiveUpdate"), 40000));
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => Session.State("activity_log").Any(t => (string)t["kind"] == "OperatorPostActivityLiveUpdate"), 40000));
         }
     }
 }

@@ -280,7 +280,7 @@ namespace Tests
                 Find<Button>(f, "ButtonSendEmail").PerformClick();
             });
 
-            var mails = ((object[])Session.Control("state")["mails"]).Cast<Dictionary<string, object>>();
+            var mails = Session.State("mails");
             Assert.Contains(mails, m => (string)m["toAddress"] == "mae@mail.example" && (string)m["subject"] == "Your chat"
                                         && (string)m["fromAddress"] == "alice@shop.example");
             Leave(Convert.ToInt32(Chat(chat)["visitor_id"]));
