@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Web.Script.Serialization;
+using System.Windows.Forms;
 using ChatServer;
 using RenmeLixExe::RenmeLix.Process;
 using RenmeLixExe::RenmeLix.Process.ApplicationPing;
@@ -47,7 +48,7 @@ namespace Tests
             // thread that first made its synchronization context: make it on the console's thread.
             ConsoleThread = new Thread(() =>
             {
-                SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 new ClassMain(args);
             }) { IsBackground = true };
             ConsoleThread.SetApartmentState(ApartmentState.STA);
@@ -73,6 +74,14 @@ namespace Tests
         public bool WaitFor(Func<bool> aCondition, int aMilliseconds = 20000)
         {
             return SpinWait.SpinUntil(() => { Thread.Sleep(200); return Ui(aCondition); }, aMilliseconds);
+        }
+
+        // Mono's message box (MessageBox.Show), once it shows, answered with its button of that text.
+        public void AnswerMessageBox(string aButton)
+        {
+            Form box = null;
+            Assert.True(WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(t => t.GetType().Name == "MessageBoxForm" && t.Visible)) != null));
+            Ui(() => box.Controls.OfType<Button>().First(t => t.Text == aButton).PerformClick());
         }
 
         // The stand-in's control interface: plays a visitor, or reads the state.

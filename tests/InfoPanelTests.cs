@@ -167,20 +167,28 @@ namespace Tests
             Assert.Equal("http://shop.example/faq", ClassDataContainer.HashNavigations[id].Single().url);
         }
 
-        // The person picks Block Session or Block IP, fills in the window and sends it.
+        // The person picks Block Session or Block IP, fills in the window and sends it; sent first
+        // with no reason, the window says so and stays open with what was typed.
         private void Block(int aVisitorID, ToolBarMainButton aItem, string aIP)
         {
             Session.Ui(() => ClassMain.G_OBJ_LISTPANEL.SelectThisRow(aVisitorID));
             ClassMain.G_OBJ_MAIN_WINDOW.BeginInvoke((Action)(() => ClassApplicationInterface.gMainMenus
                 .OfType<ToolStripMenuItem>().First(t => aItem.Equals(t.Tag)).PerformClick()));
             Assert.True(Session.WaitFor(() => Application.OpenForms.OfType<RenmeLixExe::RenmeLix.WINDOW.FormIgnoreIP>().Any(t => t.Visible)));
+            Form form = Session.Ui(() => Application.OpenForms.OfType<RenmeLixExe::RenmeLix.WINDOW.FormIgnoreIP>().First());
+            Button send = (Button)form.Controls.Find("ButtonSend", true)[0];
             Session.Ui(() =>
             {
-                Form form = Application.OpenForms.OfType<RenmeLixExe::RenmeLix.WINDOW.FormIgnoreIP>().First();
-                ((ComboBox)form.Controls.Find("ComboBoxReasonCode", true)[0]).SelectedIndex = 1;
                 form.Controls.Find("TextBoxIP", true)[0].Text = aIP;
                 form.Controls.Find("RichTextBoxMessage", true)[0].Text = "Abusive language";
-                ((Button)form.Controls.Find("ButtonSend", true)[0]).PerformClick();
+            });
+            form.BeginInvoke((Action)send.PerformClick);
+            Session.AnswerMessageBox("OK");
+            Assert.True(Session.WaitFor(() => form.Visible && form.Controls.Find("RichTextBoxMessage", true)[0].Text == "Abusive language"));
+            Session.Ui(() =>
+            {
+                ((ComboBox)form.Controls.Find("ComboBoxReasonCode", true)[0]).SelectedIndex = 1;
+                send.PerformClick();
             });
         }
 

@@ -92,7 +92,7 @@ namespace RenmeLix.WINDOW
             // 
             // ButtonForward
             // 
-            this.ButtonForward.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.ButtonForward.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ButtonForward.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ButtonForward.Location = new System.Drawing.Point(195, 231);
             this.ButtonForward.Name = "ButtonForward";

@@ -113,8 +113,8 @@ namespace RenmeLix.WINDOW
         }
 
         /// <summary>
-        /// ButtonForward carries DialogResult.OK, which is applied before its Click handler runs. A
-        /// failed check replaces it with No, and cancelling here keeps the dialog open.
+        /// ButtonForward carries no DialogResult: its Click handler sets OK, or No when the check
+        /// fails, and cancelling here keeps the dialog open.
         /// </summary>
         private void FormForward_FormClosing(object sender, FormClosingEventArgs e) {
             if (this.DialogResult == DialogResult.No)

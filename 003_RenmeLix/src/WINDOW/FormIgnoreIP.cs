@@ -42,7 +42,7 @@ namespace RenmeLix.WINDOW
         {
             ComboBoxReasonCode.Items.Add(new RenmeLix.Common.ComboBoxItem() { Value = -1, Text = "--Select Reason--" });
             ComboBoxReasonCode.SelectedIndex = 0;
-            ButtonSend.DialogResult = DialogResult.OK;
+            ButtonSend.DialogResult = DialogResult.None;
             ButtonCancel.DialogResult = DialogResult.Cancel;
         }
 
@@ -82,7 +82,7 @@ namespace RenmeLix.WINDOW
         {
             ComboBoxReasonCode.Items.AddRange(aReasonCode.ToArray());
 
-            if (ShowDialog() == ButtonSend.DialogResult)
+            if (ShowDialog() == DialogResult.OK)
             {
                 return new BlockVisitor()
                 {

@@ -10,8 +10,7 @@ namespace RenmeLix.WINDOW
         public FormInviteChat( CultureInfo ci1, ResourceManager rsm1)
         {
             InitializeComponent();
-            // The button's DialogResult is given to the form before its Click handler runs, so
-            // SendButtonClick can replace OK with Retry.
+            // The Send button carries no DialogResult: SendButtonClick sets OK, or Retry to stay open.
             InitializeSettings();
             InitializeEvents();
             ApplyMyLanguage(ci1, rsm1);
@@ -38,7 +37,7 @@ namespace RenmeLix.WINDOW
 
         private void InitializeSettings()
         {
-            ButtonSend.DialogResult = DialogResult.OK;
+            ButtonSend.DialogResult = DialogResult.None;
             ButtonCancel.DialogResult = DialogResult.Cancel;
         }
 
@@ -68,7 +67,7 @@ namespace RenmeLix.WINDOW
         {
             // Send only succeeds with non-blank text, so an empty result means the dialog was
             // cancelled.
-            if (ShowDialog() == ButtonSend.DialogResult)
+            if (ShowDialog() == DialogResult.OK)
             {
                 return RichTextBoxMessage.Text;
             }

@@ -115,7 +115,7 @@ namespace RenmeLix.WINDOW
             TextBoxCustomerID.Clear();
             TextBoxUsername.Clear();
             TextBoxPassword.Clear();
-			this.ButtonLogin.DialogResult = DialogResult.OK;
+			this.ButtonLogin.DialogResult = DialogResult.None;
 			this.ButtonCancel.DialogResult = DialogResult.Cancel;
 			this.TimerExpandCollapse.Stop ();
 			this.IsExpand = false;
@@ -190,6 +190,7 @@ namespace RenmeLix.WINDOW
 		{
 			if(CheckValidation())
 			{
+                DialogResult = DialogResult.OK;
                 Hide();
 			}
 			else
