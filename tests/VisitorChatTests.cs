@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using RenmeLixExe::RenmeLix.Common;
 using RenmeLixExe::RenmeLix.Data;
@@ -218,7 +219,8 @@ namespace Tests
         }
 
         // C3 + C5: the visitor ends the chat, the console confirms it (OperatorRemoveChatId), and
-        // the agent's comment written on the Agent Comments tab reaches the chat.
+        // the agent's comment written on the Agent Comments tab reaches the chat; the next Send,
+        // in another visitor's chat, is a chat message again.
         [Fact]
         public void VisitorEndedChatTakesTheAgentComment()
         {
@@ -241,8 +243,40 @@ namespace Tests
 
             Assert.Contains("Sizes", (string)Chat(chat)["comments"]);
             Assert.False(ChatHas(chat, 1, "Sizes"));
-            Session.Ui(() => new ClassChatPanelSettings().UISettings(ChatPanelTabControl.TabChat));   // back to the chat tab
+
+            int next = AcceptedChat("Noor");
+            Session.Ui(() => ClassApplicationInterface.gObjChatPanelRichTextBox.Text = "Welcome");
+            Session.Ui(() => ClassApplicationInterface.gSendButtonChatPanel.PerformClick());
+            Assert.True(Session.WaitFor(() => ChatHas(next, 1, "Welcome")));
+            Assert.DoesNotContain("Welcome", Convert.ToString(Chat(next)["comments"]));
             Leave(visitor);
+            Leave(Convert.ToInt32(Chat(next)["visitor_id"]));
+        }
+
+        // C3: Enter sends the message and is not left in the box as a new line, so the next
+        // message starts clean (keys as the window hands them to the chat box).
+        [Fact]
+        public void EnterSendsEachMessageWithoutALeadingNewLine()
+        {
+            int chat = AcceptedChat("Elsa");
+            Session.Ui(() =>
+            {
+                RichTextBox editor = ClassApplicationInterface.gObjChatPanelRichTextBox;
+                MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (char key in "Hello\rThanks\r")
+                {
+                    if (key == '\r')
+                    {
+                        wndProc.Invoke(editor, new object[] { Message.Create(editor.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero) });   // WM_KEYDOWN
+                    }
+                    wndProc.Invoke(editor, new object[] { Message.Create(editor.Handle, 0x102, (IntPtr)key, IntPtr.Zero) });              // WM_CHAR
+                }
+            });
+            Assert.True(Session.WaitFor(() => ChatHas(chat, 1, "Thanks")));
+            var sent = Messages(chat).Cast<Dictionary<string, object>>().Where(m => Convert.ToInt32(m["message_type"]) == 1).Select(m => (string)m["message"]).ToList();
+            Assert.Equal(2, sent.Count);
+            Assert.DoesNotContain(sent, m => m.Contains("br /"));   // the transcript holds it escaped, as &lt;br /&gt;
+            Leave(Convert.ToInt32(Chat(chat)["visitor_id"]));
         }
         // C2: the filter window keeps only the chosen kind of visitor in the list, and "remove
         // all filters" brings the others back.

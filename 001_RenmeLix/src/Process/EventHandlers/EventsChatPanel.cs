@@ -177,6 +177,7 @@ namespace RenmeLix.Process.EventHandlers
             if (ClassApplicationInterface.ObjTabControlChatPanel.SelectedTab != null && ChatPanelTabControl.TabAgentComment.Equals(ClassApplicationInterface.ObjTabControlChatPanel.SelectedTab.Tag))
             {
                 OperatorComments();
+                new ClassChatPanelSettings().UISettings(ChatPanelTabControl.TabChat);
             }
             else
             {
@@ -252,7 +253,7 @@ namespace RenmeLix.Process.EventHandlers
                 {
                     Console.WriteLine("Enter :" + e.KeyChar);
                     if (IsNewLineChar) return;
-                    e.Handled = false;
+                    e.Handled = true;
                     ClassInChatting.SendButtonClick();
 
                     // TextChanged removes itself after the first typing notice, so sending re-arms
