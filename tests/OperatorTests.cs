@@ -180,6 +180,20 @@ namespace Tests
             Assert.True(Session.WaitFor(() => ClassMain.ObjOperatorPanelStatusLabel.Text.EndsWith("(Available)")));
         }
 
+        // C16: the tray's Exit asks first; answered No, the console and its session at the server stay.
+        [Fact]
+        public void TrayExitAnsweredNoKeepsTheConsoleLoggedIn()
+        {
+            Session.Ui(() => ClassMain.gUserSettings.gSettingAlerts.IsPopupForBeforeLogout = true);
+            ClassMain.G_OBJ_MAIN_WINDOW.BeginInvoke((System.Action)ClassMain.ObjNotifyExit.PerformClick);
+            Session.AnswerMessageBox("No");
+
+            Assert.True(Session.WaitFor(() => ClassMain.G_OBJ_MAIN_WINDOW.Visible && !ClassMain.IsClosed));
+            var alice = Session.State("operators").First(t => (int)t["operator_id"] == 2);
+            Assert.NotEqual(0, alice["session_id"]);
+            Assert.Equal(1, alice["login_status"]);
+        }
+
         // A user's click on bob (id 3) in the operator panel: the node is selected, then clicked.
         private static void SelectColleague(string aGroup)
         {

@@ -1056,7 +1056,6 @@ namespace RenmeLix
 
         private void InitializeEvents()
         {
-            ContextMenuItemExit.Click += new EventHandler(ContextMenuItemExit_Click);
             ContextMenuItemLogout.Click += new EventHandler(ContextMenuItemLogout_Click);
 
             Activated += new EventHandler(FormMainWindow_Activated);

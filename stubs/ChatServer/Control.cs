@@ -25,7 +25,8 @@ namespace ChatServer
     ///   decline    {visitor_id}                       → the visitor declines an invitation (10)
     ///   survey     {visitor_id,survey_id,answers:[{question_id,choice}],comments}
     ///   service    {service_id,operator_id?(0 = all logged in),message?,...} → a server notice
-    ///               (701 force logoff and 702 termination also end the session)
+    ///               (701 force logoff and 702 termination also end the session; their sender_id
+    ///               is the operator they end unless given)
     ///   transcript {chat_id} or {visitor_id}          → the chat's messages
     ///   state      {}                                 → the whole state
     /// </summary>
@@ -321,7 +322,7 @@ namespace ChatServer
                 var own = new Dictionary<string, object>(fields);
                 if (!own.ContainsKey("sender_id"))
                 {
-                    own["sender_id"] = 0;
+                    own["sender_id"] = serviceID == (int)ServiceIDs.OperatorForceLogoff || serviceID == (int)ServiceIDs.OpertorTermination ? receiver.OperatorID : 0;
                 }
                 Queue(receiver.OperatorID, (ServiceIDs)serviceID, own, receiver.SessionID);
             }
