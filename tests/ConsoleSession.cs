@@ -76,11 +76,18 @@ namespace Tests
             return SpinWait.SpinUntil(() => { Thread.Sleep(200); return Ui(aCondition); }, aMilliseconds);
         }
 
-        // Mono's message box (MessageBox.Show), once it shows, answered with its button of that text.
-        public void AnswerMessageBox(string aButton)
+        // Mono's message box (MessageBox.Show), once it shows.
+        public Form ShownMessageBox()
         {
             Form box = null;
             Assert.True(WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(t => t.GetType().Name == "MessageBoxForm" && t.Visible)) != null));
+            return box;
+        }
+
+        // Mono's message box, once it shows, answered with its button of that text.
+        public void AnswerMessageBox(string aButton)
+        {
+            Form box = ShownMessageBox();
             Ui(() => box.Controls.OfType<Button>().First(t => t.Text == aButton).PerformClick());
         }
 

@@ -238,23 +238,10 @@ namespace Tests
         [Fact]
         public void VersionLabelOpensTheReleaseNotes()
         {
-            string shown = null;
-            Session.Ui(() =>
-            {
-                var timer = new Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box != null)
-                    {
-                        timer.Stop();
-                        shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                ClassApplicationInterface.ObjToolStripButtonVersion.PerformClick();
-            });
+            ClassMain.G_OBJ_MAIN_WINDOW.BeginInvoke((Action)ClassApplicationInterface.ObjToolStripButtonVersion.PerformClick);
+            Form box = Session.ShownMessageBox();
+            string shown = Session.Ui(() => (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+            Session.Ui(box.Close);
             Assert.StartsWith("Please Check It ReleaseNotes.txt \n" + Application.StartupPath + @"\ReleaseNotes.txt", shown);
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "ReleaseNotes.txt")));
         }

@@ -313,6 +313,7 @@ namespace ChatServer
             {
                 return Failed("unknown service id " + serviceID);
             }
+            bool endsSession = serviceID == (int)ServiceIDs.OperatorForceLogoff || serviceID == (int)ServiceIDs.OpertorTermination;
             int operatorID = Json.Int(p, "operator_id");
             var receivers = State.Operators.Where(t => t.IsLoggedIn && (operatorID == 0 || t.OperatorID == operatorID)).ToList();
             var fields = new Dictionary<string, object>(p);
@@ -322,7 +323,7 @@ namespace ChatServer
                 var own = new Dictionary<string, object>(fields);
                 if (!own.ContainsKey("sender_id"))
                 {
-                    own["sender_id"] = serviceID == (int)ServiceIDs.OperatorForceLogoff || serviceID == (int)ServiceIDs.OpertorTermination ? receiver.OperatorID : 0;
+                    own["sender_id"] = endsSession ? receiver.OperatorID : 0;
                 }
                 Queue(receiver.OperatorID, (ServiceIDs)serviceID, own, receiver.SessionID);
             }
@@ -332,7 +333,7 @@ namespace ChatServer
                 {
                     receiver.IsActive = false;
                 }
-                if (serviceID == (int)ServiceIDs.OperatorForceLogoff || serviceID == (int)ServiceIDs.OpertorTermination)
+                if (endsSession)
                 {
                     EndSession(receiver);
                 }
