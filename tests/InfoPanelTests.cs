@@ -168,7 +168,9 @@ namespace Tests
         }
 
         // The person picks Block Session or Block IP, fills in the window and sends it; sent first
-        // with no reason, the window says so and stays open with what was typed.
+        // with no reason, the window says so and stays open with what was typed. Once the console
+        // shows the visitor blocked, the window (which owns Mono's message box) is disposed here,
+        // so that neither is left to the finalizer at the process's end.
         private void Block(int aVisitorID, ToolBarMainButton aItem, string aIP)
         {
             Session.Ui(() => ClassMain.G_OBJ_LISTPANEL.SelectThisRow(aVisitorID));
@@ -190,6 +192,8 @@ namespace Tests
                 ((ComboBox)form.Controls.Find("ComboBoxReasonCode", true)[0]).SelectedIndex = 1;
                 send.PerformClick();
             });
+            Assert.True(Session.WaitFor(() => ClassDataContainer.HashVisitors[aVisitorID].VisitorStatusText == "Blocked"));
+            Session.Ui(form.Dispose);
         }
 
         [Fact]
@@ -197,7 +201,6 @@ namespace Tests
         {
             int id = NewVisitor("{\"first_name\":\"Bo\",\"skill_id\":3}");
             Block(id, ToolBarMainButton.BlockSession, string.Empty);
-            Assert.True(Session.WaitFor(() => ClassDataContainer.HashVisitors[id].VisitorStatusText == "Blocked"));
             Assert.Equal(2, Convert.ToInt32(StandInVisitor(id)["visitor_status"]));
         }
 
@@ -206,7 +209,6 @@ namespace Tests
         {
             int id = NewVisitor("{\"first_name\":\"Ike\",\"skill_id\":3,\"ip_address\":\"10.9.8.7\"}");
             Block(id, ToolBarMainButton.BlockIP, "10.9.8.7");
-            Assert.True(Session.WaitFor(() => ClassDataContainer.HashVisitors[id].VisitorStatusText == "Blocked"));
             Assert.Contains("10.9.8.7", ((object[])Session.Control("state")["blocked_ips"]).Cast<string>());
         }
 
