@@ -1188,7 +1188,7 @@ namespace RenmeLix
 
                 string tmpColumnName = DataGridViewListPanel.SortedColumn == null ? "" : DataGridViewListPanel.SortedColumn.Name;
                 Type tmpColumnType = DataGridViewListPanel.SortedColumn == null ? typeof(string) : DataGridViewListPanel.SortedColumn.ValueType;
-                object[] tmpRowObject = new object[DataGridViewListPanel.Columns.Count];
+                object[] tmpRowObject = null;
                 System.Collections.IDictionaryEnumerator enumerator;
                 bool IsSelectedRow = false;
                 bool IsDirectInsert = false;
@@ -1241,6 +1241,13 @@ namespace RenmeLix
                     }
                 }
 
+                // No row was captured, either because no row holds the key or because the row
+                // was updated in place, so there is nothing to move.
+                if (tmpRowObject == null)
+                {
+                    return false;
+                }
+
                 object tmpValue = aObjDictionary[tmpColumnName];
                 int tmpRowIndex = 0;
                 bool IsInserted = false;
@@ -1288,9 +1295,8 @@ namespace RenmeLix
                         }
                     }
                 }
-                // No later row was found, so the row is appended at the end. After a full scan,
-                // tmpRowIndex equals the row count before the Add, which is the index the appended
-                // row receives, so the same index is used to re-select it.
+                // No later row was found, so the row is appended at the end. The index returned by
+                // Add is the index the appended row receives, so it is used to re-select it.
                 if (!IsInserted || DataGridViewListPanel.Rows.Count < 1)
                 {
                     if (!IsDirectInsert)
@@ -1301,7 +1307,7 @@ namespace RenmeLix
                         {
                             return false;
                         }
-                        DataGridViewListPanel.Rows.Add(tmpRowObject);
+                        tmpRowIndex = DataGridViewListPanel.Rows.Add(tmpRowObject);
                         if (IsSelectedRow)
                         {
                             DataGridViewListPanel.Rows[tmpRowIndex].Selected = IsSelectedRow;
