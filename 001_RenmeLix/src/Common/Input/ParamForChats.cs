@@ -8,6 +8,14 @@ namespace RenmeLix.Common.Input
               + "operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"visitor_id\":" + aVisitorID + ",\"message\":\"" + aMessage + "\"}";
             }
 
+        private static string EscapeText(string aText)
+            {
+            if (aText == null)
+                return "";
+            string lJson = aText.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\t", "\\t");
+            return System.Uri.EscapeDataString(lJson);
+            }
+
         internal string AcceptChatV2(int aPartnerID, int aOperatorID, int aVisitorID, int aSessionID)////OperatorAcceptChat?operatorparams={
             {
             return ServerAddress.ServerBasePath + "OperatorAcceptChat?operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"visitor_id\":" + aVisitorID + ",\"visitorSessionId\":" + aSessionID + "}";
@@ -40,7 +48,7 @@ namespace RenmeLix.Common.Input
 
         internal string SendChatMessage1(int aPartnerID,int aChatID,int aOperatorID, string aMessage, short aMessageType)////OperatorSendChatMessage?operatorparams={
             {
-            return ServerAddress.ServerBasePath + "OperatorSendChatMessage?operatorparams={\"partner_id\":" + aPartnerID + ",\"chat_id\":" + aChatID + ",\"sender_id\":" + aOperatorID + ",\"message\":\"" + aMessage + "\",\"message_type\":" + aMessageType + "}";
+            return ServerAddress.ServerBasePath + "OperatorSendChatMessage?operatorparams={\"partner_id\":" + aPartnerID + ",\"chat_id\":" + aChatID + ",\"sender_id\":" + aOperatorID + ",\"message\":\"" + EscapeText(aMessage) + "\",\"message_type\":" + aMessageType + "}";
             }
 
         internal string SendChatMessagePost(int aPartnerID,int aChatID, int aOperatorID, string aMessage, short aMessageType)////OperatorSendChatMessage?operatorparams={
@@ -50,12 +58,12 @@ namespace RenmeLix.Common.Input
 
         internal string SendChatAsEmail(string aToID, string aFromID, string aSubject, string aMessage)////OperatorSendMail?operatorparams={
             {
-            return ServerAddress.ServerBasePath + "OperatorSendMail?operatorparams={\"toAddress\":\"" + aToID + "\",\"fromAddress\":\"" + aFromID + "\",\"subject\":\"" + aSubject + "\",\"bodyMessage\":\"" + aMessage + "\"}";
+            return ServerAddress.ServerBasePath + "OperatorSendMail?operatorparams={\"toAddress\":\"" + aToID + "\",\"fromAddress\":\"" + aFromID + "\",\"subject\":\"" + EscapeText(aSubject) + "\",\"bodyMessage\":\"" + EscapeText(aMessage) + "\"}";
             }
 
         internal string OperatorComments(int aPartnerID,int aChatID, string aComment, string aKeyword)////OperatorComments?operatorparams={
             {
-            return ServerAddress.ServerBasePath + "OperatorComments?operatorparams={\"partner_id\":" + aPartnerID + ",\"chat_id\":" + aChatID + ",\"comments\":\"" + aComment + "\",\"keywords\":\"" + aKeyword + "\"}";
+            return ServerAddress.ServerBasePath + "OperatorComments?operatorparams={\"partner_id\":" + aPartnerID + ",\"chat_id\":" + aChatID + ",\"comments\":\"" + EscapeText(aComment) + "\",\"keywords\":\"" + EscapeText(aKeyword) + "\"}";
             }
 
         internal string ARTUpdate(int aPartnerID, int aChatID, int aQuery, int aResponse, int aART)////OperatorARTUpdate?operatorparams={
@@ -70,12 +78,12 @@ namespace RenmeLix.Common.Input
 
         internal string OperatorQARatingV2(int aPartnerID, int aChatID, int aQarating, int aOperatorID,string aComment)////OperatorQARatingUpdate?operatorparams={
             {
-            return ServerAddress.ServerBasePath + "OperatorQARatingUpdate?operatorparams={\"partner_id\":" + aPartnerID + ",\"chat_id\":" + aChatID + ",\"qarating\":" + aQarating + ",\"rated_by\":" + aOperatorID + ",\"rating_comments\":\"" + aComment + "\"}";
+            return ServerAddress.ServerBasePath + "OperatorQARatingUpdate?operatorparams={\"partner_id\":" + aPartnerID + ",\"chat_id\":" + aChatID + ",\"qarating\":" + aQarating + ",\"rated_by\":" + aOperatorID + ",\"rating_comments\":\"" + EscapeText(aComment) + "\"}";
             }        
         
         internal string OperatorQARating(int aPartnerID,int aChatID, int aQarating, int aOperatorID, string aComment)////OperatorQARatingUpdate?operatorparams={
             {
-            return ServerAddress.ServerBasePath + "OperatorQARatingUpdate?operatorparams={\"partner_id\":" + aPartnerID + ",\"chat_id\":" + aChatID + ",\"qarating\":" + aQarating + ",\"rated_by\":" + aOperatorID + ",\"rating_comments\":\"" + aComment + "\"}";
+            return ServerAddress.ServerBasePath + "OperatorQARatingUpdate?operatorparams={\"partner_id\":" + aPartnerID + ",\"chat_id\":" + aChatID + ",\"qarating\":" + aQarating + ",\"rated_by\":" + aOperatorID + ",\"rating_comments\":\"" + EscapeText(aComment) + "\"}";
             }
         }
     }
