@@ -110,11 +110,11 @@ namespace RenmeLix.Common.Input
         /// Dates are formatted as "MMM dd, yyyy h:mm:ss tt" using the current culture, e.g. "Mar
         /// 05, 2020 3:07:09 PM". Durations other than call_duration are rounded with banker's
         /// rounding, so 2.5 becomes 2 and 3.5 becomes 4. call_duration is sent unrounded, in the
-        /// current culture's number format.
+        /// invariant culture's number format.
         /// </summary>
         internal string BindOperatorActivityLogLogout(int aPartnerID, int aOperatorID, System.DateTime aFromTime, System.DateTime aToTime, System.DateTime aLogoutAt, double aCallDuration, double aLoginTime, double aAvailableTime, double aBreakTime, double aChatTime, double aTicketDuration)
         {
-            return ServerAddress.ServerBasePath + "OperatorPostActivityLog?operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"from_time\":\"" + aFromTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"to_time\":\"" + aToTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"call_duration\":" + aCallDuration + ",\"login_time\":" + System.Math.Round(aLoginTime) + ",\"avaliable_time\":" + System.Math.Round(aAvailableTime) + ",\"break_time\":" + System.Math.Round(aBreakTime) + ",\"chat_time\":" + System.Math.Round(aChatTime) + ",\"logout_time\":\"" + aLogoutAt.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"ticket_duration\":" + System.Math.Round(aTicketDuration) + "}";
+            return ServerAddress.ServerBasePath + "OperatorPostActivityLog?operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"from_time\":\"" + aFromTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"to_time\":\"" + aToTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"call_duration\":" + aCallDuration.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"login_time\":" + System.Math.Round(aLoginTime) + ",\"avaliable_time\":" + System.Math.Round(aAvailableTime) + ",\"break_time\":" + System.Math.Round(aBreakTime) + ",\"chat_time\":" + System.Math.Round(aChatTime) + ",\"logout_time\":\"" + aLogoutAt.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"ticket_duration\":" + System.Math.Round(aTicketDuration) + "}";
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace RenmeLix.Common.Input
         /// </summary>
         internal string BindOperatorActivityLogLoginLogout(int aPartnerID, int aOperatorID, System.DateTime aFromTime, System.DateTime aToTime, System.DateTime aLoginAt, System.DateTime aLogoutAt, double aCallDuration, double aLoginTime, double aAvailableTime, double aBreakTime, double aChatTime, double aTicketDuration)
         {
-            return ServerAddress.ServerBasePath + "OperatorPostActivityLog?operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"from_time\":\"" + aFromTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"to_time\":\"" + aToTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"login_at\":\"" + aLoginAt.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"call_duration\":" + aCallDuration + ",\"login_time\":" + System.Math.Round(aLoginTime) + ",\"avaliable_time\":" + System.Math.Round(aAvailableTime) + ",\"break_time\":" + System.Math.Round(aBreakTime) + ",\"chat_time\":" + System.Math.Round(aChatTime) + ",\"logout_time\":\"" + aLogoutAt.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"ticket_duration\":" + System.Math.Round(aTicketDuration) + "}";
+            return ServerAddress.ServerBasePath + "OperatorPostActivityLog?operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"from_time\":\"" + aFromTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"to_time\":\"" + aToTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"login_at\":\"" + aLoginAt.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"call_duration\":" + aCallDuration.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"login_time\":" + System.Math.Round(aLoginTime) + ",\"avaliable_time\":" + System.Math.Round(aAvailableTime) + ",\"break_time\":" + System.Math.Round(aBreakTime) + ",\"chat_time\":" + System.Math.Round(aChatTime) + ",\"logout_time\":\"" + aLogoutAt.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"ticket_duration\":" + System.Math.Round(aTicketDuration) + "}";
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace RenmeLix.Common.Input
             stringBuilder.Append("\"operator_id\":" + aOperatorID + ",");
             stringBuilder.Append("\"from_time\":\"" + aFromTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",");
             stringBuilder.Append("\"to_time\":\"" + aToTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",");
-            stringBuilder.Append("\"call_duration\":" + aCallDuration + ",");
+            stringBuilder.Append("\"call_duration\":" + aCallDuration.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",");
             stringBuilder.Append("\"login_time\":" + System.Math.Round(aLoginTime) + ",");
             stringBuilder.Append("\"avaliable_time\":" + System.Math.Round(aAvailableTime) + ",");
             stringBuilder.Append("\"break_time\":" + System.Math.Round(aBreakTime) + ",");
@@ -175,7 +175,7 @@ namespace RenmeLix.Common.Input
         /// </summary>
         internal string BindOperatorActivityLogLogin(int aPartnerID, int aOperatorID, System.DateTime aFromTime, System.DateTime aToTime, System.DateTime aLoginAt, double aCallDuration, double aLoginTime, double aAvailableTime, double aBreakTime, double aChatTime, double aTicketDuration)
         {
-            return ServerAddress.ServerBasePath + "OperatorPostActivityLog?operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"from_time\":\"" + aFromTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"to_time\":\"" + aToTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"call_duration\":" + aCallDuration + ",\"login_time\":" + System.Math.Round(aLoginTime) + ",\"avaliable_time\":" + System.Math.Round(aAvailableTime) + ",\"break_time\":" + System.Math.Round(aBreakTime) + ",\"chat_time\":" + System.Math.Round(aChatTime) + ",\"login_at\":\"" + aLoginAt.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"ticket_duration\":" + System.Math.Round(aTicketDuration) + "}";
+            return ServerAddress.ServerBasePath + "OperatorPostActivityLog?operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"from_time\":\"" + aFromTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"to_time\":\"" + aToTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"call_duration\":" + aCallDuration.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"login_time\":" + System.Math.Round(aLoginTime) + ",\"avaliable_time\":" + System.Math.Round(aAvailableTime) + ",\"break_time\":" + System.Math.Round(aBreakTime) + ",\"chat_time\":" + System.Math.Round(aChatTime) + ",\"login_at\":\"" + aLoginAt.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"ticket_duration\":" + System.Math.Round(aTicketDuration) + "}";
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace RenmeLix.Common.Input
         /// </summary>
         internal string BindOperatorActivityLog(int aPartnerID, int aOperatorID, System.DateTime aFromTime, System.DateTime aToTime, double aCallDuration, double aLoginTime, double aAvailableTime, double aBreakTime, double aChatTime, double aTicketDuration)
         {
-            return ServerAddress.ServerBasePath + "OperatorPostActivityLog?operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"from_time\":\"" + aFromTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"to_time\":\"" + aToTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"call_duration\":" + aCallDuration + ",\"login_time\":" + System.Math.Round(aLoginTime) + ",\"avaliable_time\":" + System.Math.Round(aAvailableTime) + ",\"break_time\":" + System.Math.Round(aBreakTime) + ",\"chat_time\":" + System.Math.Round(aChatTime) + ",\"ticket_duration\":" + System.Math.Round(aTicketDuration) + "}";
+            return ServerAddress.ServerBasePath + "OperatorPostActivityLog?operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"from_time\":\"" + aFromTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"to_time\":\"" + aToTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"call_duration\":" + aCallDuration.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"login_time\":" + System.Math.Round(aLoginTime) + ",\"avaliable_time\":" + System.Math.Round(aAvailableTime) + ",\"break_time\":" + System.Math.Round(aBreakTime) + ",\"chat_time\":" + System.Math.Round(aChatTime) + ",\"ticket_duration\":" + System.Math.Round(aTicketDuration) + "}";
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace RenmeLix.Common.Input
         /// </summary>
         internal string BindOperatorActivityLogUpdate(int aPartnerID, int aOperatorID, System.DateTime aFromTime, System.DateTime aToTime, double aCallDuration, double aLoginTime, double aAvailableTime, double aBreakTime, double aChatTime, double aTicketDuration, double aIdleDuration)
         {
-            return ServerAddress.ServerBasePath + "OperatorPostActivityLogUpdate?operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"from_time\":\"" + aFromTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"to_time\":\"" + aToTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"call_duration\":" + aCallDuration + ",\"login_time\":" + System.Math.Round(aLoginTime) + ",\"avaliable_time\":" + System.Math.Round(aAvailableTime) + ",\"break_time\":" + System.Math.Round(aBreakTime) + ",\"chat_time\":" + System.Math.Round(aChatTime) + ",\"ticket_duration\":" + System.Math.Round(aTicketDuration) + ",\"idle_time\":" + System.Math.Round(aIdleDuration) + "}";
+            return ServerAddress.ServerBasePath + "OperatorPostActivityLogUpdate?operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"from_time\":\"" + aFromTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"to_time\":\"" + aToTime.ToString("MMM dd, yyyy h:mm:ss tt") + "\",\"call_duration\":" + aCallDuration.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"login_time\":" + System.Math.Round(aLoginTime) + ",\"avaliable_time\":" + System.Math.Round(aAvailableTime) + ",\"break_time\":" + System.Math.Round(aBreakTime) + ",\"chat_time\":" + System.Math.Round(aChatTime) + ",\"ticket_duration\":" + System.Math.Round(aTicketDuration) + ",\"idle_time\":" + System.Math.Round(aIdleDuration) + "}";
         }
 
         /// <summary>
