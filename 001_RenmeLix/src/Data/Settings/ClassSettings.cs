@@ -199,8 +199,7 @@ namespace RenmeLix.Data.Settings
     }
 
     /// <summary>
-    /// status only ever becomes true: its setter ignores the assigned value, so assigning false
-    /// still sets it to true, and once true it stays true for the life of the object.
+    /// status holds the last value assigned to it and starts as false.
     /// </summary>
     public class ColumnDefinition
     {
@@ -218,7 +217,7 @@ namespace RenmeLix.Data.Settings
             }
             set
             {
-                TempStatus = true;
+                TempStatus = value;
             }
         }
     }
