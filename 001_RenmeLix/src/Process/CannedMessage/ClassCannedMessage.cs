@@ -174,6 +174,7 @@ namespace RenmeLix.Process.CannedMessage
             if (skillIds.Length > 0)
             {
                 IsLoaded = false;
+                SelectedSkillId = skillIds[0];
                 LoadCannedMessage(aMessageType, skillIds[0]);
                 IsLoaded = true;
             }
