@@ -112,7 +112,7 @@ namespace RenmeLix.Process.Chats
 
         internal void AcceptChatFromQueueV2()
         {
-            // The visitor picked is the oldest Assigned one, or failing that the oldest Requested
+            // The visitor picked is the oldest one Assigned to this operator, or failing that the oldest Requested
             // one; a visitor ID of 0 means the queue is empty.
             var ObjVisitor = GetTopRequestedVisitorIdV2();
 
@@ -167,7 +167,7 @@ namespace RenmeLix.Process.Chats
         }
 
         /// <summary>
-        /// Assigned visitors always come before Requested ones; within a status the earliest
+        /// Visitors assigned to this operator always come before Requested ones; within a status the earliest
         /// updated_on wins. Returns an empty visitor_list with ID 0 when there is none.
         /// </summary>
         internal visitor_list GetTopRequestedVisitorIdV2()
@@ -179,7 +179,8 @@ namespace RenmeLix.Process.Chats
 
             try
             {
-                List<visitor_list> ObjVisitorListAssigned = GetVisitorList((int)VisitorStatus.Assigned);
+                List<visitor_list> ObjVisitorListAssigned = GetVisitorList((int)VisitorStatus.Assigned)
+                         .Where(t => t.operator_id == ClassMain.gObjOperatorLogin.operator_id).ToList();
 
                 if (ObjVisitorListAssigned.Count > 0)
                 {
