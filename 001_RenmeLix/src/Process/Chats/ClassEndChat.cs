@@ -129,9 +129,9 @@ namespace RenmeLix.Process.Chats
             }
             ChatInfo lObjChatInfo = ClassVisitorChatMain.GetChatInformationForThisVisitor(aObjVisitor.visitor_id);
 
+            if (lObjChatInfo != null)
             {
-                // lObjChatInfo is dereferenced without a null check, so it needs chat information
-                // for this visitor to exist.
+                // Nothing is queued when there is no chat information for this visitor.
                 if (new ClassLogin().IsThisSkill_IsLocal(lObjChatInfo.skill_id))
                 {
                     aObjVisitor.remove_time = DateTime.Now;
