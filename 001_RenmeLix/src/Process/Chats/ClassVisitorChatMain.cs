@@ -79,12 +79,15 @@ namespace RenmeLix.Process.Chats
 
         /// <summary>
         /// The message is shown locally before anything is sent. If the visitor has no chat, the
-        /// local display still happens and the throw comes at aChatInfo.chat_id.
+        /// method returns quietly and nothing is shown or sent.
         /// </summary>
         internal static void SendMessage(int aVisitorID, string aMessage, Int16 aMessageType)
         {
             //Get Chat ID
             DATACONTAINER.Chats.ChatInfo aChatInfo = GetChatInfo(aVisitorID);
+
+            if (aChatInfo == null)
+                return;
 
             //Display Local
             DisplaySendMessage(aMessage);
@@ -97,7 +100,7 @@ namespace RenmeLix.Process.Chats
         }
 
         /// <summary>
-        /// Unlike SendMessage, this returns quietly when the visitor has no chat, and nothing is
+        /// Like SendMessage, this returns quietly when the visitor has no chat, and nothing is
         /// shown or sent.
         /// </summary>
         internal static void SendURL(int aVisitorID, DATACONTAINER.Chats.PushURLData aPushData, Int16 aMessageType)
@@ -120,6 +123,9 @@ namespace RenmeLix.Process.Chats
         {
             //Get Chat ID
             DATACONTAINER.Chats.ChatInfo aChatInfo = GetChatInfo(aVisitorID);
+
+            if (aChatInfo == null)
+                return;
 
             //Display Local
             DisplaySendMessage(aMessage);
@@ -290,6 +296,7 @@ namespace RenmeLix.Process.Chats
             // them as they are.
             if (IsNeedToClear == true)
             {
+                ClassChatCommon.ClearMessageInChatPanel("InitiateChatVT");
                 switch (aChatMode)
                 {
                     case InitiateChatMode.AcceptChat:
@@ -307,7 +314,7 @@ namespace RenmeLix.Process.Chats
                 }
             }
             
-            // With no pre-chat query there is nothing to add, so the UI is not touched.
+            // With no pre-chat query there is nothing to add, so the method returns.
             if (DATACONTAINER.Visitors.VisitorData.GetThisVisitor(aVisitorID).prechat_query == string.Empty)
                 return;
 
@@ -316,10 +323,7 @@ namespace RenmeLix.Process.Chats
             DATACONTAINER.Chats.ChatMessage TempChatInfo = AddPreChatQuery(DATACONTAINER.Visitors.VisitorData.GetThisVisitor(aVisitorID));
             if (IsNeedToClear == true)
             {
-                // The panel is cleared before the query is shown so it appears first. This also
-                // resets controls to ChattingOwn, even after a conference or monitor mode was set
-                // above.
-                ChangeUserInterface(false, IsNeedToClear);
+                // The panel was cleared above, so the query appears first.
                 ClassReceiveChatMessage.DisplayThisMessageForQuery(TempChatInfo);
             }
         }
