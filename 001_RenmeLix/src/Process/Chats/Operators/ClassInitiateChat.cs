@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using RenmeLix.Process.Base;
 using RenmeLix.ServerCommunication;
 using RenmeLix.Process.AppParser;
@@ -85,30 +86,29 @@ namespace RenmeLix.Process.Chats.Operators
 
         internal void CloseThisOperatorChat(int aSenderID, int aReceiverID)
         {
-            if (RenmeLix.Data.ClassDataContainer.HashOperatorChats.ContainsKey(GetOperatorsChatID(aSenderID, aReceiverID)))
+            if (RenmeLix.Data.ClassDataContainer.HashOperatorChats.ContainsKey(GetOperatorsChatID(aReceiverID)))
             {
-                RenmeLix.Data.ClassDataContainer.HashOperatorChats.Remove(GetOperatorsChatID(aSenderID, aReceiverID));
+                RenmeLix.Data.ClassDataContainer.HashOperatorChats.Remove(GetOperatorsChatID(aReceiverID));
             }
         }
 
         /// <summary>
-        /// Removing from the dictionary while enumerating its Values throws
-        /// InvalidOperationException on the first removal once any chat is open.
+        /// Removes every open chat from the dictionary, enumerating a copy of its keys.
         /// </summary>
         internal void CloseAllOperatorsChat()
         {
-            foreach (var value in RenmeLix.Data.ClassDataContainer.HashOperatorChats.Values)
+            foreach (var key in RenmeLix.Data.ClassDataContainer.HashOperatorChats.Keys.ToList())
             {
-                RenmeLix.Data.ClassDataContainer.HashOperatorChats.Remove(GetOperatorsChatID(value.sender_id, value.receiver_id));
+                RenmeLix.Data.ClassDataContainer.HashOperatorChats.Remove(key);
             }
         }
 
         /// <summary>
-        /// Checks both digit orders, so either operator may have started the chat.
+        /// Checks both operator IDs, so either operator may have started the chat.
         /// </summary>
         internal bool CheckOperatorChatting(int aSenderID, int aReceiverID)
         {
-            return ((RenmeLix.Data.ClassDataContainer.HashOperatorChats.ContainsKey(GetOperatorsChatID(aSenderID, aReceiverID)) == true)||(RenmeLix.Data.ClassDataContainer.HashOperatorChats.ContainsKey(GetOperatorsChatID(aReceiverID, aSenderID)) == true));
+            return ((RenmeLix.Data.ClassDataContainer.HashOperatorChats.ContainsKey(GetOperatorsChatID(aSenderID)) == true)||(RenmeLix.Data.ClassDataContainer.HashOperatorChats.ContainsKey(GetOperatorsChatID(aReceiverID)) == true));
         }
     }
 
@@ -171,8 +171,8 @@ namespace RenmeLix.Process.Chats.Operators
         internal void SendMessage(int aReceiverOperatorID, string aMessage)
         {
             // GetThisOperatorChatInfo returns null if no chat was opened, and then
-            // AddMessageToList throws.
-            AddMessageToMemory(GetThisOperatorChatInfo(aReceiverOperatorID), aMessage, 1, DateTime.Now);
+            // this throws.
+            GetThisOperatorChatInfo(aReceiverOperatorID).ListChaMessage.Add(PrepareOperatorChatMessage(ClassMain.gObjOperatorLogin.operator_id, aMessage, 1, DateTime.Now));
             ClassChatCommon.DisplayOperatorMessage(RenmeLix.Data.Operators.OperatorData.GetThisOperatorFirstName(ClassMain.gObjOperatorLogin.operator_id), DateTime.Now, aMessage);
 
             if (RenmeLix.Data.ClassDataContainer.HashOperators[aReceiverOperatorID].login_status != 0)
@@ -211,7 +211,7 @@ namespace RenmeLix.Process.Chats.Operators
                 AllocateMemoryForThisOperatorID(aCommonMessage.reciver_id, aCommonMessage.sender_id, true);
             }
 
-            AddMessageToMemory(GetThisOperatorChatInfo(aCommonMessage.sender_id), aCommonMessage.message, 1, aCommonMessage.added_on);
+            GetThisOperatorChatInfo(aCommonMessage.sender_id).ListChaMessage.Add(PrepareOperatorChatMessage(aCommonMessage.sender_id, aCommonMessage.message, 1, aCommonMessage.added_on));
 
             // The message is shown in the panel only if that operator's chat is open. Otherwise
             // the operator's panel icon is flagged.
@@ -270,7 +270,7 @@ namespace RenmeLix.Process.Chats.Operators
 
         internal static void AddMessageToListBackground(Data.Chats.OperatorChatInfo aOperatorChatInfo, string aMessage, DateTime aMessageAt, short aMessageType)
         {
-            aOperatorChatInfo.ListChaMessage.Add(PrepareOperatorChatMessage(aOperatorChatInfo.sender_id, aMessage, aMessageType, aMessageAt));
+            aOperatorChatInfo.ListChaMessage.Add(PrepareOperatorChatMessage(ClassMain.gObjOperatorLogin.operator_id, aMessage, aMessageType, aMessageAt));
         }
 
         /// <summary>
