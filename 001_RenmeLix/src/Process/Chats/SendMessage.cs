@@ -60,26 +60,33 @@ namespace RenmeLix.Process.Chats
         }
 
         /// <summary>
-        /// Loops by recursing after each pass. The Suspend call blocks until StartToSend resumes
+        /// Loops after each pass. The Suspend call blocks until StartToSend resumes
         /// the thread.
         /// </summary>
         private static void SendMessageToServer()
         {
-            if (ClassDataContainer.HashHoldChatMessages.Count < 1)
+            while (true)
             {
-                ThreadSendMessage.Suspend();
-                SendMessageToServer();
-                return;
-            }
+                // After logout the thread ends, so StopAllThread's Resume and Abort find it running or
+                // gone; the console's next start makes a new one.
+                if (ClassMain.IsApplicationLogoutCalled == true)
+                {
+                    return;
+                }
+                if (ClassDataContainer.HashHoldChatMessages.Count < 1)
+                {
+                    ThreadSendMessage.Suspend();
+                    continue;
+                }
 
-            try
-            {
-                DoPostMessage(true);
+                try
+                {
+                    DoPostMessage(true);
+                }
+                catch(Exception)
+                {
+                }
             }
-            catch(Exception)
-            {
-            }
-            SendMessageToServer();
         }
 
         internal delegate void DelegateShowART(int aVisitorID, DateTime aResponseTime);
@@ -133,8 +140,6 @@ namespace RenmeLix.Process.Chats
                         ClassDataContainer.HashHoldChatMessages.Dequeue();
                        
                     }
-                    DoPostMessage(true);
-                    
                 }
                 catch (Exception Obj)
                 {
@@ -176,13 +181,11 @@ namespace RenmeLix.Process.Chats
                         ClassMain.G_OBJ_MAIN_WINDOW.Invoke(new DelegateShowErorMessage(ShowMessage), new object[] { ObjSendMessage.Message });
                     }
                     
-                    DoPostMessage(true);
                 }
             }
             else
             {
                 ThreadSendMessage.Suspend();
-                DoPostMessage(true);
             }
         }
 
