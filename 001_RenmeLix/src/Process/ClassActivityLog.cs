@@ -189,15 +189,15 @@ namespace RenmeLix.Process
         }
 
         /// <summary>
-        /// Same as the available version, but the running period is closed whenever the operator is
-        /// not available, whether or not a break is active.
+        /// Same as the available version, but the running period is closed when the operator is not
+        /// available and a break has been started.
         /// </summary>
         internal double GetResetBreakDuration()
         {
             double lRetDouble = 0;
             try
             {
-                if (!IsAvailable)
+                if (!IsAvailable && ClassMain.gOperatorBreakTimeA != DateTime.MinValue)
                 {
                     if (ClassMain.gOperatorBreakTimeB == DateTime.MinValue)
                     {
@@ -250,6 +250,10 @@ namespace RenmeLix.Process
         internal void StopChatTimeV1()
         {
             if (ClassMain.gObjOperatorLogin.my_chatting_visitor_ids.Count > 0)
+            {
+                return;
+            }
+            if (ClassMain.gOperatorChatTimeA == DateTime.MinValue)
             {
                 return;
             }
