@@ -71,10 +71,10 @@ namespace RenmeLix.Process.Login
                 // as text. Slot 3 must parse as a short. If it is empty, short.Parse throws, and
                 // the general catch shows the form again with "--LOGIN PROBLEM--2".
                 string[] TmpLoginDetails = new string[5];
-                // A restart reuses the credentials saved after the last successful login. It fills
+                // A restart's first attempt reuses the credentials saved after the last successful login. It fills
                 // slot 4 with OK so the form is skipped, but still creates the form because
                 // SaveLoginDetais needs it.
-                if (ClassMain.IsApplicationRestarts)
+                if (ClassMain.IsApplicationRestarts && !IsLoginFailure)
                 {
                     TmpLoginDetails[0] = ClassMain.gPartnerCode;
                     TmpLoginDetails[1] = ClassMain.gUserName;
@@ -141,10 +141,9 @@ namespace RenmeLix.Process.Login
                         { USERINTERFACE.ShowProgress.CloseThisWindow(); return -1; }
                     }
                     else
-                        LoginProcess(ref aObjOperatorLogin, TmpValidateLogin,new string[]{ ""},true);
+                        return LoginProcess(ref aObjOperatorLogin, TmpValidateLogin,new string[]{ ""},true);
                 }
-                // Checked after the nested retry, because a cancel inside it only sets this flag
-                // and does not unwind the outer call.
+                // Nested calls return their own result, so this flag is only a guard here.
                 if (IsLoginCancel)
                     return -1;
                 // Base ids must be bound before the duration timer starts and before the skill and
@@ -286,7 +285,7 @@ namespace RenmeLix.Process.Login
                 objLoginConsole = new FormLoginConsole(ClassMain.gAppsCulture, ClassMain.gAppsResource);
         }
         /// <summary>
-        /// An args array with more than 10 entries is returned as-is. It must then already hold the
+        /// On a first attempt, an args array with more than 10 entries is returned as-is. It must then already hold the
         /// five slots in LoginProcess order, including the dialog-result text.
         /// </summary>
         string[] GetFromForm(string aErrorMessage, string[] args, bool IsLoginFailure)
@@ -296,7 +295,7 @@ namespace RenmeLix.Process.Login
             string TmpUserName = string.Empty;
             string TmpPassword = string.Empty;
             string TmpBusy = string.Empty;
-            if (args.Length > 10)
+            if (args.Length > 10 && !IsLoginFailure)
                 return args;
             else
                 ParseArgs(args, ref TmpPartnerCode, ref TmpUserName, ref TmpPassword, ref TmpBusy);
@@ -346,8 +345,7 @@ namespace RenmeLix.Process.Login
         }
         /// <summary>
         /// Sends the relogin request only when IsFirstTime is true and replaces the login object
-        /// with the parsed reply. A failed request is sent again with the same arguments; there is
-        /// no retry count.
+        /// with the parsed reply. A failed request is passed up to the caller.
         /// </summary>
         void ReLogin(ref OperatorLogin aObjOperatorLogin, short aLoginStatus, bool IsFirstTime)
         {
@@ -363,7 +361,7 @@ namespace RenmeLix.Process.Login
             }
             catch (Exception)
             {
-                ReLogin(ref aObjOperatorLogin, aLoginStatus, IsFirstTime);
+                throw;
             }
             IsFirstTime = false;
         }
