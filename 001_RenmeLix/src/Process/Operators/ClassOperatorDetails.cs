@@ -28,7 +28,7 @@ namespace RenmeLix.Process.Operators
                     return aOperatorName;
 
                 //Server...
-                string TempQry = GetParameter();
+                string TempQry = GetParameter(aOperatorID);
                 ClassErrorLog.ToInformationAllLog("OPERATOR:REQ: " + TempQry, 50113);
 
                 string TempServerData = ServerData(TempQry);
@@ -65,10 +65,10 @@ namespace RenmeLix.Process.Operators
             return new Communication.ClassServerCommuniation().DownloadData(TempQry);
         }
 
-        private static string GetParameter()
+        private static string GetParameter(int aOperatorID)
         {
-            // The request carries only the logged-in operator's ids, not aOperatorID.
-            return new ParameterClass.ParamForOperators().BindGetOperatorDetails(ClassMain.gObjOperatorLogin.partner_id, ClassMain.gObjOperatorLogin.operator_id);
+            // The request carries the logged-in partner id and the requested operator id.
+            return new ParameterClass.ParamForOperators().BindGetOperatorDetails(ClassMain.gObjOperatorLogin.partner_id, aOperatorID);
         }
     }
 }
