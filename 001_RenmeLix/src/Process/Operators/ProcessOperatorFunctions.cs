@@ -331,11 +331,10 @@ namespace RenmeLix.Process.Operators
                             || Opr.operator_secondary_skill_ids.Any(id => MySkill.Contains(id)));
 
                     }
-                    else
+                    else if (aSelectedSkillId > 0)
                     {
-                        // With aIsAssigned false, only operators holding aSelectedSkillId are
-                        // kept, so a skill id of 0 matches nobody, unless some operator has a
-                        // skill 0.
+                        // With aIsAssigned false and a skill id above 0, only operators holding
+                        // aSelectedSkillId are kept; a skill id of 0 keeps every operator.
                         NewOperatorList = NewOperatorList.Where(Opr => Opr.operator_primary_skill_ids.Any(id => id.Equals(aSelectedSkillId))
                             || Opr.operator_secondary_skill_ids.Any(id => id.Equals(aSelectedSkillId)));
                     }
