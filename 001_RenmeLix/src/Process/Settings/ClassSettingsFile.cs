@@ -50,6 +50,7 @@ namespace RenmeLix.Process.Settings
             catch (Exception ex)
             {
                 ClassErrorLog.ToErrorAllLog(ex.Message + Environment.NewLine + ex.StackTrace, 40146);
+                new ClassUserSettings().LoadDefaultSettings();
             }
 
         }
