@@ -44,7 +44,7 @@ namespace RenmeLix.Process.Settings
             // CompareSettingsVersion is true only when the server date is later than the settings
             // file's creation time. A missing or unreadable file gives DateTime.MinValue, so any
             // real server date counts as newer.
-            if (CompareSettingsVersion(GetSettingsFileDate(ClassCommon.SettingFilePath), GetServerSettingsUpdatedOn()))
+            if (!CompareSettingsVersion(GetSettingsFileDate(ClassCommon.SettingFilePath), GetServerSettingsUpdatedOn()))
             {
                 new ClassSettingsFile().LoadSettingFileData();
                 ClassErrorLog.ToInformationAllLog("Application Settings : " + tmpSettings, 50130);
@@ -287,10 +287,9 @@ namespace RenmeLix.Process.Settings
 
                 #region "VisitorPanelEscalationMatrix"
 
-                if (ClassDataContainer.GSettingsData.escalationMatrix != null)
+                if (ClassDataContainer.GSettingsData.escalationMatrix != null && ClassDataContainer.GSettingsData.escalationMatrix.Any())
                 {
-                    // Only the first matrix is applied. An empty list throws, and LoadToMemory's
-                    // NullReferenceException handler does not catch that.
+                    // Only the first matrix is applied. An empty list is skipped.
                     SetVisitorPanelEscalationMatrix(ClassDataContainer.GSettingsData.escalationMatrix[0]);
                 }
 
