@@ -77,7 +77,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
                             lisFieldName.Add(sColumnDefinition.promptAs); lisFieldValue.Add(lvisitor_list.website);
                             break;
                         case "zipcode":
-                            lisFieldName.Add(sColumnDefinition.promptAs); lisFieldValue.Add(lvisitor_list.email_id);
+                            lisFieldName.Add(sColumnDefinition.promptAs); lisFieldValue.Add(lvisitor_list.zipcode);
                             break;
                         case "company_name":
                             lisFieldName.Add(sColumnDefinition.promptAs); lisFieldValue.Add(lvisitor_list.company_name);
@@ -164,7 +164,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
                     FieldName.Add(aFieldText); FieldValue.Add(Tmpvisitor.custom_field8);
                     break;
                 case "custom_field9":
-                    FieldName.Add(aFieldText); FieldValue.Add(Tmpvisitor.custom_field1);
+                    FieldName.Add(aFieldText); FieldValue.Add(Tmpvisitor.custom_field9);
                     break;
                 case "custom_field10":
                     FieldName.Add(aFieldText); FieldValue.Add(Tmpvisitor.custom_field10);
