@@ -63,7 +63,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
             else if (arg_City != "-")
             {
                 llevel = 6;
-                laddress = arg_Region + "," + arg_Country;
+                laddress = arg_City + (arg_Region != "-" ? "," + arg_Region : "") + (arg_Country != "-" ? "," + arg_Country : "");
             }
             else if (arg_Region != "-")
             {
