@@ -31,7 +31,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
                         TimeSpan objtimediff = aNavigationList[i + 1].added_on.Subtract(aNavigationList[i].added_on);
                         duration = objtimediff.Duration();
                     }
-                    sb.Append("<tr height=\"20\"><td align=\"center\" class=\"smallTxt\">" + (i + 1) + "</td><td class=\"smallTxt\">" + aNavigationList[i].url + "</td><td align=\"center\" class=\"smallTxt\">" + ClassCommonProcess.ServerTimeToLocal(aNavigationList[i].added_on).ToString("hh:mm:ss tt") + "</td><td align=\"right\" class=\"smallTxt\">" + (i == (aNavigationList.Count - 1) ? "-" : (duration.Hours + ":" + duration.Minutes + ":" + duration.Seconds))+ " </td></tr>");
+                    sb.Append("<tr height=\"20\"><td align=\"center\" class=\"smallTxt\">" + (i + 1) + "</td><td class=\"smallTxt\">" + System.Net.WebUtility.HtmlEncode(aNavigationList[i].url) + "</td><td align=\"center\" class=\"smallTxt\">" + ClassCommonProcess.ServerTimeToLocal(aNavigationList[i].added_on).ToString("hh:mm:ss tt") + "</td><td align=\"right\" class=\"smallTxt\">" + (i == (aNavigationList.Count - 1) ? "-" : (duration.Hours + ":" + duration.Minutes + ":" + duration.Seconds))+ " </td></tr>");
                 }
                 return sb.ToString();
             }
