@@ -55,6 +55,8 @@ namespace RenmeLix.Process.Visitors.InfoPanel
                 , new OSDetails { OSKeyName = "Windows NT 6.2", OSDetail = "Windows 8"}
                 , new OSDetails { OSKeyName = "Windows NT 7.0", OSDetail = "Windows 7"}
                 , new OSDetails { OSKeyName = "Windows NT 6.1", OSDetail = "Windows 7"}
+                , new OSDetails { OSKeyName = "Windows NT 6.3", OSDetail = "Windows 8.1"}
+                , new OSDetails { OSKeyName = "Windows NT 10.0", OSDetail = "Windows 10"}
                 , new OSDetails { OSKeyName = "Windows NT 4.0|(WinNT4.0)|(WinNT)|(Windows NT)", OSDetail = "Windows NT 4.0"}
                 , new OSDetails { OSKeyName = "Windows ME", OSDetail = "Windows ME"}
                 , new OSDetails { OSKeyName = "OpenBSD", OSDetail = "Open BSD"}
