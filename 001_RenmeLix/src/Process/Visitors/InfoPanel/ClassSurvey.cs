@@ -146,16 +146,20 @@ namespace RenmeLix.Process.Visitors.InfoPanel
 
             txtQuestion.Location = new Point(X1, Y1);
 
+            Panel pnlChoices = new Panel();
+            pnlChoices.Location = new Point(X1 + 10, Y1 + 20);
+            pnlChoices.AutoSize = true;
+
             Y1 = Y1 + 20;
-            Chk1.Location = new Point(X1 + 10, Y1);
+            Chk1.Location = new Point(0, Y1 - pnlChoices.Top);
             Y1 = Y1 + 20;
-            Chk2.Location = new Point(X1 + 10, Y1);
+            Chk2.Location = new Point(0, Y1 - pnlChoices.Top);
             Y1 = Y1 + 20;
-            Chk3.Location = new Point(X1 + 10, Y1);
+            Chk3.Location = new Point(0, Y1 - pnlChoices.Top);
             Y1 = Y1 + 20;
-            Chk4.Location = new Point(X1 + 10, Y1);
+            Chk4.Location = new Point(0, Y1 - pnlChoices.Top);
             Y1 = Y1 + 20;
-            Chk5.Location = new Point(X1 + 10, Y1);
+            Chk5.Location = new Point(0, Y1 - pnlChoices.Top);
 
             Y1 = Y1 + 20+5;
             gCount = gCount + 1;
@@ -186,11 +190,12 @@ namespace RenmeLix.Process.Visitors.InfoPanel
             Chk5.Text = t.choice5;
 
             gControl.Controls.Add(txtQuestion);
-            gControl.Controls.Add(Chk1);
-            gControl.Controls.Add(Chk2);
-            gControl.Controls.Add(Chk3);
-            gControl.Controls.Add(Chk4);
-            gControl.Controls.Add(Chk5);
+            pnlChoices.Controls.Add(Chk1);
+            pnlChoices.Controls.Add(Chk2);
+            pnlChoices.Controls.Add(Chk3);
+            pnlChoices.Controls.Add(Chk4);
+            pnlChoices.Controls.Add(Chk5);
+            gControl.Controls.Add(pnlChoices);
 
             // The font is set after the buttons are added, so the choices use the regular face
             // while the question label keeps the host's bold font.
