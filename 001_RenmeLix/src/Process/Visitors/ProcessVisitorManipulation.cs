@@ -163,6 +163,11 @@ namespace RenmeLix.Process.Visitors
                 {
                     return true;
                 }
+
+                if (aVisitor.OperatorIDsConference.Contains(ClassMain.gObjOperatorLogin.operator_id))
+                {
+                    return true;
+                }
             }
 
             if (ClassMain.ObjFilterData.IsInvited && aVisitor.visitor_status == 3 && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
@@ -205,7 +210,9 @@ namespace RenmeLix.Process.Visitors
             gProcessVisitorStatus.UpdateVisitorData(aExistingVisitorData, aNewVisitorData);
 
             // A visitor the filters now reject is removed from the panel only if it is there; it
-            // stays in HashVisitors.
+            // stays in HashVisitors. The server's copy carries no conference list, so the stored one
+            // is taken over for the filter.
+            aNewVisitorData.OperatorIDsConference = aExistingVisitorData.OperatorIDsConference;
             if (IsAddVisitorToVisitorList(aNewVisitorData))
             {
                 gProcessVisitorStatus.BuildValuesForList(aNewVisitorData);
