@@ -69,7 +69,7 @@ namespace RenmeLix.Process.Visitors
 		private void DoFilter()
 		{
 			ClassWaitTimeIndication.ClearVisitorToRequestWaitTime();
-			foreach (visitor_list ObjVisitorData in ClassDataContainer.HashVisitors.Values)
+			foreach (visitor_list ObjVisitorData in ClassDataContainer.HashVisitors.Values.ToList())
 			{
 				// Status analysis has to run before the visitor is added, because adding relies on
 				// the list code and text set here.
@@ -1033,9 +1033,8 @@ namespace RenmeLix.Process.Visitors
 			aVisitor.VisitorStatusOnList = "ze";
 			aVisitor.VisitorStatusText = ClassMain.ObjVisitorStatusText.CHAT_END;
 			aVisitor.RequestedTime = DateTime.Now;
-			// If this agent was monitoring the ended chat, the monitor is closed for the visitor
-			// currently selected in the list panel, which is not necessarily this visitor.
-			if (ClassDataContainer.ALMonitorChats.Contains(aVisitor.chat_id)) { new ClassEndMonitoring().EndMonitorChat(ClassMain.ListPanelSelectedVisitorID, true); }
+			// If this agent was monitoring the ended chat, the monitor is closed for this visitor.
+			if (ClassDataContainer.ALMonitorChats.Contains(aVisitor.chat_id)) { new ClassEndMonitoring().EndMonitorChat(aVisitor.visitor_id, true); }
 		}
 
 		/// <summary>
@@ -1213,8 +1212,8 @@ namespace RenmeLix.Process.Visitors
 		internal static void VisitorRemove(visitor_list aVisitor)
 		{
 			ProcessVisitorManipulation.ObjProcessVisitorWithUI.RemoveVisitorFromList(aVisitor.visitor_id);
-			// Left can run while DoFilter enumerates HashVisitors.Values. Removing an entry during
-			// that enumeration throws, and Left's catch logs it.
+			// Left can run while DoFilter walks the visitors. DoFilter enumerates a copy of
+			// HashVisitors.Values, so removing an entry here does not disturb that loop.
 			ClassDataContainer.HashVisitors.Remove(aVisitor.visitor_id);
 			ClassDataContainer.HashNavigations.Remove(aVisitor.visitor_id);
 		}
