@@ -17,6 +17,7 @@ namespace RenmeLix.ServerCommunication
             StaticRequest.Credentials = System.Net.CredentialCache.DefaultCredentials;
             StaticRequest.UserAgent = "Tordalia Console Application";            
 
+            StaticRequest.CookieContainer = ClassServerCommon.ServerCookie;
             InitiateServerCertficateValidator();
             var stream = StaticRequest.GetRequestStream();
             stream.Write(data, 0, data.Length);
@@ -55,6 +56,7 @@ namespace RenmeLix.ServerCommunication
             StaticRequest.UserAgent = "Tordalia Console Application";
             StaticRequest.Proxy = new ClassProxySettings().ProxySettings(aProxyServerAddress, aProxyPortNumber, aProxyUserName, aProxyPassword);            
 
+            StaticRequest.CookieContainer = ClassServerCommon.ServerCookie;
             InitiateServerCertficateValidator();    
             var stream = StaticRequest.GetRequestStream();
             stream.Write(data, 0, data.Length);
