@@ -52,7 +52,8 @@ namespace JallaTro
                 else
                      { ShowDialog(); }
              
-                DialogResult = DialogResult.OK;
+                if (DialogResult != DialogResult.Cancel)
+                    DialogResult = DialogResult.OK;
 
                 aObjLoginData.PartnerCode = TextBoxCustomerID.Text.Trim();
                 aObjLoginData.UserName = TextBoxUsername.Text.Trim();
@@ -61,7 +62,7 @@ namespace JallaTro
                 aObjLoginData.ProxyDetectAuto = RadioButtonAutomaticProxy.Checked;
                 aObjLoginData.ProxyUserSettings = RadioButtonCustomProxy.Checked;
                 aObjLoginData.ProxyServerAddress = TextBoxProxyServerAddress.Text.Trim();
-                aObjLoginData.ProxyServerPort = (TextBoxProxyPort.Text.Trim() == String.Empty) ? 0 : Convert.ToInt32(TextBoxProxyPort.Text.Trim());
+                aObjLoginData.ProxyServerPort = ParsePort(TextBoxProxyPort.Text);
                 aObjLoginData.ProxyServerUserName = TextBoxProxyUserName.Text.Trim();
                 aObjLoginData.ProxyServerPassword = TextBoxProxyPassword.Text.Trim();
 
@@ -78,12 +79,18 @@ namespace JallaTro
                 aObjLoginData.ProxyDetectAuto = RadioButtonAutomaticProxy.Checked;
                 aObjLoginData.ProxyUserSettings = RadioButtonCustomProxy.Checked;
                 aObjLoginData.ProxyServerAddress = TextBoxProxyServerAddress.Text.Trim();
-                aObjLoginData.ProxyServerPort = (TextBoxProxyPort.Text.Trim() == String.Empty) ? 0 : Convert.ToInt32(TextBoxProxyPort.Text.Trim());
+                aObjLoginData.ProxyServerPort = ParsePort(TextBoxProxyPort.Text);
                 aObjLoginData.ProxyServerUserName = TextBoxProxyUserName.Text.Trim();
                 aObjLoginData.ProxyServerPassword = TextBoxProxyPassword.Text.Trim();
 
                 return DialogResult;
             }
+        }
+
+        private static int ParsePort(String aText)
+        {
+            int port;
+            return int.TryParse(aText.Trim(), out port) ? port : 0;
         }
 
         private void InitializeSettings()
