@@ -112,6 +112,9 @@ namespace RegistryChecking
 
             RegistryKey regkey = Registry.CurrentUser.OpenSubKey(subKey);
 
+            if (regkey == null)
+                return strTemp;
+
             foreach (string s in regkey.GetSubKeyNames())
             {
                 try
