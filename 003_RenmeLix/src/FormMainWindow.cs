@@ -147,13 +147,10 @@ namespace RenmeLix
             ObjFormMessageBox.Isforward = true;
             ObjFormMessageBox.lbl_message.Text = Message;
 
-            // Only the first box per visitor is registered. If a second prompt opens for the same
-            // visitor ID, the map keeps the earlier box, and CloseThisMessageBoxAlert closes that
-            // one, not the new one.
-            if (!ManageMessageBoxAlerts.ContainsKey(aVisitorID))
-            {
-                ManageMessageBoxAlerts.Add(aVisitorID, ObjFormMessageBox);
-            }
+            // The newest box per visitor is registered. If a second prompt opens for the same
+            // visitor ID, it replaces the earlier entry, so CloseThisMessageBoxAlert closes the
+            // new one.
+            ManageMessageBoxAlerts[aVisitorID] = ObjFormMessageBox;
 
             // On any result other than OK the entry is left in the map. It is cleared later only
             // by CloseThisMessageBoxAlert.
