@@ -426,6 +426,9 @@ namespace RenmeLix.IMPLE
                         boolFontFaceSize = true;
                     }
 
+                    if (!aCurrentColor.Equals(gRichTextBox.SelectionColor))
+                        boolFontFaceSize = true;
+
                     // The tracked font and colour are advanced here so the next character is
                     // compared against this one, not against the first.
                     aCurrentFont = gRichTextBox.SelectionFont;
@@ -487,6 +490,9 @@ namespace RenmeLix.IMPLE
             // The box is cleared after conversion, and the saved style is then restored so the
             // next message starts with the same formatting.
             gRichTextBox.Clear();
+            ALHyperLink.Clear();
+            ALHyperLinkTextStartPosition.Clear();
+            ALHyperLinkTextLength.Clear();
             gRichTextBox.Focus();
 
             ReloadFontStyle();
