@@ -127,12 +127,12 @@ namespace RenmeLix.IMPLE
             gCI = ci1;
             gRSM = rsm1;
             // Keys are the form Name, ".", and the control Name, e.g. "FormHyperLink.ButtonOk", so
-            // renaming a control changes its key. Lookups use the thread's current UI culture.
-            this.Text = rsm1.GetString( this.Name + ".Text" );
-            LabelTextToDisplay.Text = rsm1.GetString( this.Name + "."+LabelTextToDisplay.Name );
-            LabelAddress.Text = rsm1.GetString( this.Name + "."+LabelAddress .Name );
-            ButtonOk.Text = rsm1.GetString( this.Name + "."+ButtonOk.Name );
-            ButtonCancel.Text = rsm1.GetString( this.Name + "."+ButtonCancel .Name );
+            // renaming a control changes its key. Lookups use the passed culture.
+            this.Text = rsm1.GetString( this.Name + ".Text", ci1 );
+            LabelTextToDisplay.Text = rsm1.GetString( this.Name + "."+LabelTextToDisplay.Name, ci1 );
+            LabelAddress.Text = rsm1.GetString( this.Name + "."+LabelAddress .Name, ci1 );
+            ButtonOk.Text = rsm1.GetString( this.Name + "."+ButtonOk.Name, ci1 );
+            ButtonCancel.Text = rsm1.GetString( this.Name + "."+ButtonCancel .Name, ci1 );
         }
 
         private Label LabelTextToDisplay;
