@@ -18,8 +18,9 @@ namespace RenmeLix
 		private static void Main(string[] args)
 		{
 			Application.EnableVisualStyles();
-            // InitializeApplicationResource is never called, so these fields are still null when
+            // InitializeApplicationResource sets these fields before
             // they are passed to FormProgress.
+            new Program().InitializeApplicationResource();
             Application.Run((Form)new FormProgress(gAppsCulture, gAppsResource));
         }
 		private void InitializeApplicationResource()
