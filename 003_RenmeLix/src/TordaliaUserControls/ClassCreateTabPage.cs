@@ -1606,8 +1606,8 @@ namespace RenmeLix.TordaliaUserControls
             ToolStripButtonFileUpload.Size = new System.Drawing.Size(23, 22);
             ToolStripButtonFileUpload.Text = "toolStripButton17";
             ToolStripButtonFileUpload.ToolTipText = "File Share";
-            // This layout does not call InitializeEvents, so its style buttons and Enter handling
-            // are not wired here.
+            // This layout calls InitializeEvents at the end, so its style buttons and Enter
+            // handling are wired once the controls exist.
             aTabControlChatPanel.Controls.Add(TabPageInitial);
             TabPageInitial.ResumeLayout(false);
             PanelChatPanelMiddle.ResumeLayout(false);
@@ -1627,6 +1627,7 @@ namespace RenmeLix.TordaliaUserControls
             aTabControlChatPanel.ResumeLayout(false);
             // Selects the new visitor tab, as the other chat layouts do.
             aTabControlChatPanel.SelectedTab = TabPageInitial;
+            InitializeEvents();
         }
 
         /// <summary>
@@ -2818,8 +2819,11 @@ namespace RenmeLix.TordaliaUserControls
 
             try
             {
-                // SelectionFont is null when the selection mixes fonts. The call then throws
-                // NullReferenceException, which is rethrown to the caller.
+                // SelectionFont is null when the selection mixes fonts. Nothing is changed then.
+                if (FormatedRichTextBox.SelectionFont == null)
+                {
+                    return;
+                }
                 FontStyle newStyle = FormatedRichTextBox.SelectionFont.Style;
 
                 // Set the current font style.
@@ -3628,9 +3632,10 @@ namespace RenmeLix.TordaliaUserControls
             ToolStripFormatText.ResumeLayout(false);
             ToolStripFormatText.PerformLayout();
             aTabControlChatPanel.ResumeLayout(false);
-            // Selects the new operator tab. InitializeEvents is not called here, so Enter
-            // suppression and the style toggles are not wired for this layout.
+            // Selects the new operator tab, then wires Enter suppression and the style toggles
+            // for this layout.
             aTabControlChatPanel.SelectedTab = TabPageInitial;
+            InitializeEvents();
         }
         #endregion
     }
