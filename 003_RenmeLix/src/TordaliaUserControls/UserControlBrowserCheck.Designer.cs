@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
+using System.Text;
 using System.Windows.Forms;
 
 namespace RenmeLix.TordaliaUserControls
@@ -7,25 +8,46 @@ namespace RenmeLix.TordaliaUserControls
     public class UserControlBrowserCheck : UserControl
     {
         private System.ComponentModel.IContainer components = null;
+        private bool documentLoading;
+        private readonly StringBuilder pendingHtml = new StringBuilder();
 
         public UserControlBrowserCheck()
         {
             InitializeComponent();
+            WebBrowserChatPanel.DocumentCompleted += WebBrowserChatPanel_DocumentCompleted;
             EnsureBlankDocument();
+        }
+        private void WebBrowserChatPanel_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            documentLoading = false;
+            if (pendingHtml.Length > 0 && WebBrowserChatPanel.Document != null)
+            {
+                string html = pendingHtml.ToString();
+                pendingHtml.Clear();
+                WebBrowserChatPanel.Document.Write(html);
+            }
         }
         internal void EnsureBlankDocument()
         {
             if (WebBrowserChatPanel.Document == null)
             {
+                documentLoading = true;
                 WebBrowserChatPanel.Navigate("about:blank");
             }
         }
         internal void InsertHtml(string Htmls)
         {
+            if (documentLoading || WebBrowserChatPanel.Document == null)
+            {
+                pendingHtml.Append(Htmls);
+                return;
+            }
             WebBrowserChatPanel.Document.Write(Htmls);
         }
         internal void ClearHtml()
         {
+            pendingHtml.Clear();
+            documentLoading = true;
             WebBrowserChatPanel.DocumentText = string.Empty;
         }
         protected override void Dispose(bool disposing)
