@@ -265,18 +265,18 @@ namespace RenmeLix.TordaliaUserControls
         /// </summary>
         internal void ApplyMyLanguage(CultureInfo ci1, ResourceManager rsm1)
         {
-            ComboBoxSkill.Text = rsm1.GetString(this.Name + "." + this.ComboBoxSkill.Name);
-            TreeViewOperatorList.Text = rsm1.GetString(this.Name + "." + this.TreeViewOperatorList.Name);
-            ContextMenuOperatorChat.Text = rsm1.GetString(this.Name + "." + this.ContextMenuOperatorChat.Name);
-            MenuItemOperatorChat.Text = rsm1.GetString(this.Name + "." + this.MenuItemOperatorChat.Name);
-            MenuItemOfflineMessage.Text = rsm1.GetString(this.Name + "." + this.MenuItemOfflineMessage.Name);
-            MenuItemInviteConference.Text = rsm1.GetString(this.Name + "." + this.MenuItemInviteConference.Name);
-            MenuItemLeaveConference.Text = rsm1.GetString(this.Name + "." + this.MenuItemLeaveConference.Name);
-            MenuItemArchive.Text = rsm1.GetString(this.Name + "." + this.MenuItemArchive.Name);
-            ContextMenuOperatorStatus.Text = rsm1.GetString(this.Name + "." + this.ContextMenuOperatorStatus.Name);
-            MenuItemAvailable.Text = rsm1.GetString(this.Name + "." + this.MenuItemAvailable.Name);
-            MenuItemAway.Text = rsm1.GetString(this.Name + "." + this.MenuItemAway.Name);
-            LabelStatus.Text = rsm1.GetString(this.Name + "." + this.LabelStatus.Name);
+            ComboBoxSkill.Text = rsm1.GetString(this.Name + "." + this.ComboBoxSkill.Name, ci1);
+            TreeViewOperatorList.Text = rsm1.GetString(this.Name + "." + this.TreeViewOperatorList.Name, ci1);
+            ContextMenuOperatorChat.Text = rsm1.GetString(this.Name + "." + this.ContextMenuOperatorChat.Name, ci1);
+            MenuItemOperatorChat.Text = rsm1.GetString(this.Name + "." + this.MenuItemOperatorChat.Name, ci1);
+            MenuItemOfflineMessage.Text = rsm1.GetString(this.Name + "." + this.MenuItemOfflineMessage.Name, ci1);
+            MenuItemInviteConference.Text = rsm1.GetString(this.Name + "." + this.MenuItemInviteConference.Name, ci1);
+            MenuItemLeaveConference.Text = rsm1.GetString(this.Name + "." + this.MenuItemLeaveConference.Name, ci1);
+            MenuItemArchive.Text = rsm1.GetString(this.Name + "." + this.MenuItemArchive.Name, ci1);
+            ContextMenuOperatorStatus.Text = rsm1.GetString(this.Name + "." + this.ContextMenuOperatorStatus.Name, ci1);
+            MenuItemAvailable.Text = rsm1.GetString(this.Name + "." + this.MenuItemAvailable.Name, ci1);
+            MenuItemAway.Text = rsm1.GetString(this.Name + "." + this.MenuItemAway.Name, ci1);
+            LabelStatus.Text = rsm1.GetString(this.Name + "." + this.LabelStatus.Name, ci1);
         }
         #endregion
         #endregion
