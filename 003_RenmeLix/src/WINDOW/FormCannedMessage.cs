@@ -48,7 +48,8 @@ namespace RenmeLix.WINDOW
             if (this.TreeViewCannedMessage.SelectedNode != null)
                 if (this.TreeViewCannedMessage.SelectedNode.Parent != null)
                 {
-                    // Closes with Cancel, whereas ButtonOK returns OK.
+                    // The reply is put in by ClassCannedMessage's own DoubleClick handler; Cancel keeps
+                    // ShowCannedMessageWindow from putting it in a second time, as it does after ButtonOK.
                     this.DialogResult = DialogResult.Cancel; this.Close();
                 }
         }
@@ -158,10 +159,10 @@ namespace RenmeLix.WINDOW
         }
 
         internal void ApplyMyLanguage(CultureInfo ci1, ResourceManager rsm1) {
-        this.Text = rsm1.GetString(this.Name + ".Text");
-        this.ButtonOK.Text = rsm1.GetString(this.Name + "." + ButtonOK.Name);
-        this.lblSearch.Text= rsm1.GetString(this.Name + "." + lblSearch.Name);
-        this.LabelSkill.Text = rsm1.GetString(this.Name + "." + LabelSkill.Name);
+        this.Text = rsm1.GetString(this.Name + ".Text", ci1);
+        this.ButtonOK.Text = rsm1.GetString(this.Name + "." + ButtonOK.Name, ci1);
+        this.lblSearch.Text= rsm1.GetString(this.Name + "." + lblSearch.Name, ci1);
+        this.LabelSkill.Text = rsm1.GetString(this.Name + "." + LabelSkill.Name, ci1);
         
       }
     }
