@@ -131,13 +131,16 @@ namespace RenmeLix.WINDOW
                         {
                             case "NF":
                                 MessageBox.Show("File Not Found.");
+                                DialogResult = DialogResult.None;
                                 return;
 
                             case "MAX":
                                 MessageBox.Show("File size is too large.");
+                                DialogResult = DialogResult.None;
                                 return;
 
                             case "ERR":
+                                DialogResult = DialogResult.None;
                                 return;
 
 
@@ -217,6 +220,7 @@ namespace RenmeLix.WINDOW
                 {
                     TextBoxUrl.Text = objDocument.document_url;
                     TextBoxDescription.Text = objDocument.document_name;
+                    this.IsUploadedNewFile = false;
                 }
 
             }
