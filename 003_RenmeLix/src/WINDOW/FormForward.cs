@@ -46,7 +46,7 @@ namespace RenmeLix.WINDOW
                         
             SetEvents();
 
-            if (ComboBoxSkill.Items.Count > 0)
+            if (ComboBoxSkill.Items.Count > 1)
             {
                 // Index 1 skips the entry at index 0. SetEvents has already run, so this change
                 // raises ComboBoxSkill_SelectedIndexChanged, which fills the operator combo.
