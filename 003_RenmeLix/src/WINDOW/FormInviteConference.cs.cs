@@ -47,7 +47,7 @@ namespace RenmeLix.WINDOW
 
             ComboBoxSkill.SelectedIndexChanged += ComboBoxSkill_SelectedIndexChanged;
 
-            if (ComboBoxSkill.Items.Count > 0)
+            if (ComboBoxSkill.Items.Count > 1)
             {
                 // Raises SelectedIndexChanged, attached again above, which fills the operator list
                 // for this entry.
