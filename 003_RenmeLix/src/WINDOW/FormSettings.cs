@@ -498,7 +498,8 @@ namespace RenmeLix.WINDOW
             gServerSettings.gSettingFormat.IsUnderline = CheckBoxUnderline.Checked;
             gServerSettings.gSettingFormat.IsTimeStamp = CheckBoxTimeStamp.Checked;
             //---
-            gServerSettings.gSettingFormat.IsSpellCheck = CheckBoxSpellCheck.Checked ? SpellCheckLevel.Enable : SpellCheckLevel.Disable;
+            if (gServerSettings.gSettingFormat.IsSpellCheck != SpellCheckLevel.Must)
+                gServerSettings.gSettingFormat.IsSpellCheck = CheckBoxSpellCheck.Checked ? SpellCheckLevel.Enable : SpellCheckLevel.Disable;
         }
 
         private void SaveSound()
