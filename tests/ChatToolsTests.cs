@@ -56,6 +56,25 @@ namespace Tests
             Assert.Equal("<span><font face='DejaVu Serif' size='3.6' color='windowtext'><b><i><u><s>Styled  </font><font face='DejaVu Serif' size='3.6' color='Red'>words</b></i></u></s></font></span>", sent);
         }
 
+        // A word made bold and red at once keeps its colour in the HTML.
+        [Fact]
+        public void StyleAndColourChangedTogetherBothGoIntoTheSentHtml()
+        {
+            int visitor = StartChat();
+            S.Ui(() =>
+            {
+                Box.Text = "Plain bold";
+                Box.Select(6, 4);
+                Tool(ChatDataShare.Bold).PerformClick();
+                Box.SelectionColor = Color.Red;
+                ClassApplicationInterface.gSendButtonChatPanel.PerformClick();
+            });
+            string sent = LastMessage(visitor, 1);
+            EndChat(visitor);
+
+            Assert.Contains("color='Red'>", sent);
+        }
+
         // The hyperlink button's window puts a link into the message.
         [Fact]
         public void HyperlinkWindowSendsAnAnchor()

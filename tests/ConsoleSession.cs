@@ -37,23 +37,34 @@ namespace Tests
     {
         public readonly ChatServerHost Server;
         private readonly Thread ConsoleThread;
+        private SynchronizationContext ConsoleContext;
 
-        public ConsoleSession()
+        public ConsoleSession() : this("alice1", null)
+        {
+        }
+
+        // A console started with this password; aWhileStarting runs on the test's thread before the
+        // main window is awaited (a test works the console's login dialogs there).
+        internal ConsoleSession(string aPassword, Action<ConsoleSession> aWhileStarting)
         {
             Server = StartStandIn(null);
             Server.Log = Console.Out;
 
-            string[] args = { "10001", "alice", "alice1", "1", Server.AppUrl, Server.WebUrl, Server.ControlPanelUrl };
+            string[] args = { "10001", "alice", aPassword, "1", Server.AppUrl, Server.WebUrl, Server.ControlPanelUrl };
             // Mono's Windows Forms posts BackgroundWorker progress (the ping's results) to the
             // thread that first made its synchronization context: make it on the console's thread.
             ConsoleThread = new Thread(() =>
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                SynchronizationContext.SetSynchronizationContext(ConsoleContext = new WindowsFormsSynchronizationContext());
                 new ClassMain(args);
             }) { IsBackground = true };
             ConsoleThread.SetApartmentState(ApartmentState.STA);
             ConsoleThread.Start();
-            if (!SpinWait.SpinUntil(() => ClassMain.IsApplicationLoaded && ClassMain.G_OBJ_MAIN_WINDOW.Visible, 90000))
+            if (aWhileStarting != null)
+            {
+                aWhileStarting(this);
+            }
+            if (!SpinWait.SpinUntil(() => ClassMain.IsApplicationLoaded && ClassMain.G_OBJ_MAIN_WINDOW.Visible && ClassMain.G_OBJ_MAIN_WINDOW.IsHandleCreated, 90000))
             {
                 throw new TimeoutException("The console's main window did not open.");
             }
@@ -68,6 +79,12 @@ namespace Tests
         public void Ui(Action aWork)
         {
             ClassMain.G_OBJ_MAIN_WINDOW.Invoke(aWork);
+        }
+
+        // Runs on the console's thread before its main window is there (in its login dialogs).
+        public void OnConsoleThread(Action aWork)
+        {
+            ConsoleContext.Send(t => aWork(), null);
         }
 
         // Waits, checking on the UI thread, until the condition holds (the ping runs every 3 s).

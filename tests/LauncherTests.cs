@@ -113,6 +113,25 @@ namespace Tests
             }
         }
 
+        // A proxy port typed with a letter in it is taken as no port; the login goes on.
+        [Fact]
+        public void L1_ProxyPortThatIsNoNumberDoesNotStopTheLogin()
+        {
+            using (var form = new FormLoginConsole())
+            {
+                Fill(form, "10001", "alice", "alice1");
+                ((TextBox)Field(form, "TextBoxProxyPort")).Text = "80a";
+                var click = new Timer { Interval = 500 };
+                click.Tick += (s, e) => { click.Stop(); ((Button)Field(form, "ButtonLogin")).PerformClick(); };
+                click.Start();
+
+                var loginData = new ClassLoginData();
+                Assert.Equal(DialogResult.OK, form.ShowDialogX(loginData, string.Empty));
+                Assert.Equal("alice", loginData.UserName);
+                Assert.Equal(0, loginData.ProxyServerPort);
+            }
+        }
+
         [Fact]
         public void L1_UnknownPartnerGetsTheServersMessageAndAKnownOneItsAddresses()
         {

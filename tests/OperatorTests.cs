@@ -117,6 +117,9 @@ namespace Tests
 
                 Call("OperatorBroadcastMessages", "{\"partner_id\":1,\"service_id\":709,\"sender_id\":3,\"reciver_id\":2,\"skill_id\":-1,\"message\":\"hi alice\"}");
                 Assert.True(Session.WaitFor(() => ClassDataContainer.HashOperatorChats[3].ListChaMessage.Any(t => t.message == "hi alice")));
+                // Each line keeps who wrote it, so the chat shown again names the right operator.
+                Assert.True(Session.Ui(() => ClassDataContainer.HashOperatorChats[3].ListChaMessage.Where(t => t.message == "hi alice").All(t => t.sender_id == 3)
+                    && ClassDataContainer.HashOperatorChats[3].ListChaMessage.Where(t => t.message.Contains("hello")).All(t => t.sender_id == 2)));
             }
             finally
             {

@@ -203,6 +203,35 @@ namespace Tests
             Leave(visitor);
         }
 
+        // C3: the request count button picks up the waiting request; a request assigned to a
+        // colleague is his, and is passed over.
+        [Fact]
+        public void RequestCountPicksUpTheRequestAndPassesOverAColleaguesAssignedOne()
+        {
+            ConsoleSession.Post(Session.Server.AppUrl + "OperatorLogin?", "operatorparams={\"partner_code\":\"10001\",\"username\":\"bob\",\"password\":\"bob123\",\"status\":1}");
+            try
+            {
+                int bobs = AddVisitor("Bo");
+                Request(bobs, ",\"operator_id\":3");
+                int waiting = AddVisitor("Wes");
+                int chat = Request(waiting);
+                Assert.True(Session.WaitFor(() => Cell(waiting, "visitor_status") == "Requested"
+                                                  && ClassDataContainer.HashVisitors.ContainsKey(bobs) && ClassDataContainer.HashVisitors[bobs].visitor_status == 11));
+
+                Session.Ui(() => ClassApplicationInterface.ObjToolStripButtonRequestCount.PerformClick());
+
+                Assert.True(Session.WaitFor(() => Cell(waiting, "visitor_status") == "Chatting"));
+                Assert.Equal(2, Convert.ToInt32(Chat(chat)["owner_id"]));
+                Leave(bobs);
+                Leave(waiting);
+            }
+            finally
+            {
+                ConsoleSession.Post(Session.Server.AppUrl + "OperatorLogout?", "operatorparams={\"partner_id\":1,\"operator_id\":3,\"session_id\":"
+                    + Session.State("operators").First(t => (int)t["operator_id"] == 3)["session_id"] + "}");
+            }
+        }
+
         // C3: Decline on a request to the skill refuses it at the server.
         [Fact]
         public void DeclinedRequestIsRefused()
@@ -235,13 +264,14 @@ namespace Tests
             Session.Ui(() =>
             {
                 RichTextBox editor = ClassApplicationInterface.gObjChatPanelRichTextBox;
-                editor.Text = "Sizes";
+                editor.Text = "Sizes C:\\temp\\notes";
                 editor.SelectAll();
                 editor.SelectionColor = System.Drawing.Color.FromArgb(0, 128, 0);    // written as color='#008000'
             });
             Session.Ui(() => ClassApplicationInterface.gSendButtonChatPanel.PerformClick());
 
             Assert.Contains("Sizes", (string)Chat(chat)["comments"]);
+            Assert.Contains(@"C:\temp\notes", (string)Chat(chat)["comments"]);
             Assert.False(ChatHas(chat, 1, "Sizes"));
 
             int next = AcceptedChat("Noor");
