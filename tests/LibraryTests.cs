@@ -17,12 +17,12 @@ namespace Tests
         }
 
         [Fact]
-        public void IsAlphaNumericIsTrueForTextWithSpecialCharacters()
+        public void HasSpecialCharactersIsTrueForTextWithSpaceOrPunctuation()
         {
             // The launcher's login form refuses a field when this returns true.
             var check = new Cls_Validations();
-            Assert.True(check.IsAlphaNumeric("ab c"));
-            Assert.False(check.IsAlphaNumeric("abc12"));
+            Assert.True(check.HasSpecialCharacters("ab c"));
+            Assert.False(check.HasSpecialCharacters("abc12"));
         }
     }
 }

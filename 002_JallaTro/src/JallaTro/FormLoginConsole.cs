@@ -290,7 +290,7 @@ namespace JallaTro
                     TextBoxCustomerID.Focus();
                     return false;
                 }
-                if (objclsValidation.IsAlphaNumeric(TextBoxCustomerID.Text.Trim()))
+                if (objclsValidation.HasSpecialCharacters(TextBoxCustomerID.Text.Trim()))
                 {
                     MessageBox.Show("Customer Id  doesn't allow special characters ",
                         "Login TordaLia_LiveChat", MessageBoxButtons.OK,
@@ -306,7 +306,7 @@ namespace JallaTro
                     TextBoxUsername.Focus();
                     return false;
                 }
-                if (objclsValidation.IsAlphaNumeric(TextBoxUsername.Text.Trim()))
+                if (objclsValidation.HasSpecialCharacters(TextBoxUsername.Text.Trim()))
                 {
                     MessageBox.Show("Username doesn't allow special characters ",
                         "Login TordaLia_LiveChat", MessageBoxButtons.OK,

@@ -4,7 +4,7 @@ namespace Validation
 {
     public  class Cls_Validations
     {
-        public bool IsAlphaNumeric(string strToCheck)
+        public bool HasSpecialCharacters(string strToCheck)
         {
             System.Text.RegularExpressions.Regex objAlphaNumericPattern = 
            new System.Text.RegularExpressions.Regex("[^a-zA-Z0-9]|\\s");

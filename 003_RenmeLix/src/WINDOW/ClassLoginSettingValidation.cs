@@ -33,7 +33,7 @@ namespace RenmeLix.WINDOW
                 }
 
                 #region check Illega character
-                if (objclsValidation.IsAlphaNumeric(aCustomerID.Text.Trim()))
+                if (objclsValidation.HasSpecialCharacters(aCustomerID.Text.Trim()))
                 {
 
                     MessageBox.Show(rsm1.GetString("ALERT.LOGIN_SETTINGS.InvalidCustomerID"), "Login TordaLia_LiveChat", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -53,7 +53,7 @@ namespace RenmeLix.WINDOW
 
 
                 #region check Illega character
-                if (objclsValidation.IsAlphaNumeric(aUserName.Text.Trim()))
+                if (objclsValidation.HasSpecialCharacters(aUserName.Text.Trim()))
                 {
 
                     MessageBox.Show(rsm1.GetString("ALERT.LOGIN_SETTINGS.InvalidUserName"), "Login TordaLia_LiveChat", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

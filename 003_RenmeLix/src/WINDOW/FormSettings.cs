@@ -1239,7 +1239,7 @@ namespace RenmeLix.WINDOW
                         TextBoxProxyUserName.Focus();
                         return false;
                     }
-                    if (objclsValidation.IsAlphaNumeric(TextBoxProxyUserName.Text))
+                    if (objclsValidation.HasSpecialCharacters(TextBoxProxyUserName.Text))
                     {
                         MessageBox.Show("Proxy User Name doesn't allow special characters ", "Proxy Settings TordaLia_LiveChat", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         TabControlSettings.SelectTab(TabPageProxySettings);
