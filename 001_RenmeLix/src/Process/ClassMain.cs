@@ -65,7 +65,7 @@ namespace RenmeLix.Process
 
         internal static ClassDataFilter ObjFilterData = null;
 
-        internal static ProcessOperatorData Obj4 = null;
+        internal static ProcessOperatorData ObjOperatorData = null;
         internal static ProcessVisitorManipulation ObjVisitorDataManipulation = null;
         internal static VisitorStatusText ObjVisitorStatusText = new VisitorStatusText();
         internal static int gSelectedOperatorID = default(int);
@@ -484,13 +484,13 @@ namespace RenmeLix.Process
 
                 ProcessSkillData lObjProcessSkillData = new ProcessSkillData(G_OBJ_MAIN_WINDOW.UserControlAgent);
                 ProcessNavigation lObjProcessNavigation = new ProcessNavigation();
-                Obj4 = new ProcessOperatorData(G_OBJ_MAIN_WINDOW.UserControlAgent);
+                ObjOperatorData = new ProcessOperatorData(G_OBJ_MAIN_WINDOW.UserControlAgent);
 
                 // Must run before the skill lists are parsed so that IsSuperAdmin is already
                 // known.
                 CheckSuperAdmin();
                 lObjProcessSkillData.ParseSkillFromSkillList(gObjOperatorLogin.skill_list);
-                Obj4.ParseOperatorFromOperatorList(gObjOperatorLogin.operator_list);
+                ObjOperatorData.ParseOperatorFromOperatorList(gObjOperatorLogin.operator_list);
 
                 IsLoginData = true;
                 // Navigation and visitors are parsed only when visitors exist. Otherwise the info
@@ -549,7 +549,7 @@ namespace RenmeLix.Process
         {
             foreach (int lIntOPerators in aObjOperatorLogin.offlineMessageList.Select(t => t.senderId).Distinct())
             {
-                Obj4.ChangeOperatorIcon(lIntOPerators, 4, false);
+                ObjOperatorData.ChangeOperatorIcon(lIntOPerators, 4, false);
             }
         }
 
@@ -708,7 +708,7 @@ namespace RenmeLix.Process
                 SetTimeDifference(gObjOperatorLogin.login_time);
                 
                 // Skills and operators are parsed before visitors. Offline-message icons are
-                // applied last because they need Obj4, which is created in this step.
+                // applied last because they need ObjOperatorData, which is created in this step.
                 this.ParseLoginServerData();
                 CheckGroupMember();
                 //Auto Aaway : 
@@ -1248,7 +1248,7 @@ namespace RenmeLix.Process
             ObjTextBoxSearchOperatorPanel = null;
             ObjTreeViewOperatorPanel = null;
             ObjOperatorPanelStatusLabel = null;
-            Obj4 = null;
+            ObjOperatorData = null;
 
             // Clears the shared visitor data so the next login starts empty.
             ClassDataContainer.ClearHashContainer();

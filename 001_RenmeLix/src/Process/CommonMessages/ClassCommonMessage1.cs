@@ -346,7 +346,7 @@ namespace RenmeLix.Process.CommonMessages
                     ClassErrorLog.ToErrorPingLog("STATUS UPDATED SUCESS.", 567);
                     return;
                 }
-                ClassMain.Obj4.ChangeOperatorStatus(aCommonMessage.sender_id, aCommonMessage.login_status);
+                ClassMain.ObjOperatorData.ChangeOperatorStatus(aCommonMessage.sender_id, aCommonMessage.login_status);
                 new ClassOperatorDataManipulation().OperatorStatusUpdate(aCommonMessage.sender_id, aCommonMessage.login_status);
 
                 // Status 7 updates the operator lists but raises no notification.

@@ -185,8 +185,8 @@ namespace RenmeLix.Process.Operators
                 //Add/Update - Then Modify UI
                 if (lIsAdd_operator || lIsUpdate_operator)
                 {
-                    ClassMain.Obj4.AddOrUpdateThisOperator(lrOperatorList); //ClassDataContainer - add ref
-                    ClassMain.Obj4.ChangeOperatorNames(lrOperatorList.operator_id.ToString(), lrOperatorList.operator_fname+" "+ lrOperatorList.operator_lname);
+                    ClassMain.ObjOperatorData.AddOrUpdateThisOperator(lrOperatorList); //ClassDataContainer - add ref
+                    ClassMain.ObjOperatorData.ChangeOperatorNames(lrOperatorList.operator_id.ToString(), lrOperatorList.operator_fname+" "+ lrOperatorList.operator_lname);
 
 
                     ClassErrorLog.ToInformationAllLog("Update Operator-Other:6", 50119);
@@ -199,7 +199,7 @@ namespace RenmeLix.Process.Operators
                     // its id string.
                     lrOperatorList.IsRemovedFromPanel = true; //ClassDataContainer -Update ref
 
-                    ClassMain.Obj4.RemoveFromOperatorList(lrOperatorList.operator_id.ToString());
+                    ClassMain.ObjOperatorData.RemoveFromOperatorList(lrOperatorList.operator_id.ToString());
 
                     ClassErrorLog.ToInformationAllLog("Update Operator-Other-Remove:6", 50120);
                     return;

@@ -125,7 +125,7 @@ namespace RenmeLix.Process.Chats.Operators
                 ChangeUserInterface();
                 ClassChatCommon.ClearMessageInChatPanel("IntiateOperatorChat");
                 DisplayAllMessage(aReceiverOperatorID);
-                ClassMain.Obj4.ChangeOperatorStatus(aReceiverOperatorID, Data.ClassDataContainer.HashOperators[aReceiverOperatorID].login_status);
+                ClassMain.ObjOperatorData.ChangeOperatorStatus(aReceiverOperatorID, Data.ClassDataContainer.HashOperators[aReceiverOperatorID].login_status);
             }
             else
             {
@@ -284,7 +284,7 @@ namespace RenmeLix.Process.Chats.Operators
         private void IndicateInOperatorPanel(int aOperatorID)
         {
             // Changes the operator's icon to state 4 to show a new message.
-            ClassMain.Obj4.ChangeOperatorIcon(aOperatorID, 4, false);
+            ClassMain.ObjOperatorData.ChangeOperatorIcon(aOperatorID, 4, false);
         }
     }
 
