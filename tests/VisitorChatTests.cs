@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 9: the visitor list (C2), chatting with a visitor (C3) and the chat records (C5), on
+    // The visitor list (C2), chatting with a visitor (C3) and the chat records (C5), on
     // the running console; the stand-in's control interface plays the visitors.
     [Collection("Console")]
     [Trait("Session", "Console")]

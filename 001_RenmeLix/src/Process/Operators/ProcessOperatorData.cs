@@ -66,8 +66,8 @@ namespace RenmeLix.Process.Operators {
 
                 operator_list op = ClassDataContainer.HashOperators[aOperator.operator_id];
 
-                // Skill ids are rebuilt on the incoming object, and that object is also the one
-                // passed to the tree, not the stored entry.
+                // Skill ids are rebuilt on the incoming object, which the one caller for a stored
+                // operator (ClassOperatorDataManipulation.AddOrUpdateOperator) passes as the stored entry itself.
                 AddSkillIDToThisOperator(aOperator);
 
                 if (aOperator.IsRemovedFromPanel) {
@@ -130,8 +130,8 @@ namespace RenmeLix.Process.Operators {
             SkilIds = ClassMain.gObjOperatorLogin.operator_primary_skill_ids.Concat(ClassMain.gObjOperatorLogin.operator_secondary_skill_ids).ToList();
             OpSkilIds = aOperator.operator_primary_skill_ids.Concat(aOperator.operator_secondary_skill_ids).ToList();
 
-            // The loop runs over the logged-in operator's skills, so a super admin who has no
-            // skills of their own never reaches the check and shows no one.
+            // The loop runs over the logged-in operator's skills. A super admin's own list holds -1
+            // and every skill (ClassLogin.SetSkillsForPing), so the loop reaches the IsSuperAdmin test.
             for (int i = 0; i < SkilIds.Count; i++) {
                 if (ClassMain.gObjOperatorLogin.IsSuperAdmin || OpSkilIds.Contains(SkilIds[i])) {
                     SkillNames = ObjOperatorFunctions.GetOperatorSkillNames(OpSkilIds);
