@@ -21,7 +21,7 @@ namespace RenmeLix
             // InitializeApplicationResource sets these fields before
             // they are passed to FormProgress.
             new Program().InitializeApplicationResource();
-            Application.Run((Form)new FormProgress(gAppsCulture, gAppsResource));
+            Application.Run(new FormProgress(gAppsCulture, gAppsResource));
         }
 		private void InitializeApplicationResource()
 		{
