@@ -104,7 +104,7 @@ namespace RenmeLix.Process.Chats
 
             visitor_list lVisitor = ClassDataContainer.HashVisitors[aVisitorID];
 
-            if (lVisitor.visitor_status == 19)
+            if (lVisitor.visitor_status == Data.Visitors.VisitorStatus.CHAT_END)
             {
                 return;
             }
@@ -194,15 +194,15 @@ namespace RenmeLix.Process.Chats
                 new ClassMessageWaiting().InicationForThisVisitor(aObjVisitor.visitor_id);
             }
 
-            if (aObjVisitor.visitor_status == 21 || aObjVisitor.visitor_status == 22)
+            if (aObjVisitor.visitor_status == Data.Visitors.VisitorStatus.VISITOR_HAS_LEFT || aObjVisitor.visitor_status == Data.Visitors.VisitorStatus.CONFERENCE_END)
             {                
                 return;
             }
 
             // Statuses 15 and 16 send an end request only when this operator owns the chat; the
             // visitor becomes status 19 and list flag "N" only on an "OK" reply.
-            if (aObjVisitor.visitor_status == 15
-                    || aObjVisitor.visitor_status == 16)
+            if (aObjVisitor.visitor_status == Data.Visitors.VisitorStatus.CHATTING
+                    || aObjVisitor.visitor_status == Data.Visitors.VisitorStatus.FORWARDING)
             {
                 if (aObjVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
                 {
@@ -239,17 +239,17 @@ namespace RenmeLix.Process.Chats
                 }
 
             }
-            else if (aObjVisitor.visitor_status == 19
+            else if (aObjVisitor.visitor_status == Data.Visitors.VisitorStatus.CHAT_END
                      && aObjVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
             {
                 new ClassART().ARTUpdate(lObjChatInfo);
             }
-            else if (aObjVisitor.visitor_status == 18
+            else if (aObjVisitor.visitor_status == Data.Visitors.VisitorStatus.MONITORING
                      && aObjVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
             {
                 new ClassEndMonitoring().EndMonitorChat(lObjChatInfo.visitor_id, true);
             }
-            else if (aObjVisitor.visitor_status == 17)
+            else if (aObjVisitor.visitor_status == Data.Visitors.VisitorStatus.CONFERENCE)
             {
                 // For a conference (status 17), this operator must be the owner or listed in the
                 // comma-separated confOperatorIds. The match is exact, so "12" does not match

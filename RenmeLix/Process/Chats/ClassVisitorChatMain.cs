@@ -496,7 +496,7 @@ namespace RenmeLix.Process.Chats
         {
             // The query shows only for these statuses, and only when the visitor is the one
             // selected in the list panel.
-            if (aVisitor.visitor_status == 7 || aVisitor.visitor_status == 8 || aVisitor.visitor_status == 11)
+            if (aVisitor.visitor_status == Data.Visitors.VisitorStatus.REQUESTED || aVisitor.visitor_status == Data.Visitors.VisitorStatus.DCR || aVisitor.visitor_status == Data.Visitors.VisitorStatus.ASSIGNED)
             {
                 if (aVisitor.prechat_query != string.Empty)
                 {

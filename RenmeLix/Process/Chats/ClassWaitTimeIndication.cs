@@ -32,7 +32,7 @@ namespace RenmeLix.Process.Chats
 
                 TempEnum = from a in ClassDataContainer.HashVisitors.Values.OfType<visitor_list>()
                             where ProcessVisitorManipulation.IsAddVisitorToVisitorList(a)
-                            && (a.visitor_status == 7 || a.visitor_status == 8)
+                            && (a.visitor_status == Data.Visitors.VisitorStatus.REQUESTED || a.visitor_status == Data.Visitors.VisitorStatus.DCR)
                             select a.visitor_id;
                 
                 foreach (int vVisitorID in TempEnum)
@@ -57,7 +57,7 @@ namespace RenmeLix.Process.Chats
 
             TempEnum = from a in ClassDataContainer.HashVisitors.Values.OfType<visitor_list>()
                         where ProcessVisitorManipulation.IsAddVisitorToVisitorList(a)
-                        && (a.visitor_status == 7 || a.visitor_status == 8)
+                        && (a.visitor_status == Data.Visitors.VisitorStatus.REQUESTED || a.visitor_status == Data.Visitors.VisitorStatus.DCR)
                         select a.visitor_id;
 
             foreach (int vVisitorID in TempEnum)

@@ -40,7 +40,7 @@ namespace RenmeLix.Process.Visitors
             // This returns status 1 visitors, oldest update first, as do the other filters that
             // order by updated_on.
             List<visitor_list> TempVisitor =
-                (from refBrowsVisitor in aVisitorList.Where(refBrowsVisitor => refBrowsVisitor.visitor_status == 1)
+                (from refBrowsVisitor in aVisitorList.Where(refBrowsVisitor => refBrowsVisitor.visitor_status == VisitorStatus.BROWSING)
                  orderby refBrowsVisitor.updated_on
                  select refBrowsVisitor).ToList();
 
@@ -74,7 +74,7 @@ namespace RenmeLix.Process.Visitors
         {
             // This is the status 3 subset of GetMyChatVisitors.
             List<visitor_list> TempVisitor =
-                (from refMyInvitedVisitor in aVisitorList.Where(refMyInvitedVisitor => refMyInvitedVisitor.operator_id == aOperatorID && refMyInvitedVisitor.visitor_status == 3)
+                (from refMyInvitedVisitor in aVisitorList.Where(refMyInvitedVisitor => refMyInvitedVisitor.operator_id == aOperatorID && refMyInvitedVisitor.visitor_status == VisitorStatus.INVITED)
                  orderby refMyInvitedVisitor.updated_on
                  select refMyInvitedVisitor).ToList();
 
@@ -85,7 +85,7 @@ namespace RenmeLix.Process.Visitors
         private List<visitor_list> GetAllInvitedVisitors(List<visitor_list> aVisitorList)
         {
             List<visitor_list> TempVisitor =
-                (from refAllInvitedVisitor in aVisitorList.Where(refAllInvitedVisitor => refAllInvitedVisitor.visitor_status == 3)
+                (from refAllInvitedVisitor in aVisitorList.Where(refAllInvitedVisitor => refAllInvitedVisitor.visitor_status == VisitorStatus.INVITED)
                  orderby refAllInvitedVisitor.updated_on
                  select refAllInvitedVisitor).ToList();
 
@@ -96,7 +96,7 @@ namespace RenmeLix.Process.Visitors
         private List<visitor_list> GetAllRequestedVisitors(List<visitor_list> aVisitorList)
         {
             List<visitor_list> TempVisitor =
-                (from refAllRequestedVisitor in aVisitorList.Where(refAllRequestedVisitor => refAllRequestedVisitor.visitor_status == 7)
+                (from refAllRequestedVisitor in aVisitorList.Where(refAllRequestedVisitor => refAllRequestedVisitor.visitor_status == VisitorStatus.REQUESTED)
                  orderby refAllRequestedVisitor.updated_on
                  select refAllRequestedVisitor).ToList();
 
@@ -107,7 +107,7 @@ namespace RenmeLix.Process.Visitors
         private List<visitor_list> GetAllAssignedVisitors(List<visitor_list> aVisitorList)
         {
             List<visitor_list> TempVisitor =
-                (from refAllAssignedVisitor in aVisitorList.Where(refAllAssignedVisitor => refAllAssignedVisitor.visitor_status == 11)
+                (from refAllAssignedVisitor in aVisitorList.Where(refAllAssignedVisitor => refAllAssignedVisitor.visitor_status == VisitorStatus.ASSIGNED)
                  orderby refAllAssignedVisitor.updated_on
                  select refAllAssignedVisitor).ToList();
 
@@ -119,7 +119,7 @@ namespace RenmeLix.Process.Visitors
         {
             // This uses status 7, the same as GetAllRequestedVisitors, narrowed to one operator.
             List<visitor_list> TempVisitor =
-                (from refDCRVisitor in aVisitorList.Where(refDCRVisitor => refDCRVisitor.visitor_status == 7 && refDCRVisitor.operator_id == aOperatorID)
+                (from refDCRVisitor in aVisitorList.Where(refDCRVisitor => refDCRVisitor.visitor_status == VisitorStatus.REQUESTED && refDCRVisitor.operator_id == aOperatorID)
                  orderby refDCRVisitor.updated_on
                  select refDCRVisitor).ToList();
 
@@ -130,7 +130,7 @@ namespace RenmeLix.Process.Visitors
         private List<visitor_list> GetQueuedVisitors(List<visitor_list> aVisitorList)
         {
             List<visitor_list> TempVisitor =
-                (from refQVisitor in aVisitorList.Where(refQVisitor => refQVisitor.visitor_status == 9)
+                (from refQVisitor in aVisitorList.Where(refQVisitor => refQVisitor.visitor_status == VisitorStatus.QUEUING)
                  orderby refQVisitor.updated_on
                  select refQVisitor).ToList();
 

@@ -39,7 +39,7 @@ namespace RenmeLix.Process.Visitors
                 aVisitor.IsNeedIndication = false;
                 if (aVisitor.IsNeedIndication)
                 {
-                    if (aVisitor.visitor_status == 8 || aVisitor.visitor_status == 7)
+                    if (aVisitor.visitor_status == VisitorStatus.DCR || aVisitor.visitor_status == VisitorStatus.REQUESTED)
                     {
                         TimeSpan objTimeDif = ClassMain.G_OBJ_LISTPANEL.GetRequestTimeDifference(aVisitor.visitor_id);
                         if (objTimeDif.TotalSeconds > 0)
@@ -60,7 +60,7 @@ namespace RenmeLix.Process.Visitors
                 // skipped.
                 return;
             }
-            if (ClassMain.ObjFilterData.IsBrowsing && aVisitor.visitor_status == 1)
+            if (ClassMain.ObjFilterData.IsBrowsing && aVisitor.visitor_status == VisitorStatus.BROWSING)
             {
                 IsAdd = true;
             }
@@ -72,7 +72,7 @@ namespace RenmeLix.Process.Visitors
 
             if (ClassMain.ObjFilterData.IsMyChat)
             {
-                if ((aVisitor.visitor_status == 15 || aVisitor.visitor_status == 19) && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
+                if ((aVisitor.visitor_status == VisitorStatus.CHATTING || aVisitor.visitor_status == VisitorStatus.CHAT_END) && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
                 {
                     IsAdd = true;
                 }
@@ -80,7 +80,7 @@ namespace RenmeLix.Process.Visitors
                 {
                     IsAdd = true;
                 }
-                else if (aVisitor.visitor_status == 19 && aVisitor.last_operator_id == ClassMain.gObjOperatorLogin.operator_id)
+                else if (aVisitor.visitor_status == VisitorStatus.CHAT_END && aVisitor.last_operator_id == ClassMain.gObjOperatorLogin.operator_id)
                 {
                     IsAdd = true;
                 }
@@ -90,27 +90,27 @@ namespace RenmeLix.Process.Visitors
                     IsAdd = true;
                 }
             }
-            if (ClassMain.ObjFilterData.IsInvited && aVisitor.visitor_status == 3 && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
+            if (ClassMain.ObjFilterData.IsInvited && aVisitor.visitor_status == VisitorStatus.INVITED && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
             {
                 IsAdd = true;
             }
 
-            if (ClassMain.ObjFilterData.IsChatRequest && aVisitor.visitor_status == 7)
+            if (ClassMain.ObjFilterData.IsChatRequest && aVisitor.visitor_status == VisitorStatus.REQUESTED)
             {
                 IsAdd = true;
             }
 
-            if (ClassMain.ObjFilterData.IsAssigned && aVisitor.visitor_status == 11 && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
+            if (ClassMain.ObjFilterData.IsAssigned && aVisitor.visitor_status == VisitorStatus.ASSIGNED && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
             {
                 IsAdd = true;
             }
 
-            if (ClassMain.ObjFilterData.IsDCR && aVisitor.visitor_status == 8 && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
+            if (ClassMain.ObjFilterData.IsDCR && aVisitor.visitor_status == VisitorStatus.DCR && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
             {
                 IsAdd = true;
             }
 
-            if (ClassMain.ObjFilterData.IsQCR && aVisitor.visitor_status == 9)
+            if (ClassMain.ObjFilterData.IsQCR && aVisitor.visitor_status == VisitorStatus.QUEUING)
             {
                 IsAdd = true;
             }
@@ -133,7 +133,7 @@ namespace RenmeLix.Process.Visitors
             {
                 return true;
             }
-            if (ClassMain.ObjFilterData.IsBrowsing && aVisitor.visitor_status == 1)
+            if (ClassMain.ObjFilterData.IsBrowsing && aVisitor.visitor_status == VisitorStatus.BROWSING)
             {
                 return true;
             }
@@ -147,7 +147,7 @@ namespace RenmeLix.Process.Visitors
             // ids, monitored visitors, and status 19 with this operator as last_operator_id.
             if (ClassMain.ObjFilterData.IsMyChat)
             {
-                if ((aVisitor.visitor_status == 15 || aVisitor.visitor_status == 19) && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
+                if ((aVisitor.visitor_status == VisitorStatus.CHATTING || aVisitor.visitor_status == VisitorStatus.CHAT_END) && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
                 {
                     return true;
                 }
@@ -155,11 +155,11 @@ namespace RenmeLix.Process.Visitors
                 {
                     return true;
                 }
-                else if (aVisitor.visitor_status == 19 && aVisitor.last_operator_id == ClassMain.gObjOperatorLogin.operator_id)
+                else if (aVisitor.visitor_status == VisitorStatus.CHAT_END && aVisitor.last_operator_id == ClassMain.gObjOperatorLogin.operator_id)
                 {
                     return true;
                 }
-                else if (aVisitor.visitor_status == 15 && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
+                else if (aVisitor.visitor_status == VisitorStatus.CHATTING && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
                 {
                     return true;
                 }
@@ -170,27 +170,27 @@ namespace RenmeLix.Process.Visitors
                 }
             }
 
-            if (ClassMain.ObjFilterData.IsInvited && aVisitor.visitor_status == 3 && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
+            if (ClassMain.ObjFilterData.IsInvited && aVisitor.visitor_status == VisitorStatus.INVITED && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
             {
                 return true;
             }
 
-            if (ClassMain.ObjFilterData.IsChatRequest && aVisitor.visitor_status == 7)
+            if (ClassMain.ObjFilterData.IsChatRequest && aVisitor.visitor_status == VisitorStatus.REQUESTED)
             {
                 return true;
             }
 
-            if (ClassMain.ObjFilterData.IsAssigned && aVisitor.visitor_status == 11 && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
+            if (ClassMain.ObjFilterData.IsAssigned && aVisitor.visitor_status == VisitorStatus.ASSIGNED && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
             {
                 return true;
             }
 
-            if (ClassMain.ObjFilterData.IsDCR && aVisitor.visitor_status == 8 && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
+            if (ClassMain.ObjFilterData.IsDCR && aVisitor.visitor_status == VisitorStatus.DCR && aVisitor.operator_id == ClassMain.gObjOperatorLogin.operator_id)
             {
                 return true;
             }
 
-            if (ClassMain.ObjFilterData.IsQCR && aVisitor.visitor_status == 9)
+            if (ClassMain.ObjFilterData.IsQCR && aVisitor.visitor_status == VisitorStatus.QUEUING)
             {
                 return true;
             }
@@ -205,7 +205,7 @@ namespace RenmeLix.Process.Visitors
         {
             ClassMain.CHECK_POINT1("UpdateVisitor : ", aNewVisitorData.visitor_status.ToString());
             gProcessVisitorStatus.AnalyzeVisitorStatusAndUpdateOnList(aNewVisitorData);
-            if (aNewVisitorData.visitor_status == 21)
+            if (aNewVisitorData.visitor_status == VisitorStatus.VISITOR_HAS_LEFT)
                 return;
             gProcessVisitorStatus.UpdateVisitorData(aExistingVisitorData, aNewVisitorData);
 
@@ -361,7 +361,7 @@ namespace RenmeLix.Process.Visitors
             int ActiveVisitorID = -1;
             foreach ( visitor_list objVisitorList in aVisitorList)
             {
-                if (objVisitorList.visitor_status == 15 || objVisitorList.visitor_status == 17 || objVisitorList.visitor_status == 18)
+                if (objVisitorList.visitor_status == VisitorStatus.CHATTING || objVisitorList.visitor_status == VisitorStatus.CONFERENCE || objVisitorList.visitor_status == VisitorStatus.MONITORING)
                 {
                     if (!TobeCheckVisitors.Contains(objVisitorList))
                     {
@@ -443,7 +443,7 @@ namespace RenmeLix.Process.Visitors
             {
                 var lstRequest =
                     (from a in ClassDataContainer.HashVisitors.Values.OfType<visitor_list>()
-                     where a.visitor_status == 7 || a.visitor_status == 8
+                     where a.visitor_status == VisitorStatus.REQUESTED || a.visitor_status == VisitorStatus.DCR
                      select a.visitor_id).Count();
                 ClassApplicationInterface.ObjToolStripButtonRequestCount.Text = "       " + lstRequest;
                 ClassWaitTimeIndication.DoRequestWaitTime();
@@ -558,7 +558,7 @@ namespace RenmeLix.Process.Visitors
         /// </summary>
         internal void AddVisitor(visitor_list aVisitor)
         {
-            if (aVisitor.visitor_status == 21)
+            if (aVisitor.visitor_status == VisitorStatus.VISITOR_HAS_LEFT)
                 return;
             aVisitor.IsAdd = true;
             ClassDataContainer.HashVisitors.Add(aVisitor.visitor_id, aVisitor);

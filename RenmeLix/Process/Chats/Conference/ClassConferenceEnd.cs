@@ -61,7 +61,7 @@ namespace RenmeLix.Process.Chats.Conference
 
                 // The owner ends the conference and any other listed operator leaves it. Both
                 // requests use the selected visitor ID rather than aVisitorID.
-                if (lObjVisitor.visitor_status == 17)
+                if (lObjVisitor.visitor_status == Data.Visitors.VisitorStatus.CONFERENCE)
                 {
                     ClassServerConfirmation lObjEndConferenceData = null;
 

@@ -50,7 +50,7 @@ namespace RenmeLix.Process.Chats.Monitor
                 {
                     // The visitor is moved from status 18 to 34 only when it is still in 18, which
                     // is the status ClassMonitorRequest sets when monitoring begins.
-                    if (Pobj_Visitor_list.visitor_status == 18)
+                    if (Pobj_Visitor_list.visitor_status == Data.Visitors.VisitorStatus.MONITORING)
                     {
                         Pobj_Visitor_list.visitor_status = 34;
                         Pobj_Visitor_list.VisitorStatusOnList = "zi";
