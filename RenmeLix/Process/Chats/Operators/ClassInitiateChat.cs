@@ -159,9 +159,9 @@ namespace RenmeLix.Process.Chats.Operators
             { Data.ClassDataContainer.HashOperatorChats.Add(aReceiverOperatorID, PrepareOperatorChatInfo(aSenderID, aReceiverOperatorID)); }
         }
 
-        private void AddMessageToMemory(Data.Chats.OperatorChatInfo ObjOperatorChatInfo, string aMessage, short aMessageType, DateTime aMessageAt)
+        private void AddMessageToMemory(Data.Chats.OperatorChatInfo ObjOperatorChatInfo, int aSenderID, string aMessage, short aMessageType, DateTime aMessageAt)
         {
-            AddMessageToList(ObjOperatorChatInfo, aMessage, aMessageType, aMessageAt);
+            AddMessageToList(ObjOperatorChatInfo, aSenderID, aMessage, aMessageType, aMessageAt);
         }
 
         /// <summary>
@@ -171,8 +171,8 @@ namespace RenmeLix.Process.Chats.Operators
         internal void SendMessage(int aReceiverOperatorID, string aMessage)
         {
             // GetThisOperatorChatInfo returns null if no chat was opened, and then
-            // this throws.
-            GetThisOperatorChatInfo(aReceiverOperatorID).ListChaMessage.Add(PrepareOperatorChatMessage(ClassMain.gObjOperatorLogin.operator_id, aMessage, 1, DateTime.Now));
+            // AddMessageToList throws.
+            AddMessageToMemory(GetThisOperatorChatInfo(aReceiverOperatorID), ClassMain.gObjOperatorLogin.operator_id, aMessage, 1, DateTime.Now);
             ClassChatCommon.DisplayOperatorMessage(RenmeLix.Data.Operators.OperatorData.GetThisOperatorFirstName(ClassMain.gObjOperatorLogin.operator_id), DateTime.Now, aMessage);
 
             if (RenmeLix.Data.ClassDataContainer.HashOperators[aReceiverOperatorID].login_status != 0)
@@ -211,7 +211,7 @@ namespace RenmeLix.Process.Chats.Operators
                 AllocateMemoryForThisOperatorID(aCommonMessage.reciver_id, aCommonMessage.sender_id, true);
             }
 
-            GetThisOperatorChatInfo(aCommonMessage.sender_id).ListChaMessage.Add(PrepareOperatorChatMessage(aCommonMessage.sender_id, aCommonMessage.message, 1, aCommonMessage.added_on));
+            AddMessageToMemory(GetThisOperatorChatInfo(aCommonMessage.sender_id), aCommonMessage.sender_id, aCommonMessage.message, 1, aCommonMessage.added_on);
 
             // The message is shown in the panel only if that operator's chat is open. Otherwise
             // the operator's panel icon is flagged.
@@ -263,9 +263,9 @@ namespace RenmeLix.Process.Chats.Operators
             return new RenmeLix.Data.Chats.OperatorChatInfo { sender_id = aSenderID, receiver_id = aReceiverOperatorID, ListChaMessage = { PrepareOperatorChatMessage(-1, string.Empty, 0, DateTime.Now) } };
         }
 
-        private void AddMessageToList(Data.Chats.OperatorChatInfo aOperatorChatInfo, string aMessage, short aMessageType, DateTime aMessageAt)
+        private void AddMessageToList(Data.Chats.OperatorChatInfo aOperatorChatInfo, int aSenderID, string aMessage, short aMessageType, DateTime aMessageAt)
         {
-            aOperatorChatInfo.ListChaMessage.Add(PrepareOperatorChatMessage(aOperatorChatInfo.sender_id, aMessage, aMessageType, aMessageAt));
+            aOperatorChatInfo.ListChaMessage.Add(PrepareOperatorChatMessage(aSenderID, aMessage, aMessageType, aMessageAt));
         }
 
         internal static void AddMessageToListBackground(Data.Chats.OperatorChatInfo aOperatorChatInfo, string aMessage, DateTime aMessageAt, short aMessageType)
