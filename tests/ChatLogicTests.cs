@@ -11,6 +11,7 @@ using RenmeLixExe::RenmeLix.Data.Settings;
 using RenmeLixExe::RenmeLix.Data.Visitors;
 using RenmeLixExe::RenmeLix.Process;
 using RenmeLixExe::RenmeLix.Process.Chats;
+using RenmeLixExe::RenmeLix.Process.Visitors;
 using RenmeLixExe::RenmeLix.Process.UserInterfaces;
 using RenmeLixExe::RenmeLix;
 using Xunit;
@@ -27,16 +28,20 @@ namespace Tests
         }
 
         // An operator message goes into the JSON of OperatorSendChatMessage as ClassVisitorChatMain
-        // builds it; the server reads the JSON and the receiver's HtmlDecode gives the text back.
+        // builds it (and of an operator-to-operator message, as ClassInitiateChat builds it); the
+        // server reads the form field and its JSON, and the receiver's HtmlDecode gives the text back.
         [Fact]
         public void SentMessageSurvivesTheRequestJsonAndComesBackOnReceipt()
         {
             string html = "<a href=\"http://x.example/?a=1&b=2\">50% \\ off+</a>\r\n<br />\"q\"";
-            string body = new ParamForChats().SendChatMessagePost(1, 7, 3, ClassChatCommon.ConvertMessage(html), 1);
-
-            Assert.DoesNotContain("%", body.Substring(body.IndexOf('=') + 1));
-            var json = new JavaScriptSerializer().Deserialize<System.Collections.Generic.Dictionary<string, object>>(body.Substring(body.IndexOf('=') + 1));
-            Assert.Equal(html, WebUtility.HtmlDecode((string)json["message"]));
+            foreach (string body in new[] {
+                new ParamForChats().SendChatMessagePost(1, 7, 3, ClassChatCommon.ConvertMessage(html), 1),
+                new ParamForOperators().BindOperatorOfflineMessage(1, 3, 4, ClassChatCommon.ConvertMessage(html)) })
+            {
+                Assert.Single(body.Split('&'));
+                var json = new JavaScriptSerializer().Deserialize<System.Collections.Generic.Dictionary<string, object>>(WebUtility.UrlDecode(body.Substring(body.IndexOf('=') + 1)));
+                Assert.Equal(html, WebUtility.HtmlDecode((string)json["message"]));
+            }
         }
 
         [Fact]
@@ -88,6 +93,27 @@ namespace Tests
 
             ClassART.CloseART(41);
             Assert.Equal(string.Empty, ClassART.GetART(41));
+        }
+
+        // The list's wait time, asked by visitor id or with the visitor, allows for the server's clock.
+        [Fact]
+        public void RequestWaitTimeAllowsForTheServerClock()
+        {
+            var visitor = new visitor_list { visitor_id = 61, updated_on = DateTime.UtcNow.AddMinutes(-1) };
+            ClassDataContainer.HashVisitors[61] = visitor;
+            ClassMain.TimeDifferenceLocalAndServer = 120;
+            try
+            {
+                TimeSpan byID = (TimeSpan)ClassProcessVisitorIndicator.GetRequestWaitTimeIndication(61);
+                TimeSpan byVisitor = ClassProcessVisitorIndicator.GetRequestWaitTimeIndication(visitor);
+                Assert.InRange((byVisitor - byID).TotalSeconds, -1, 1);
+                Assert.InRange(byID.TotalSeconds, 175, 185);
+            }
+            finally
+            {
+                ClassMain.TimeDifferenceLocalAndServer = 0;
+                ClassDataContainer.HashVisitors.Remove(61);
+            }
         }
 
         [Fact]

@@ -5,7 +5,7 @@ namespace RenmeLix.Common.Input
         internal string InviteChat(int aPartnerID, int aOperatorID, int aVisitorID, string aMessage)////OperatorInviteChat?operatorparams={
             {
             return ServerAddress.ServerBasePath + "OperatorInviteChat?"
-              + "operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"visitor_id\":" + aVisitorID + ",\"message\":\"" + aMessage + "\"}";
+              + "operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"visitor_id\":" + aVisitorID + ",\"message\":\"" + EscapeText(aMessage) + "\"}";
             }
 
         private static string EscapeText(string aText)
@@ -53,7 +53,7 @@ namespace RenmeLix.Common.Input
 
         internal string SendChatMessagePost(int aPartnerID,int aChatID, int aOperatorID, string aMessage, short aMessageType)////OperatorSendChatMessage?operatorparams={
             {            
-            return "operatorparams={\"partner_id\":" + aPartnerID + ",\"chat_id\":" + aChatID + ",\"sender_id\":" + aOperatorID + ",\"message\":\"" + aMessage + "\",\"message_type\":" + aMessageType + "}";
+            return "operatorparams={\"partner_id\":" + aPartnerID + ",\"chat_id\":" + aChatID + ",\"sender_id\":" + aOperatorID + ",\"message\":\"" + EscapeText(aMessage) + "\",\"message_type\":" + aMessageType + "}";
             }
 
         internal string SendChatAsEmail(string aToID, string aFromID, string aSubject, string aMessage)////OperatorSendMail?operatorparams={

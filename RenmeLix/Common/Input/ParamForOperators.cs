@@ -19,12 +19,13 @@ namespace RenmeLix.Common.Input
 
         /// <summary>
         /// Serializing through JavaScriptSerializer quotes and escapes the text, so quotes or
-        /// backslashes in a name, password or message cannot break the surrounding JSON. Null
+        /// backslashes in a name, password or message cannot break the surrounding JSON, and the
+        /// URL escape keeps an ampersand, plus or hash from cutting the query or form field. Null
         /// becomes "".
         /// </summary>
         private static string JsonString(string aValue)
         {
-            return new JavaScriptSerializer().Serialize(aValue ?? string.Empty);
+            return System.Uri.EscapeDataString(new JavaScriptSerializer().Serialize(aValue ?? string.Empty));
         }
 
         /// <summary>
@@ -69,9 +70,7 @@ namespace RenmeLix.Common.Input
         /// </summary>
         internal void BindOperatorPingParameter(int aPartnerID, int aOperatorID, int aSessionID)
         {
-            // Builds the same "OperatorLogout" URL and payload as
-            // BindAndGetOperatorLogoutParameters.
-            OperatorPingParameters = ServerAddress.ServerBasePath + "OperatorLogout?operatorparams={\"partner_id\":\"" + aPartnerID + "\",\"operator_id\":\"" + aOperatorID + "\",\"session_id\":" + aSessionID + "}";
+            OperatorPingParameters = ServerAddress.ServerBasePath + "OperatorPing?operatorparams={\"partner_id\":\"" + aPartnerID + "\",\"operator_id\":\"" + aOperatorID + "\",\"session_id\":" + aSessionID + "}";
         }
 
         internal string BindOperatorIMLiveParameter(int aPartnerID, int aOperatorID)
