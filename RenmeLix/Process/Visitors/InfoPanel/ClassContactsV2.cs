@@ -174,7 +174,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
                                     TempFields.Append(@"""");
                                     TempFields.Append(@":");
                                     TempFields.Append(@"""");
-                                    TempFields.Append(TempHtmlElement.GetAttribute("value"));
+                                    TempFields.Append(Uri.EscapeDataString(System.Web.HttpUtility.JavaScriptStringEncode(TempHtmlElement.GetAttribute("value"))));
                                     TempFields.Append(@"""");
 
                                     Seperator = @",";
@@ -188,7 +188,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
                                     TempFields.Append(@"""");
                                     TempFields.Append(@":");
                                     TempFields.Append(@"""");
-                                    TempFields.Append(TempHtmlElement.GetAttribute("value"));
+                                    TempFields.Append(Uri.EscapeDataString(System.Web.HttpUtility.JavaScriptStringEncode(TempHtmlElement.GetAttribute("value"))));
                                     TempFields.Append(@"""");
 
                                     Seperator = @",";
@@ -206,7 +206,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
                     @",""visitor_id"":" + gTempvisitor.visitor_id +
                     @",""session_id"":" + gTempvisitor.session_id +
                     @",""contact_id"":" + gTempvisitor.contact_id +
-                    @",""previlage_visitor"":" + IsPrivileged + @"," + TempFields.ToString() + "}";
+                    @",""previlage_visitor"":" + (IsPrivileged ? "true" : "false") + @"," + TempFields.ToString() + "}";
 
                 ClassErrorLog.ToErrorAllLog("UPD-Contact:REQ:" + TempQuery, 61054);
 
