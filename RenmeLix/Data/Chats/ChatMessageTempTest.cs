@@ -40,10 +40,10 @@ namespace RenmeLix.Data.Chats
                 if (service_id == 705)
                 {
                     // TrimStart and TrimEnd drop every leading and trailing bracket, not just one:
-                    // "[[a]]" becomes "a", then "{a}".
+                    // "[[a]]" becomes "a", then "[a]", the list that ParseForward reads.
                     messageT = messageT.TrimStart('[');
                     messageT = messageT.TrimEnd(']');
-                    messageT = "{" + messageT + "}";
+                    messageT = "[" + messageT + "]";
                     // messageT already holds the wrapped text here. If deserialization throws, the
                     // exception leaves the setter and TempAccess is skipped.
                     ParseForward();
@@ -108,7 +108,7 @@ namespace RenmeLix.Data.Chats
                     messageT = messageT.TrimStart('[');
                     messageT = messageT.TrimEnd(']');
 
-                    messageT = "{" + messageT + "}";
+                    messageT = "[" + messageT + "]";
                     ParseForward();
                 }
 

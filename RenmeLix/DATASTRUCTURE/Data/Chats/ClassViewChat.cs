@@ -193,13 +193,13 @@ namespace RenmeLix.DATASTRUCTURE.Data.Chats
             {
                 messageT = value;
 
-                // For service 705 the value's outer square brackets are swapped for braces, e.g.
-                // "[a]" becomes "{a}". A null value throws here.
+                // For service 705 the value's outer square brackets are trimmed and one pair put
+                // back, e.g. "[[a]]" becomes "[a]". A null value throws here.
                 if (service_id == 705)
                 {
                     messageT = messageT.TrimStart('[');
                     messageT = messageT.TrimEnd(']');
-                    messageT = "{" + messageT + "}";
+                    messageT = "[" + messageT + "]";
 
                     ParseForward();
                 }
@@ -247,8 +247,7 @@ namespace RenmeLix.DATASTRUCTURE.Data.Chats
         }
 
         /// <summary>
-        /// The result is discarded. After the brace swap, messageT holds an object, so
-        /// deserializing it as a list may throw.
+        /// The result is discarded. After the bracket rewrite, messageT holds a list.
         /// </summary>
         private void ParseForward()
         {
@@ -298,12 +297,12 @@ namespace RenmeLix.DATASTRUCTURE.Data.Chats
             {
                 messageT = value;
 
-                // Same bracket-to-brace rewrite as the struct version. A null value throws here.
+                // Same bracket rewrite as the struct version. A null value throws here.
                 if (service_id == 705)
                 {
                     messageT = messageT.TrimStart('[');
                     messageT = messageT.TrimEnd(']');
-                    messageT = "{" + messageT + "}";
+                    messageT = "[" + messageT + "]";
 
                     ParseForward();
                 }
