@@ -128,7 +128,7 @@ namespace RenmeLix.Process.FileHandling
             {
                 if (!IsFileExist(aFileName))
                 {
-                    File.Delete(aFileName);
+                    File.WriteAllText(aFileName, aText);
                     return true;
                 }
                 else

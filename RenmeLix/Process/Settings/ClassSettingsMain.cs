@@ -47,6 +47,7 @@ namespace RenmeLix.Process.Settings
             if (!CompareSettingsVersion(GetSettingsFileDate(ClassCommon.SettingFilePath), GetServerSettingsUpdatedOn()))
             {
                 new ClassSettingsFile().LoadSettingFileData();
+                tmpSettings = GetFromServer();
                 ClassErrorLog.ToInformationAllLog("Application Settings : " + tmpSettings, 50130);
             }
             else
@@ -54,8 +55,8 @@ namespace RenmeLix.Process.Settings
                 tmpSettings = GetFromServer();
             }
             ClassErrorLog.ToInformationAllLog("Application Settings : " + tmpSettings, 50131);
-            // ParseData runs on tmpSettings even when the file branch was taken and tmpSettings is
-            // still empty.
+            // The file holds this operator's own settings; the partner settings parsed here come
+            // from the server in both branches.
             ClassDataContainer.GSettingsData = ParseData(tmpSettings);
             // LoadToSettings reads GSettingsData, so the parse must finish before it runs.
             // LoadToMemory then applies that same data to the panels.

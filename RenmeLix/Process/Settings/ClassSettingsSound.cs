@@ -34,14 +34,16 @@ namespace RenmeLix.Process.Settings
 		}
 
 		/// <summary>
-		/// Returns the full path under SettingSoundFileBasePath when the file exists, otherwise the
-		/// marker text "--File Not Found--", which is stored in place of a path.
+		/// Returns the full path (a bare file name is taken under SettingSoundFileBasePath) when
+		/// the file exists, otherwise the marker text "--File Not Found--", which is stored in
+		/// place of a path.
 		/// </summary>
 		private string VerifyFilePath(string aFileName)
 		{
-			if (ClassCommonFileFunction.IsFileExist(ClassCommon.SettingSoundFileBasePath + aFileName))
+			string lFilePath = System.IO.Path.IsPathRooted(aFileName) ? aFileName : ClassCommon.SettingSoundFileBasePath + aFileName;
+			if (ClassCommonFileFunction.IsFileExist(lFilePath))
 			{
-				return ClassCommon.SettingSoundFileBasePath + aFileName;
+				return lFilePath;
 			}
 			else
 			{
@@ -54,10 +56,8 @@ namespace RenmeLix.Process.Settings
 		}
 
 		/// <summary>
-		/// Runs the stored value back through VerifyFilePath, which adds the base path to it again.
-		/// A value that is already a full path or the not-found marker will therefore fail the
-		/// check, unless the stored values are bare file names. SoundFileDefaults is not re-checked
-		/// here.
+		/// Runs the stored value, a full path or the not-found marker, back through
+		/// VerifyFilePath. SoundFileDefaults is not re-checked here.
 		/// </summary>
 		internal void CheckAndLoadFilePath()
 		{
