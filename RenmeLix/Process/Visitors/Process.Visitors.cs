@@ -290,10 +290,9 @@ namespace RenmeLix.Process.Visitors
                 return 0;
             TimeSpan tmpTime;
             DateTime NowTime = System.DateTime.Now;
-            // Unlike the other wait-time methods, this one does not add
-            // TimeDifferenceLocalAndServer to the local clock, and AddHours(0.0) leaves the time
-            // unchanged.
-            tmpTime = NowTime.Subtract(ClassCommonProcess.ServerTimeToLocal(Data.ClassDataContainer.HashVisitors[aVisitorID].updated_on).AddHours(0.0));
+            // As in the overload that takes a visitor, the local clock is shifted by
+            // TimeDifferenceLocalAndServer; AddHours(0.0) leaves the time unchanged.
+            tmpTime = NowTime.AddSeconds(ClassMain.TimeDifferenceLocalAndServer).Subtract(ClassCommonProcess.ServerTimeToLocal(Data.ClassDataContainer.HashVisitors[aVisitorID].updated_on).AddHours(0.0));
             object tmpObject = tmpTime;
             return tmpObject;
         }
