@@ -117,7 +117,7 @@ namespace Tests
         }
 
         // With spell check on, Send shows the misspelt word of the message box selected; Change
-        // puts the suggestion in its place before the message goes.
+        // puts the suggestion in its place before the message goes, Ignore leaves the word.
         [Fact]
         public void SpellCheckFindsTheMisspeltWordBeforeSending()
         {
@@ -135,10 +135,19 @@ namespace Tests
                 ClassApplicationInterface.gSendButtonChatPanel.PerformClick();
             });
             string sent = LastMessage(visitor, 1);
+            OnDialog<Form>(f => f.Controls.OfType<Button>().First(b => b.Text == "Ignore").PerformClick(), "SpellCheckForm");
+            S.Ui(() =>
+            {
+                Box.Text = "Plese hold";
+                ClassApplicationInterface.gSendButtonChatPanel.PerformClick();
+            });
+            string ignored = null;
+            System.Threading.SpinWait.SpinUntil(() => (ignored = LastMessage(visitor, 1)).Contains("hold"), 10000);
             EndChat(visitor);
 
             Assert.Equal("Plese", found);
             Assert.Contains(">Please  wait<", sent);
+            Assert.Contains("Plese", ignored);
         }
 
         // The canned message window lists the department's messages by category; OK puts the

@@ -196,7 +196,6 @@ namespace RenmeLix.TordaliaUserControls
             else if (e.Type == TXTextControl.Proofing.TXSpell.ChangeType.Ignore)
             {
                 FormatedRichTextBox.Select(((SpelledWord)e.IncorrectWord).Start, ((SpelledWord)e.IncorrectWord).Length);
-                FormatedRichTextBox.SelectedText = "";
             }
         }
 
@@ -264,8 +263,10 @@ namespace RenmeLix.TordaliaUserControls
             LoadFontSizes();
             LoadInitialSettings();
             InitializeWithHtmlConvertor();            
+            InitializeSpellChecker();
             SetTag();
             ApplyMyLanguage(ci1,rsm1);
+            TSRelease();
         }
 
         #endregion
