@@ -146,6 +146,7 @@ namespace JallaTro
 
             if (!MoveFile(DestinationPath + ".temp", DestinationPath, SB))
             {
+                if (File.Exists(DestinationPath + ".bak")) MoveFile(DestinationPath + ".bak", DestinationPath, SB);
                 aRichTextBox.AppendText("Failure.");
                 return false;
             }
