@@ -1637,7 +1637,7 @@ namespace RenmeLix
 
         private void GoToNotes()
         {
-            Process.ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(InfoPanelTabPage.Privilege); 
+            Process.ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(InfoPanelTabPage.InfoPanelContacts); 
         }
 
         /// <summary>

@@ -53,6 +53,19 @@ namespace Tests
             });
         }
 
+        // The person clicks a cell of the visitor's row in the list.
+        private void ClickCell(int aVisitorID, string aColumn)
+        {
+            Session.Ui(() =>
+            {
+                ClassMain.G_OBJ_LISTPANEL.SelectThisRow(aVisitorID);
+                var grid = (DataGridView)typeof(RenmeLixExe::RenmeLix.ClassListPanel).GetField("DataGridViewListPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ClassMain.G_OBJ_LISTPANEL);
+                int row = grid.Rows.Cast<DataGridViewRow>().First(t => t.Cells[0].Value.Equals(aVisitorID)).Index;
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[aColumn].Index, row) });
+            });
+        }
+
         private void ClickVisitorMenu(MenuVisitor aItem)
         {
             Session.Ui(() => ClassApplicationInterface.gMainMenus.OfType<ToolStripMenuItem>()
@@ -62,7 +75,7 @@ namespace Tests
         [Fact]
         public void InformationAndNavigationTabsShowTheVisitor()
         {
-            int id = NewVisitor("{\"first_name\":\"Ina\",\"skill_id\":3,\"city\":\"Lyon\",\"country\":\"France\",\"ip_address\":\"10.1.2.3\",\"url\":\"http://shop.example/home\",\"refered_url\":\"http://www.google.com/search?q=red+shoes\"}");
+            int id = NewVisitor("{\"first_name\":\"Ina\",\"skill_id\":3,\"local_time\":333,\"city\":\"Lyon\",\"country\":\"France\",\"ip_address\":\"10.1.2.3\",\"url\":\"http://shop.example/home\",\"refered_url\":\"http://www.google.com/search?q=red+shoes\"}");
             Session.Control("navigate", "{\"visitor_id\":" + id + ",\"url\":\"http://shop.example/cart\"}");
             Assert.True(Session.WaitFor(() => ClassDataContainer.HashNavigations.ContainsKey(id) && ClassDataContainer.HashNavigations[id].Count == 2));
 
@@ -107,6 +120,12 @@ namespace Tests
             ClickVisitorMenu(MenuVisitor.Contacts);
             Assert.Contains("Corinna", Browser.LastPage);
             Assert.Contains("Prefers e-mail", Browser.LastPage);
+
+            // The notes cell of the row opens the contacts with the note.
+            SelectVisitorAndTab(id, InfoPanelTabPage.InfoPanelInformation);
+            ClickCell(id, "notes");
+            Assert.Equal(InfoPanelTabPage.InfoPanelContacts, Session.Ui(() => ClassApplicationInterface.ObjTabControlInfoPanel.SelectedTab.Tag));
+            Assert.Contains("Prefers e-mail", Browser.LastPage);
         }
 
         [Fact]
@@ -116,15 +135,7 @@ namespace Tests
             int chatID = Convert.ToInt32(Session.Control("request", "{\"visitor_id\":" + id + ",\"message\":\"Where is my parcel?\"}")["chat_id"]);
             Session.Control("close", "{\"visitor_id\":" + id + "}");
 
-            // The person clicks the visitor's history cell in the list.
-            Session.Ui(() =>
-            {
-                ClassMain.G_OBJ_LISTPANEL.SelectThisRow(id);
-                var grid = (DataGridView)typeof(RenmeLixExe::RenmeLix.ClassListPanel).GetField("DataGridViewListPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ClassMain.G_OBJ_LISTPANEL);
-                int row = grid.Rows.Cast<DataGridViewRow>().First(t => t.Cells[0].Value.Equals(id)).Index;
-                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["history"].Index, row) });
-            });
+            ClickCell(id, "history");
             Assert.True(SpinWait.SpinUntil(() => Browser.LastPage.Contains("<a href=\"" + chatID + "\">Yes</a>"), 10000));
 
             // The person clicks the chat's "Yes" link.

@@ -151,6 +151,7 @@ namespace ChatServer
                 "phone", aVisitor.Phone,
                 "city", aVisitor.City,
                 "country", aVisitor.Country,
+                "local_time", aVisitor.LocalTime,
                 "ip_address", aVisitor.IPAddress,
                 "user_agent", aVisitor.UserAgent,
                 "userAgent", aVisitor.UserAgent,

@@ -12,7 +12,7 @@ namespace ChatServer
     /// GET or POST http://127.0.0.1:port/control/&lt;action&gt; with a JSON object as the query
     /// (?{...}, percent-encoded or not) or as the body. Replies are JSON with "ok".
     ///   visitor    {first_name,last_name,email_id,city,country,skill_id,url,refered_url,ip_address,
-    ///               prechat_query,custom_field1..20}  → a new browsing visitor (status 1)
+    ///               prechat_query,local_time,custom_field1..20} → a new browsing visitor (status 1)
     ///   navigate   {visitor_id,url}                   → the visitor opens a page
     ///   skill      {visitor_id,skill_id}              → the visitor changes skill (710 to the operators)
     ///   request    {visitor_id,skill_id?,operator_id?,message?} → chat request: to the skill (7), or
@@ -105,6 +105,7 @@ namespace ChatServer
                 PrechatQuery = Json.Str(p, "prechat_query"),
                 ReferedUrl = Json.Str(p, "refered_url"),
                 ContactID = Json.Int(p, "contact_id"),
+                LocalTime = Json.Int(p, "local_time"),
                 AddedOn = Now
             };
             visitor.SessionID = visitor.VisitorID * 10 + 1;

@@ -65,6 +65,7 @@ namespace ChatServer
         internal int InvitedBy;
         internal short SkillID;
         internal short Status;
+        internal int LocalTime;
         internal string FirstName = string.Empty;
         internal string LastName = string.Empty;
         internal string Email = string.Empty;

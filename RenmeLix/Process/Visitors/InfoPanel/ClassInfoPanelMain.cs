@@ -162,14 +162,15 @@ namespace RenmeLix.Process.Visitors.InfoPanel
 
         #region GatherInformation
 
-        Thread t1;
+        static Thread t1;
 
         /// <summary>
-        /// Each call starts a new thread. Earlier threads are neither tracked nor stopped, so a
-        /// slower earlier load can finish last and overwrite the panel.
+        /// Each call starts a new thread and aborts the earlier one if it is still loading, so a
+        /// slower earlier load cannot finish last and overwrite the panel.
         /// </summary>
         private void DoWorkThread()
         {
+            if (t1 != null && t1.IsAlive) t1.Abort();
             t1 = new Thread(new ParameterizedThreadStart(LoadData));
             t1.Start();
         }

@@ -43,7 +43,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
             string timezone = string.Empty;
             TimeSpan timeZone = TimeSpan.FromMinutes((double)visitor_info.local_time);
             var objTimeZone = GetTimeZone1(timeZone); // finds the region depending upon timezone
-            timezone = (visitor_info.local_time > 0) ? objTimeZone.Id : "0";
+            timezone = (visitor_info.local_time > 0 && objTimeZone != null) ? objTimeZone.Id : "0";
               ReferedURLData ObjReferedURLData  = GetBrowserInformation(Process.Chats.ClassChatCommon.DeCodeMessage(visitor_info.refered_url));
             return (new ClassVisitorInfo()
             {
@@ -70,7 +70,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
         }
         TimeZoneInfo GetTimeZone1(TimeSpan offset)
         {
-            return TimeZoneInfo.GetSystemTimeZones().Where(t => t.BaseUtcOffset.Equals(offset)).First();
+            return TimeZoneInfo.GetSystemTimeZones().Where(t => t.BaseUtcOffset.Equals(offset)).FirstOrDefault();
         }
         private void ParseInformationData()
         {
