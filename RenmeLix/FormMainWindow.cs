@@ -805,7 +805,7 @@ namespace RenmeLix
             BriefingtoolStripMenuItem2.Tag = Common.MenuStatus.Briefing;
             ToolStripMenuItemAway.Tag = Common.MenuStatus.Away;
             lunchBreakToolStripMenuItem.Tag = Common.MenuStatus.Lunch;
-            teaBreakToolStripMenuItem.Tag = Common.MenuStatus.Briefing;
+            teaBreakToolStripMenuItem.Tag = Common.MenuStatus.TeaBreak;
             trainingToolStripMenuItem.Tag = Common.MenuStatus.Training;
             holdStopAssignmentToolStripMenuItem.Tag = Common.MenuStatus.HoldStopAssignment;
             onPhoneCallToolStripMenuItem.Tag = Common.MenuStatus.OnPhone;

@@ -190,7 +190,7 @@ namespace RenmeLix.Common
         Away = 3,
         Briefing = 7,
         Lunch = 2,
-        TeaBreak = 7,
+        TeaBreak = 8,
         Training = 4,
         HoldStopAssignment = 5,
         OnPhone = 6,

@@ -159,7 +159,7 @@ namespace RenmeLix.Process.EventHandlers
                         {
                             menuItem.Click += LunchStatusClick;
                         }
-                        else if (menuItem.Tag.Equals(Common.MenuStatus.Briefing))
+                        else if (menuItem.Tag.Equals(Common.MenuStatus.TeaBreak))
                         {
                             menuItem.Click += TeaBreakStatusClick;
                         }
