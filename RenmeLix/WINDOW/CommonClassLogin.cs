@@ -49,9 +49,15 @@ namespace RenmeLix.WINDOW
             ObjJsonLoginParam.password = password;
             ObjJsonLoginParam.status = status;
 
-            string LoginParam = CommonClassLogin.BASEURL + "operatorparams=" + Uri.EscapeDataString(CommonClassLogin.SerializeObject(ObjJsonLoginParam));
-            
-            return this.RequestServer(LoginParam);
+            string LoginParam = "operatorparams=" + Uri.EscapeDataString(CommonClassLogin.SerializeObject(ObjJsonLoginParam));
+
+            // The password goes in the request body, as the console's own login posts it, and not
+            // in the URL.
+            using (WebClient client = new WebClient())
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                return client.UploadString(CommonClassLogin.BASEURL, LoginParam);
+            }
         }
 
         public string LogoutOperator(int OperatorId, int SessionId, int PartnerId)
