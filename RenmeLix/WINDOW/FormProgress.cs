@@ -34,10 +34,12 @@ namespace RenmeLix.WINDOW
 
         /// <summary>
         /// Closes the window from any thread; the close runs on the thread that shows the window.
+        /// A window no longer shown is left alone, as its thread may have ended and could not
+        /// answer the call.
         /// </summary>
         public void CloseWindow()
         {
-            if (InvokeRequired)
+            if (InvokeRequired && Visible)
             {
                 Invoke(new DelegateCloseWindow(CloseWindow));
                 return;
