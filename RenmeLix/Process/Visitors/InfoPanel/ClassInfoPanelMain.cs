@@ -165,12 +165,11 @@ namespace RenmeLix.Process.Visitors.InfoPanel
         static Thread t1;
 
         /// <summary>
-        /// Each call starts a new thread and aborts the earlier one if it is still loading, so a
-        /// slower earlier load cannot finish last and overwrite the panel.
+        /// Each call starts a new thread and keeps it as the latest load; an earlier thread that
+        /// finishes later does not write its page (InvokeData), so it cannot overwrite the panel.
         /// </summary>
         private void DoWorkThread()
         {
-            if (t1 != null && t1.IsAlive) t1.Abort();
             t1 = new Thread(new ParameterizedThreadStart(LoadData));
             t1.Start();
         }
@@ -302,10 +301,12 @@ namespace RenmeLix.Process.Visitors.InfoPanel
         private delegate void ShowServerData(string aMessage);
 
         /// <summary>
-        /// Invoke blocks this thread until the UI thread has written the page.
+        /// Invoke blocks this thread until the UI thread has written the page. A load that a
+        /// later one has overtaken writes nothing.
         /// </summary>
         private void InvokeData(string aMessage)
         {
+            if (Thread.CurrentThread != t1) return;
             ClassMain.G_OBJ_MAIN_WINDOW.Invoke(new ShowServerData(ShowServerDataTemp), new object[] { aMessage });
         }
 
