@@ -51,13 +51,9 @@ namespace RenmeLix.WINDOW
 
             string LoginParam = "operatorparams=" + Uri.EscapeDataString(CommonClassLogin.SerializeObject(ObjJsonLoginParam));
 
-            // The password goes in the request body, as the console's own login posts it, and not
-            // in the URL.
-            using (WebClient client = new WebClient())
-            {
-                client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
-                return client.UploadString(CommonClassLogin.BASEURL, LoginParam);
-            }
+            // The password goes in the request body, posted as the console's own login posts it,
+            // and not in the URL.
+            return new RenmeLix.ServerCommunication.ClassServerCommuniation().DownloadData(CommonClassLogin.BASEURL, LoginParam);
         }
 
         public string LogoutOperator(int OperatorId, int SessionId, int PartnerId)

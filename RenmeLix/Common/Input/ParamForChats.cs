@@ -8,7 +8,7 @@ namespace RenmeLix.Common.Input
               + "operatorparams={\"partner_id\":" + aPartnerID + ",\"operator_id\":" + aOperatorID + ",\"visitor_id\":" + aVisitorID + ",\"message\":\"" + EscapeText(aMessage) + "\"}";
             }
 
-        private static string EscapeText(string aText)
+        internal static string EscapeText(string aText)
             {
             if (aText == null)
                 return "";

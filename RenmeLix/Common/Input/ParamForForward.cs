@@ -5,7 +5,7 @@ namespace RenmeLix.Common.Input
         internal string ForwardInivte(int aPartnerID, int aOperatorID, short aSkillID, int aReceiverID, int aVisitorID, int aChatID, string aMessage)
             {
             return ServerAddress.ServerBasePath + "OperatorForwardRequest?"
-                + "operatorparams={\"partner_id\":" + aPartnerID + ",\"sender_id\":" + aOperatorID + ",\"skill_id\":" + aSkillID + ",\"reciver_id\":" + aReceiverID + ",\"visitor_id\":" + aVisitorID + ",\"message\":\"" + System.Uri.EscapeDataString(System.Web.HttpUtility.JavaScriptStringEncode(aMessage)) + "\",\"chat_id\":" + aChatID + "}";
+                + "operatorparams={\"partner_id\":" + aPartnerID + ",\"sender_id\":" + aOperatorID + ",\"skill_id\":" + aSkillID + ",\"reciver_id\":" + aReceiverID + ",\"visitor_id\":" + aVisitorID + ",\"message\":\"" + ParamForChats.EscapeText(aMessage) + "\",\"chat_id\":" + aChatID + "}";
             }
 
         internal string ForwardAccept(int aPartnerID, int aOperatorID, int aReceiverID, int aVisitorID, int aChatID, long aLongChatPing)

@@ -174,7 +174,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
                                     TempFields.Append(@"""");
                                     TempFields.Append(@":");
                                     TempFields.Append(@"""");
-                                    TempFields.Append(Uri.EscapeDataString(System.Web.HttpUtility.JavaScriptStringEncode(TempHtmlElement.GetAttribute("value"))));
+                                    TempFields.Append(Common.Input.ParamForChats.EscapeText(TempHtmlElement.GetAttribute("value")));
                                     TempFields.Append(@"""");
 
                                     Seperator = @",";
@@ -188,7 +188,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
                                     TempFields.Append(@"""");
                                     TempFields.Append(@":");
                                     TempFields.Append(@"""");
-                                    TempFields.Append(Uri.EscapeDataString(System.Web.HttpUtility.JavaScriptStringEncode(TempHtmlElement.GetAttribute("value"))));
+                                    TempFields.Append(Common.Input.ParamForChats.EscapeText(TempHtmlElement.GetAttribute("value")));
                                     TempFields.Append(@"""");
 
                                     Seperator = @",";
