@@ -103,19 +103,12 @@ namespace RenmeLix.Process.Visitors.InfoPanel
 
                 // Handlers can only be attached after the HTML has been assigned. Each call to
                 // Contacts adds another Click handler to whatever inputs the browser document
-                // holds at that moment.
+                // holds at that moment; the edit action runs when the agent clicks its input.
                 foreach (HtmlElement ll in ClassMain.TempInfoWebBrowser.Document.GetElementsByTagName("input"))
                 {
                     Console.WriteLine(ll.Name);
                     
                     ll.Click += new HtmlElementEventHandler(el_Click);
-                    // The input whose value attribute matches this caption is clicked from code,
-                    // so its Click handlers run as soon as the loop reaches it.
-                    if (ll.GetAttribute("value").Equals("Edit Contact Details"))
-                    {
-                        Console.WriteLine("InvokeMember");
-                        ll.InvokeMember("click");
-                    }
                 }
             }
             catch (Exception er)
@@ -206,7 +199,7 @@ namespace RenmeLix.Process.Visitors.InfoPanel
 
         /// <summary>
         /// Wraps the field rows, the privileged flag and the notes in one complete XHTML page. The
-        /// page has a single input, whose caption is the string Contacts looks for.
+        /// page has a single input, the Edit Contact Details button.
         /// </summary>
         private string GetContacts(List<string> aFieldName, List<string> aFieldValue, bool IsPrivileged, List<string> aNotes, List<string> aAddedBy, List<DateTime> aDateTime)
         {
