@@ -139,10 +139,20 @@ namespace Tests
             Assert.True(SpinWait.SpinUntil(() => Browser.LastPage.Contains("<a href=\"" + chatID + "\">Yes</a>"), 10000));
 
             // The person clicks the chat's "Yes" link.
-            Session.Ui(() => typeof(WebBrowser).GetMethod("OnNavigating", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(ClassMain.TempInfoWebBrowser, new object[] { new WebBrowserNavigatingEventArgs(new Uri("about:" + chatID), string.Empty) }));
+            Action<string> click = aUrl => Session.Ui(() => typeof(WebBrowser).GetMethod("OnNavigating", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(ClassMain.TempInfoWebBrowser, new object[] { new WebBrowserNavigatingEventArgs(new Uri(aUrl), string.Empty) }));
+            click("about:" + chatID);
             Assert.Contains("Hal(", Browser.LastPage);
             Assert.Contains("Where is my parcel?", Browser.LastPage);
+
+            // Another visitor is picked: the panel turns to his information, whose referrer link
+            // is then no history link.
+            int other = NewVisitor("{\"first_name\":\"Ivo\",\"skill_id\":3,\"city\":\"Graz\",\"refered_url\":\"http://www.example.com/search?q=shoes\"}");
+            Session.Ui(() => ClassMain.G_OBJ_LISTPANEL.SelectThisRow(other));
+            Assert.Equal(InfoPanelTabPage.InfoPanelInformation, Session.Ui(() => ClassApplicationInterface.ObjTabControlInfoPanel.SelectedTab.Tag));
+            Assert.Contains("Graz", Browser.LastPage);
+            click("http://www.example.com/search?q=shoes");
+            Assert.Contains("Graz", Browser.LastPage);
         }
 
         [Fact]

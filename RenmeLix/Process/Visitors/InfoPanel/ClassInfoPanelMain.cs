@@ -122,11 +122,12 @@ namespace RenmeLix.Process.Visitors.InfoPanel
             InfoPanelTabPage llastSelectedTab = (InfoPanelTabPage)ClassApplicationInterface.ObjTabControlInfoPanel.SelectedTab.Tag;
             tmpTag1 = (InfoPanelTabPage)ClassApplicationInterface.ObjTabControlInfoPanel.SelectedTab.Tag;
             ClassMain.IsNavigating = false;
-            // Selecting the same data tab twice in a row switches the view to VisitorInformation.
-            // The switch below still loads the tab captured earlier.
+            // Selecting the same data tab twice in a row switches the view to VisitorInformation,
+            // which loads it; the tab captured earlier is not loaded over it.
             if (CheckPreviousTabSelected((InfoPanelTabPage)ClassApplicationInterface.ObjTabControlInfoPanel.SelectedTab.Tag) && !IsSelected)
             {
                 ClassMain.G_OBJ_MAIN_WINDOW.ShowThisInfoTab(InfoPanelTabPage.InfoPanelInformation);
+                return;
             }
 
             switch (llastSelectedTab)
