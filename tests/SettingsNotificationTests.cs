@@ -261,6 +261,17 @@ namespace Tests
             Assert.Equal(from.AddMinutes(30).ToString("MMM dd, yyyy h:mm:ss tt"), posted["to_time"]);
             Assert.InRange(Convert.ToDouble(posted["login_time"]), seconds - 2, seconds + 1);
             Assert.Equal(from.AddMinutes(30), ClassMain.gOperatorFromTimeV2);
+
+            // The server fails the next post: its record is kept and goes first with the one after.
+            object state = typeof(ChatServer.ChatServerHost).GetField("State", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Session.Server);
+            FieldInfo stored = state.GetType().GetField("ActivityLog", BindingFlags.NonPublic | BindingFlags.Instance);
+            object records = stored.GetValue(state);
+            stored.SetValue(state, null);
+            ClassMain.ObjApplicationPing.PingForOperatorActivityLogV3(ActivityLogSendMode.CyclicSend);
+            stored.SetValue(state, records);
+            ClassMain.ObjApplicationPing.PingForOperatorActivityLogV3(ActivityLogSendMode.CyclicSend);
+            var windows = Session.State("activity_log").Where(t => ((string)t["kind"]).StartsWith("OperatorPostActivityLog")).Select(t => (string)t["from_time"]).ToList();
+            Assert.Equal(new[] { from.AddMinutes(30), from.AddMinutes(60) }.Select(t => t.ToString("MMM dd, yyyy h:mm:ss tt")), windows.Skip(windows.Count - 2));
             ClassMain.gOperatorFromTimeV2 = from;       // sent mid-window here; the timer's window stays
 
             Assert.True(System.Threading.SpinWait.SpinUntil(() => Session.State("activity_log").Any(t => (string)t["kind"] == "OperatorPostActivityLiveUpdate"), 40000));

@@ -43,6 +43,12 @@ namespace RenmeLix.Process.ApplicationPing
 
         internal System.DateTime DTApplicationDateTime = System.DateTime.Now;
 
+        /// <summary>
+        /// Activity-log and dashboard records that the server did not take, oldest first.
+        /// </summary>
+        private static List<string> gUnsentActivityLogs = new List<string>();
+        private static List<string> gUnsentDashBoardUpdates = new List<string>();
+
         internal static Data.Operators.OperatorPing gObjOperatorPingTmp =
             new Data.Operators.OperatorPing();
 
@@ -78,9 +84,9 @@ namespace RenmeLix.Process.ApplicationPing
 
                 ClassErrorLog.ToInformationPingLog("QRY:" + paramBindOperatorDashBoardUpdate, 520123);
 
-                // UploadData never throws on network failure. The error text comes back as the
-                // response and is logged as RES.
-                string aUploadData = UploadData(paramBindOperatorDashBoardUpdate);
+                // A failed upload throws and is logged below; its record is kept and goes again
+                // with the next update.
+                string aUploadData = SendKeepingUnsent(gUnsentDashBoardUpdates, paramBindOperatorDashBoardUpdate);
 
                 ClassErrorLog.ToInformationPingLog("RES:" + aUploadData, 520126);
             }
@@ -1488,18 +1494,16 @@ namespace RenmeLix.Process.ApplicationPing
                 aParam = aParam
                     + " : " + aParamFuncBindOperatorActivityLog;
 
-                // DownloadData1 returns an error as its message text instead of throwing, so that
-                // text lands in the log as the response.
-                string aUploadLogoutData = DownloadData1(aParamFuncBindOperatorActivityLog);
+                // Moves the stored from-time to this window's end, so the next cyclic send reports
+                // the following half hour. The record is built, so this holds even when the upload
+                // fails: the record is kept and goes again with the next send.
+                ResetTimes(GetAdjustedToTimeV4(ClassMain.gOperatorFromTimeV2));
+
+                // A failed upload throws and is logged as ERR.
+                string aUploadLogoutData = SendKeepingUnsent(gUnsentActivityLogs, aParamFuncBindOperatorActivityLog);
 
                 aParam = aParam
                     + ",RES :" + aUploadLogoutData;
-
-
-                // Moves the stored from-time to this window's end, so the next cyclic send reports
-                // the following half hour. This runs only when building and the upload call did
-                // not throw. DownloadData1 itself never throws.
-                ResetTimes(GetAdjustedToTimeV4(ClassMain.gOperatorFromTimeV2));
             }
             catch (System.Exception ex)
             {
@@ -1819,6 +1823,26 @@ namespace RenmeLix.Process.ApplicationPing
                 .BindOperatorIMLiveParameter(
                     global::RenmeLix.Process.ClassMain.gObjOperatorLogin.partner_id,
                     global::RenmeLix.Process.ClassMain.gObjOperatorLogin.operator_id));
+        }
+
+        /// <summary>
+        /// Sends the records kept from failed sends and then this one, oldest first. A record the
+        /// server does not take stays kept, and the exception goes on to the caller. The timers
+        /// tick again while a slow send still runs, so one send at a time works the list.
+        /// </summary>
+        private string SendKeepingUnsent(List<string> aUnsent, string aURL)
+        {
+            lock (aUnsent)
+            {
+                aUnsent.Add(aURL);
+                string aResult = string.Empty;
+                while (aUnsent.Count > 0)
+                {
+                    aResult = new ServerCommunication.ClassServerCommuniation().DownloadData(aUnsent[0]);
+                    aUnsent.RemoveAt(0);
+                }
+                return aResult;
+            }
         }
 
         /// <summary>
